@@ -384,7 +384,7 @@ namespace SOLLEVO._2RCS_Cfg
                 StatusMessage.BackColor = SystemColors.Control;
                 if (!userisdefine)
                 {
-                    if (dbc.ProLogin(Form_Title: 2))
+                    if (dbc.ProLogin(appcode: 2))
                     {
                         RoleInProject = dbc._DefRole;
                     }

@@ -1,0 +1,672 @@
+// Stand-in for DevExpress.XtraGrid views (BaseView, ColumnView, GridView, CardView, LayoutView, TileView): rows of the data source shown and edited in a DataGridView.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid.Views.Base {
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ScrollVisibility { Never, Always, Auto }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+
+    public class FocusedRowChangedEventArgs : EventArgs {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int listSourceRowIndex) { Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = listSourceRowIndex; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; }
+        public bool IsForGroupRow => false;
+    }
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class RowAllowEventArgs : EventArgs {
+        public RowAllowEventArgs(int rowHandle, bool allow) { RowHandle = rowHandle; Allow = allow; }
+        public int RowHandle { get; }
+        public bool Allow { get; set; }
+    }
+    public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
+
+    /// <summary>Option groups; setters that change what is shown call Changed.</summary>
+    public class ViewOptions {
+        internal Action Changed;
+        protected void Set<T>(ref T field, T value) { field = value; Changed?.Invoke(); }
+    }
+
+    public class ColumnViewOptionsBehavior : ViewOptions {
+        bool editable = true, readOnly;
+        public bool Editable { get => editable; set => Set(ref editable, value); }
+        public bool ReadOnly { get => readOnly; set => Set(ref readOnly, value); }
+        public DefaultBoolean AllowAddRows { get; set; }
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public bool AutoSelectAllInEditor { get; set; } = true;
+        public bool FocusLeaveOnTab { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoExpandAllGroups { get; set; }
+        public bool KeepFocusedRowOnUpdate { get; set; } = true;
+        public GridEditingMode EditingMode { get; set; }
+        public bool AllowFixedGroups { get; set; }
+    }
+
+    public class ColumnViewOptionsView : ViewOptions {
+        bool showIndicator = true, columnAutoWidth = true, rowAutoHeight, showColumnHeaders = true;
+        public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowIndicator { get => showIndicator; set => Set(ref showIndicator, value); }
+        public bool ColumnAutoWidth { get => columnAutoWidth; set => Set(ref columnAutoWidth, value); }
+        public bool RowAutoHeight { get => rowAutoHeight; set => Set(ref rowAutoHeight, value); }
+        public bool ShowColumnHeaders { get => showColumnHeaders; set => Set(ref showColumnHeaders, value); }
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
+        public bool ShowViewCaption { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool AllowCellMerge { get; set; }
+        public bool ShowFooter { get; set; }
+        public bool ShowHorizontalLines { get; set; } = true;
+        public bool ShowVerticalLines { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowGroupedColumns { get; set; }
+        public bool ShowQuickCustomizeButton { get; set; } = true;
+        public bool ShowCardCaption { get; set; } = true;
+        public bool ShowLines { get; set; } = true;
+        public bool ShowFieldCaptions { get; set; } = true;
+        public bool ShowEmptyFields { get; set; } = true;
+        public bool ShowPreview { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+    }
+
+    public class ViewOptionsDetail : ViewOptions {
+        bool master = true;
+        public bool EnableMasterViewMode { get => master; set => Set(ref master, value); }
+        public bool ShowDetailTabs { get; set; } = true;
+        public bool SmartDetailExpand { get; set; } = true;
+        public bool AllowZoomDetail { get; set; } = true;
+        public bool AllowExpandEmptyDetails { get; set; }
+    }
+
+    public class ViewOptionsCustomization : ViewOptions {
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+    }
+
+    public class ViewOptionsSelection : ViewOptions {
+        bool multiSelect;
+        public bool MultiSelect { get => multiSelect; set => Set(ref multiSelect, value); }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+    }
+
+    public class ViewOptionsMisc {
+        public bool AllowFindPanel { get; set; } = true;
+        public bool HighlightFindResults { get; set; } = true;
+        public bool ShowClearButton { get; set; } = true;
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowFindButton { get; set; } = true;
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool AutoFocusNewRow { get; set; }
+        public bool EnterMoveNextColumn { get; set; }
+        public Size ItemSize { get; set; }
+        public Orientation Orientation { get; set; }
+        public int RowCount { get; set; }
+        public int ColumnCount { get; set; }
+    }
+
+    /// <summary>Named appearances of a view (rows, headers, cards...).</summary>
+    public class ViewAppearances {
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject CardCaption { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCardCaption { get; } = new AppearanceObject();
+        public AppearanceObject FieldCaption { get; } = new AppearanceObject();
+        public AppearanceObject FieldValue { get; } = new AppearanceObject();
+        public AppearanceObject Card { get; } = new AppearanceObject();
+        public AppearanceObject EmptySpace { get; } = new AppearanceObject();
+    }
+
+    public abstract class BaseView : Component, ISupportInitialize {
+        GridControl gridControl;
+        public GridControl GridControl { get => gridControl; set { gridControl = value; if (value != null && !value.ViewCollection.Contains(this)) value.ViewCollection.Add(this); } }
+        public string Name { get; set; }
+        public string ViewCaption { get; set; }
+        public object Tag { get; set; }
+        public bool IsDetailView => GridControl != null && GridControl.MainView != this;
+        public event EventHandler Click, DoubleClick, GotFocus, LostFocus;
+        public event MouseEventHandler MouseDown, MouseUp, MouseMove;
+        public event KeyEventHandler KeyDown, KeyUp;
+        public event KeyPressEventHandler KeyPress;
+        public void BeginInit() { }
+        public void EndInit() { }
+        public virtual void BeginUpdate() { }
+        public virtual void EndUpdate() { }
+        public void BeginDataUpdate() { }
+        public void EndDataUpdate() { ResetData(); }
+        public void LayoutChanged() { }
+        public virtual void RefreshData() { ResetData(); }
+        internal virtual void ResetData() { }
+        internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
+        internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
+        internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
+        internal void RaiseMouseUp(MouseEventArgs e) => MouseUp?.Invoke(this, e);
+        internal void RaiseMouseMove(MouseEventArgs e) => MouseMove?.Invoke(this, e);
+        internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
+        internal void RaiseKeyUp(KeyEventArgs e) => KeyUp?.Invoke(this, e);
+        internal void RaiseKeyPress(KeyPressEventArgs e) => KeyPress?.Invoke(this, e);
+        internal void RaiseGotFocus(EventArgs e) => GotFocus?.Invoke(this, e);
+        internal void RaiseLostFocus(EventArgs e) => LostFocus?.Invoke(this, e);
+    }
+
+    /// <summary>
+    /// Rows of the data source in a DataGridView (row handle = row index in the view, after sorting).
+    /// Data is read lazily: on first use, or once the grid is shown (after the form's Load).
+    /// </summary>
+    public class ColumnView : BaseView {
+        class LookupItem {
+            public object Value; public string Text;
+            public override string ToString() => Text;
+        }
+        DataGridView grid;
+        IList source;
+        IBindingList watched;
+        object detailSource;
+        List<object> rows = new List<object>();
+        List<GridColumn> shown = new List<GridColumn>();
+        readonly Dictionary<object, Dictionary<GridColumn, object>> unbound = new Dictionary<object, Dictionary<GridColumn, object>>();
+        bool dirty = true, posted, filling, columnsDirty = true;
+        int focused = GridControl.InvalidRowHandle;
+        object focusedRow;
+
+        public ColumnView() {
+            Columns = new GridColumnCollection(this);
+            SortInfo = new GridColumnSortInfoCollection(this);
+            foreach (var o in new ViewOptions[] { OptionsBehavior, OptionsView, OptionsDetail, OptionsSelection, OptionsCustomization })
+                o.Changed = () => { columnsDirty = true; if (grid != null) ApplyOptions(); ResetData(); };
+        }
+        public GridColumnCollection Columns { get; }
+        public GridColumnSortInfoCollection SortInfo { get; }
+        public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
+        public ColumnViewOptionsView OptionsView { get; } = new ColumnViewOptionsView();
+        public ViewOptionsDetail OptionsDetail { get; } = new ViewOptionsDetail();
+        public ViewOptionsSelection OptionsSelection { get; } = new ViewOptionsSelection();
+        public ViewOptionsCustomization OptionsCustomization { get; } = new ViewOptionsCustomization();
+        public ViewOptionsMisc OptionsFind { get; } = new ViewOptionsMisc();
+        public ViewOptionsMisc OptionsMenu { get; } = new ViewOptionsMisc();
+        public ViewOptionsMisc OptionsNavigation { get; } = new ViewOptionsMisc();
+        public ViewOptionsMisc OptionsPrint { get; } = new ViewOptionsMisc();
+        public ViewOptionsMisc OptionsFilter { get; } = new ViewOptionsMisc();
+        public ViewAppearances Appearance { get; } = new ViewAppearances();
+        public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
+        public bool ActiveFilterEnabled { get; set; } = true;
+        public string ActiveFilterString { get; set; } = "";
+        public int GroupCount { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event RowAllowEventHandler BeforeLeaveRow;
+        public event EventHandler ColumnFilterChanged, DataSourceChanged;
+
+        // ---- data ----
+        internal DataGridView Grid => grid;
+        internal object DetailSource { get => detailSource; set { detailSource = value; ResetData(); } }
+        IList SourceList() => GridControl != null && GridControl.MainView == this ? GridControl.GetSourceList() : DataHelper.GetList(detailSource, null);
+        public object DataSource => GridControl != null && GridControl.MainView == this ? GridControl.DataSource : detailSource;
+
+        internal override void ResetData() {
+            dirty = true;
+            if (grid != null && grid.IsHandleCreated && !posted) {
+                posted = true;
+                grid.BeginInvoke((Action)(() => { posted = false; EnsureData(); }));
+            }
+        }
+        internal void ColumnsChanged() { columnsDirty = true; ResetData(); }
+        public override void RefreshData() { dirty = true; EnsureData(); }
+        public void RefreshRow(int rowHandle) { RefreshData(); }
+
+        internal void EnsureData() {
+            if (!dirty) return;
+            dirty = false;
+            var l = SourceList();
+            if (!ReferenceEquals(l, source)) {
+                if (watched != null) watched.ListChanged -= OnListChanged;
+                source = l;
+                watched = l as IBindingList;
+                if (watched != null) watched.ListChanged += OnListChanged;
+                DataSourceChanged?.Invoke(this, EventArgs.Empty);
+            }
+            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && l.Count > 0) PopulateColumns(l);
+            rows = l.Cast<object>().ToList();
+            SortRows();
+            if (grid != null) Fill();
+            int i = focusedRow == null ? -1 : rows.FindIndex(r => SameRow(r, focusedRow));
+            SetFocused(i >= 0 ? i : focused >= 0 ? Math.Min(focused, rows.Count - 1) : rows.Count > 0 ? 0 : GridControl.InvalidRowHandle);
+            if (this is GridView gv) gv.UpdateDetail();
+        }
+        void OnListChanged(object sender, ListChangedEventArgs e) {
+            if (e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && e.NewIndex < source.Count && !dirty) {
+                int h = rows.FindIndex(r => SameRow(r, source[e.NewIndex]));
+                if (h >= 0) { RefreshCells(h); return; }
+            }
+            if (filling) return;
+            ResetData();
+            if (grid == null || !grid.IsHandleCreated) EnsureData();
+        }
+        static bool SameRow(object a, object b) => ReferenceEquals(a, b) || (a is DataRowView x && b is DataRowView y && x.Row == y.Row);
+
+        public void PopulateColumns() { PopulateColumns(SourceList()); }
+        void PopulateColumns(IList l) {
+            int i = 0;
+            foreach (var f in DataHelper.GetFieldNames(l)) Columns.Add(new GridColumn { FieldName = f, Caption = f, Name = "col" + f, VisibleIndex = i++ });
+        }
+
+        void SortRows() {
+            var keys = Columns.Where(c => c.GroupIndex >= 0 && c.SortOrder == ColumnSortOrder.None).OrderBy(c => c.GroupIndex)
+                .Concat(Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.GroupIndex >= 0 ? c.GroupIndex - 1000 : c.SortIndex)).ToList();
+            if (keys.Count == 0) return;
+            var idx = Enumerable.Range(0, rows.Count).ToList();
+            var sorted = rows.Select((r, n) => new { r, n }).ToList();
+            sorted.Sort((a, b) => {
+                foreach (var c in keys) {
+                    int d = Compare(CellRaw(a.r, c), CellRaw(b.r, c));
+                    if (d != 0) return c.SortOrder == ColumnSortOrder.Descending ? -d : d;
+                }
+                return a.n.CompareTo(b.n);
+            });
+            rows = sorted.Select(x => x.r).ToList();
+        }
+        static int Compare(object a, object b) {
+            if (a is DBNull) a = null;
+            if (b is DBNull) b = null;
+            if (a == null || b == null) return a == null ? (b == null ? 0 : -1) : 1;
+            if (a.GetType() == b.GetType() && a is IComparable ca) return ca.CompareTo(b);
+            return string.Compare(Convert.ToString(a), Convert.ToString(b), StringComparison.CurrentCulture);
+        }
+
+        object CellRaw(object row, GridColumn c) {
+            if (c.UnboundType != UnboundColumnType.Bound)
+                return unbound.TryGetValue(RowKey(row), out var d) && d.TryGetValue(c, out var v) ? v : null;
+            return DataHelper.GetValue(row, c.FieldName);
+        }
+        static object RowKey(object row) => row is DataRowView d ? d.Row : row;
+
+        // ---- row access ----
+        public int RowCount { get { EnsureData(); return rows.Count; } }
+        public int DataRowCount => RowCount;
+        public bool IsValidRowHandle(int h) { EnsureData(); return h >= 0 && h < rows.Count; }
+        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
+        public object GetFocusedRow() => GetRow(FocusedRowHandle);
+        public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
+        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
+        public int GetDataSourceRowIndex(int rowHandle) {
+            var r = GetRow(rowHandle);
+            if (r == null) return -1;
+            for (int i = 0; i < source.Count; i++) if (SameRow(source[i], r)) return i;
+            return -1;
+        }
+        public int GetRowHandle(int dataSourceIndex) {
+            EnsureData();
+            if (dataSourceIndex < 0 || dataSourceIndex >= source.Count) return GridControl.InvalidRowHandle;
+            int h = rows.FindIndex(r => SameRow(r, source[dataSourceIndex]));
+            return h >= 0 ? h : GridControl.InvalidRowHandle;
+        }
+        public int GetVisibleIndex(int rowHandle) => rowHandle;
+        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex;
+        public int LocateByValue(string fieldName, object value) {
+            EnsureData();
+            int h = rows.FindIndex(r => DataHelper.SameValue(DataHelper.GetValue(r, fieldName), value));
+            return h >= 0 ? h : GridControl.InvalidRowHandle;
+        }
+
+        public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRow(rowHandle) is object r ? CellRaw(r, column) : null;
+        public object GetRowCellValue(int rowHandle, string fieldName) {
+            var c = Columns[fieldName];
+            return c != null ? GetRowCellValue(rowHandle, c) : DataHelper.GetValue(GetRow(rowHandle), fieldName);
+        }
+        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
+        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => DisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) => Columns[fieldName] is GridColumn c ? GetRowCellDisplayText(rowHandle, c) : Convert.ToString(GetRowCellValue(rowHandle, fieldName));
+        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
+
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value) {
+            var r = GetRow(rowHandle);
+            if (r == null || column == null) return;
+            CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            if (column.UnboundType != UnboundColumnType.Bound) {
+                if (!unbound.TryGetValue(RowKey(r), out var d)) unbound[RowKey(r)] = d = new Dictionary<GridColumn, object>();
+                d[column] = value;
+            }
+            else {
+                bool f = filling;
+                filling = true;
+                try { DataHelper.SetValue(r, column.FieldName, value); } finally { filling = f; }
+            }
+            RefreshCells(rowHandle);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns[fieldName], value);
+        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
+        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
+        public void SetFocusedValue(object value) { if (FocusedColumn != null) SetFocusedRowCellValue(FocusedColumn, value); }
+
+        public void DeleteRow(int rowHandle) {
+            var r = GetRow(rowHandle);
+            if (r == null) return;
+            if (r is DataRowView drv) drv.Delete();
+            else if (source != null && !source.IsReadOnly && !source.IsFixedSize) source.Remove(r);
+            RefreshData();
+        }
+        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
+        public void AddNewRow() {
+            EnsureData();
+            if (source is IBindingList bl && bl.AllowNew) bl.AddNew();
+            RefreshData();
+            FocusedRowHandle = rows.Count - 1;
+        }
+
+        // ---- focus and selection ----
+        public int FocusedRowHandle {
+            get { EnsureData(); return focused; }
+            set { EnsureData(); SetFocused(value); }
+        }
+        public int TopRowIndex { get => grid?.FirstDisplayedScrollingRowIndex ?? 0; set { if (grid != null && value >= 0 && value < grid.RowCount) grid.FirstDisplayedScrollingRowIndex = value; } }
+        public GridColumn FocusedColumn {
+            get => grid?.CurrentCell != null && grid.CurrentCell.ColumnIndex < shown.Count ? shown[grid.CurrentCell.ColumnIndex] : shown.FirstOrDefault();
+            set { int i = shown.IndexOf(value); if (grid != null && i >= 0 && focused >= 0 && focused < grid.RowCount) grid.CurrentCell = grid[i, focused]; }
+        }
+        void SetFocused(int h) {
+            if (rows.Count == 0) h = GridControl.InvalidRowHandle;
+            else if (h >= rows.Count) h = rows.Count - 1;
+            else if (h < 0 && h != GridControl.InvalidRowHandle) h = 0;
+            int prev = focused;
+            object prevRow = focusedRow;
+            focused = h;
+            focusedRow = h >= 0 ? rows[h] : null;
+            SyncCurrentCell();
+            if (prev != h || !SameRow(prevRow, focusedRow)) {
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, h));
+                if (this is GridView gv) gv.UpdateDetail();
+            }
+        }
+        void SyncCurrentCell() {
+            if (grid == null || filling) return;
+            filling = true;
+            try {
+                if (focused >= 0 && focused < grid.RowCount && grid.ColumnCount > 0) {
+                    int c = grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : 0;
+                    if (grid.CurrentCell == null || grid.CurrentCell.RowIndex != focused) grid.CurrentCell = grid[Math.Max(0, Math.Min(c, grid.ColumnCount - 1)), focused];
+                    if (!grid.MultiSelect) { grid.ClearSelection(); grid.Rows[focused].Selected = true; }
+                }
+            } catch (InvalidOperationException) { } finally { filling = false; }
+        }
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
+        public void MoveNext() { FocusedRowHandle = focused + 1; }
+        public void MovePrev() { FocusedRowHandle = Math.Max(0, focused - 1); }
+        public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, focused + delta); }
+        public int[] GetSelectedRows() {
+            if (grid == null || grid.SelectedRows.Count == 0) return focused >= 0 ? new[] { focused } : new int[0];
+            return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
+        }
+        public int SelectedRowsCount => GetSelectedRows().Length;
+        public void SelectRow(int rowHandle) { if (grid != null && rowHandle >= 0 && rowHandle < grid.RowCount) grid.Rows[rowHandle].Selected = true; }
+        public void UnselectRow(int rowHandle) { if (grid != null && rowHandle >= 0 && rowHandle < grid.RowCount) grid.Rows[rowHandle].Selected = false; }
+        public void SelectAll() { grid?.SelectAll(); }
+        public void ClearSelection() { grid?.ClearSelection(); }
+        public bool PostEditor() { grid?.EndEdit(); return true; }
+        public void CloseEditor() { grid?.EndEdit(); }
+        public void HideEditor() { grid?.CancelEdit(); }
+        public void ShowEditor() { grid?.BeginEdit(true); }
+        public bool UpdateCurrentRow() { grid?.EndEdit(); return true; }
+        public void BestFitColumns() { grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void ClearSorting() { foreach (var c in Columns) c.SortOrder = ColumnSortOrder.None; }
+        public void ClearColumnsFilter() { }
+        public void Focus() { grid?.Focus(); }
+        public void Invalidate() { grid?.Invalidate(); }
+        public bool IsEditing => grid?.IsCurrentCellInEditMode ?? false;
+
+        // ---- display ----
+        internal bool CanEdit(GridColumn c) => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly && !(c.ColumnEdit?.ReadOnly ?? false);
+
+        string DisplayText(int rowHandle, GridColumn c, object value) {
+            string text = c.ColumnEdit != null ? c.ColumnEdit.GetDisplayText(value) : c.DisplayFormat.GetDisplayText(value);
+            if (CustomColumnDisplayText != null) {
+                var e = new CustomColumnDisplayTextEventArgs(c, value, text, GetDataSourceRowIndex(rowHandle));
+                CustomColumnDisplayText(this, e);
+                text = e.DisplayText;
+            }
+            return text;
+        }
+
+        /// <summary>Row colours from the view (GridView raises RowStyle).</summary>
+        internal virtual void StyleRow(int rowHandle, DataGridViewCellStyle style) { }
+
+        internal DataGridView EnsureGrid() {
+            if (grid != null) return grid;
+            grid = new DataGridView {
+                AllowUserToAddRows = false, AllowUserToDeleteRows = false, AllowUserToResizeRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, RowHeadersWidth = 24,
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2, BackgroundColor = SystemColors.Window,
+                ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
+            };
+            grid.HandleCreated += (s, e) => { if (dirty) ResetData(); };
+            grid.CurrentCellChanged += (s, e) => { if (!filling && grid.CurrentCell != null) SetFocused(grid.CurrentCell.RowIndex); };
+            grid.RowValidating += (s, e) => {
+                if (filling || BeforeLeaveRow == null) return;
+                var a = new RowAllowEventArgs(e.RowIndex, true);
+                BeforeLeaveRow(this, a);
+                e.Cancel = !a.Allow;
+            };
+            grid.CellFormatting += OnCellFormatting;
+            grid.CellValueChanged += (s, e) => { if (!filling && e.RowIndex >= 0 && e.ColumnIndex >= 0) Push(e.RowIndex, e.ColumnIndex); };
+            grid.CurrentCellDirtyStateChanged += (s, e) => {
+                if (grid.IsCurrentCellDirty && !(grid.CurrentCell is DataGridViewTextBoxCell)) grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            grid.DataError += (s, e) => { e.ThrowException = false; };
+            grid.CellClick += (s, e) => {
+                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count && CanEdit(shown[e.ColumnIndex]) && !grid.IsCurrentCellInEditMode) grid.BeginEdit(false);
+            };
+            grid.CellMouseDown += (s, e) => {
+                if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.RowIndex != focused) FocusedRowHandle = e.RowIndex;
+            };
+            grid.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) OnRowCellClick(GridControl.Translate(grid, e), e.RowIndex, e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count ? shown[e.ColumnIndex] : null); };
+            grid.ColumnHeaderMouseClick += (s, e) => {
+                if (e.Button != MouseButtons.Left || e.ColumnIndex >= shown.Count || !OptionsCustomization.AllowSort) return;
+                var c = shown[e.ColumnIndex];
+                if (!c.OptionsColumn.AllowSort) return;
+                var next = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+                foreach (var o in Columns) if (o != c && o.GroupIndex < 0) o.SortOrder = ColumnSortOrder.None;
+                c.SortOrder = next;
+                columnsDirty = true;
+                RefreshData();
+            };
+            grid.Click += (s, e) => RaiseClick(e);
+            grid.DoubleClick += (s, e) => RaiseDoubleClick(e);
+            grid.MouseDown += (s, e) => RaiseMouseDown(GridControl?.Translate(grid, e) ?? e);
+            grid.MouseUp += (s, e) => RaiseMouseUp(GridControl?.Translate(grid, e) ?? e);
+            grid.MouseMove += (s, e) => RaiseMouseMove(GridControl?.Translate(grid, e) ?? e);
+            grid.KeyDown += (s, e) => RaiseKeyDown(e);
+            grid.KeyUp += (s, e) => RaiseKeyUp(e);
+            grid.KeyPress += (s, e) => RaiseKeyPress(e);
+            grid.GotFocus += (s, e) => RaiseGotFocus(e);
+            grid.LostFocus += (s, e) => RaiseLostFocus(e);
+            GridControl?.ForwardEvents(grid);
+            ApplyOptions();
+            return grid;
+        }
+
+        internal virtual void OnRowCellClick(MouseEventArgs e, int rowHandle, GridColumn column) { }
+
+        void ApplyOptions() {
+            grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
+            grid.MultiSelect = OptionsSelection.MultiSelect;
+            grid.RowHeadersVisible = OptionsView.ShowIndicator;
+            grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
+            grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            grid.AutoSizeRowsMode = OptionsView.RowAutoHeight ? DataGridViewAutoSizeRowsMode.AllCells : DataGridViewAutoSizeRowsMode.None;
+            grid.DefaultCellStyle.WrapMode = OptionsView.RowAutoHeight ? DataGridViewTriState.True : DataGridViewTriState.False;
+        }
+
+        Type FieldType(GridColumn c) {
+            if (source is DataView dv) return dv.Table.Columns.Contains(c.FieldName) ? dv.Table.Columns[c.FieldName].DataType : null;
+            return rows.Select(r => CellRaw(r, c)).FirstOrDefault(v => v != null && !(v is DBNull))?.GetType();
+        }
+
+        void BuildColumns() {
+            columnsDirty = false;
+            grid.Columns.Clear();
+            shown = Columns.Where(c => c.Visible && c.VisibleIndex >= 0).OrderBy(c => c.VisibleIndex).ToList();
+            foreach (var c in shown) {
+                bool edit = CanEdit(c);
+                DataGridViewColumn dc;
+                if (c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && FieldType(c) == typeof(bool)))
+                    dc = new DataGridViewCheckBoxColumn();
+                else if (edit && c.ColumnEdit is RepositoryItemLookUpEditBase lk) {
+                    var cb = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                    foreach (var r in lk.GetRows()) cb.Items.Add(new LookupItem { Value = lk.GetRowValue(r), Text = Convert.ToString(lk.GetRowText(r)) });
+                    dc = cb;
+                }
+                else if (edit && c.ColumnEdit is RepositoryItemComboBox rc) {
+                    var cb = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
+                    cb.Items.AddRange(rc.Items.ToArray());
+                    dc = cb;
+                }
+                else dc = new DataGridViewTextBoxColumn();
+                dc.HeaderText = c.Caption;
+                dc.Name = c.Name ?? c.FieldName;
+                dc.Width = Math.Max(20, c.Width);
+                dc.FillWeight = Math.Max(1, c.Width);
+                dc.ReadOnly = !edit;
+                dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                if (c.AppearanceCell.TextOptions.HAlignment == HorzAlignment.Center) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                else if (c.AppearanceCell.TextOptions.HAlignment == HorzAlignment.Far) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+                grid.Columns.Add(dc);
+                dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
+            }
+        }
+
+        object GridValue(object row, int col) {
+            var c = shown[col];
+            object v = CellRaw(row, c);
+            if (v is DBNull) v = null;
+            var dc = grid.Columns[col];
+            if (dc is DataGridViewCheckBoxColumn)
+                return v is bool b ? b : c.ColumnEdit is RepositoryItemCheckEdit ce ? DataHelper.SameValue(v, ce.ValueChecked) : v != null && DataHelper.SameValue(v, 1);
+            if (dc is DataGridViewComboBoxColumn cb) {
+                if (c.ColumnEdit is RepositoryItemComboBox) {
+                    if (v != null && !cb.Items.Contains(v)) cb.Items.Add(v);
+                    return v;
+                }
+                return cb.Items.Cast<LookupItem>().FirstOrDefault(i => DataHelper.SameValue(i.Value, v));
+            }
+            return v;
+        }
+
+        void Fill() {
+            filling = true;
+            try {
+                if (columnsDirty) BuildColumns();
+                grid.Rows.Clear();
+                if (grid.ColumnCount == 0 || rows.Count == 0) return;
+                var all = new DataGridViewRow[rows.Count];
+                for (int i = 0; i < rows.Count; i++) {
+                    var r = new DataGridViewRow();
+                    r.CreateCells(grid);
+                    for (int c = 0; c < shown.Count; c++) r.Cells[c].Value = GridValue(rows[i], c);
+                    all[i] = r;
+                }
+                grid.Rows.AddRange(all);
+            } finally { filling = false; }
+            SyncCurrentCell();
+        }
+
+        void RefreshCells(int h) {
+            if (grid == null || h < 0 || h >= grid.RowCount || h >= rows.Count) return;
+            bool f = filling;
+            filling = true;
+            try { for (int c = 0; c < shown.Count; c++) grid[c, h].Value = GridValue(rows[h], c); } finally { filling = f; }
+            grid.InvalidateRow(h);
+        }
+
+        void Push(int h, int col) {
+            if (h >= rows.Count || col >= shown.Count) return;
+            var c = shown[col];
+            object v = grid[col, h].Value;
+            if (v is LookupItem li) v = li.Value;
+            if (grid.Columns[col] is DataGridViewCheckBoxColumn && c.ColumnEdit is RepositoryItemCheckEdit ce) v = true.Equals(v) ? ce.ValueChecked : ce.ValueUnchecked;
+            SetRowCellValue(h, c, v);
+        }
+
+        void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
+            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex >= shown.Count) return;
+            StyleRow(e.RowIndex, e.CellStyle);
+            var dc = grid.Columns[e.ColumnIndex];
+            if (dc is DataGridViewCheckBoxColumn || dc is DataGridViewComboBoxColumn) return;
+            var c = shown[e.ColumnIndex];
+            e.Value = DisplayText(e.RowIndex, c, CellRaw(rows[e.RowIndex], c));
+            e.FormattingApplied = true;
+        }
+
+        /// <summary>Row and column under a point given in GridControl client coordinates.</summary>
+        internal void HitTest(Point p, out int rowHandle, out GridColumn column, out DataGridViewHitTestType type) {
+            rowHandle = GridControl.InvalidRowHandle; column = null; type = DataGridViewHitTestType.None;
+            if (grid == null || GridControl == null) return;
+            var q = grid.PointToClient(GridControl.PointToScreen(p));
+            var h = grid.HitTest(q.X, q.Y);
+            type = h.Type;
+            if (h.RowIndex >= 0) rowHandle = h.RowIndex;
+            if (h.ColumnIndex >= 0 && h.ColumnIndex < shown.Count) column = shown[h.ColumnIndex];
+        }
+    }
+}
