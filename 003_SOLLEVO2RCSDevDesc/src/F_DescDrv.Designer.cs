@@ -1,3 +1,4 @@
+using SOLLEVO._2RCS_Cfg;
 namespace SOLLEVO._2RCS_DevDesc
 {
     partial class F_DescDrv

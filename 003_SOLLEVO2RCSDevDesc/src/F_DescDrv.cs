@@ -3,6 +3,7 @@ using System.Linq;
 using System.IO;
 using System.Data;
 using System.Windows.Forms;
+using SOLLEVO._2RCS_Cfg;
 
 namespace SOLLEVO._2RCS_DevDesc
 {
