@@ -369,7 +369,7 @@ namespace SOLLEVO._2RCS_DevDesc
             saveFileDialog1.InitialDirectory = Environment.CurrentDirectory+ "\\devices";
             if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 DefXML = saveFileDialog1.FileName;
-            if (DefXML.Length == 0)
+            if (string.IsNullOrEmpty(DefXML))
             {
                 MessageBox.Show("Не указано имя файла. Данные не сохранены.", "Сохранение описания устройств");
                 return;

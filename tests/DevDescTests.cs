@@ -1,0 +1,107 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SOLLEVO._2RCS_Cfg;
+using SOLLEVO._2RCS_DevDesc;
+using Xunit;
+
+namespace SOLLEVO.Tests
+{
+    /// <summary>Jobs of the description editor (003), from F_DescDrv's start, through its menus and buttons.</summary>
+    public class DevDescTests : IDisposable
+    {
+        static readonly string Dir = Path.Combine(Path.GetTempPath(), "devdesc-tests");
+        static readonly string Work = Path.Combine(Application.StartupPath, "devices.xml");
+        static readonly string Backup = Path.Combine(Application.StartupPath, "~devices.xml");
+        F_DescDrv f;
+
+        public DevDescTests()
+        {
+            if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
+            Directory.CreateDirectory(Dir);
+        }
+
+        public void Dispose()
+        {
+            if (f != null) f.Dispose();
+            File.Delete(Work); File.Delete(Backup);
+        }
+
+        static T F<T>(object x, string name) => (T)x.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(x);
+        void Click(string item) { F<ToolStripItem>(f, item).PerformClick(); Application.DoEvents(); }
+        DataTable T(string name) => f.DS_DescDRV.Tables[name];
+        DataGridView G(string name) => F<DataGridView>(f, name);
+
+        /// <summary>Starts the editor as Program.Main does and shows it.</summary>
+        F_DescDrv Start(params string[] args)
+        {
+            f?.Dispose();
+            f = new F_DescDrv(args);
+            f.Show(); Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Answers a file dialog: types the name and presses its button.</summary>
+        static Action<Form> FileName(string path, string button) => d =>
+        {
+            Ui.All(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Ui.Click(button)(d);
+        };
+
+        /// <summary>Makes a cell current and gives it a value, as typing in the grid does.</summary>
+        static void Edit(DataGridView g, int col, int row, object value)
+        {
+            g.CurrentCell = g[col, row];
+            if (g.CurrentCell is DataGridViewTextBoxCell)
+            {
+                g.BeginEdit(true);
+                g.EditingControl.Text = value.ToString();
+                g.EndEdit();
+            }
+            else g.CurrentCell.Value = value;
+            g.BindingContext[g.DataSource, g.DataMember].EndCurrentEdit();
+            Application.DoEvents();
+        }
+
+        static DataSet Read(string path) { var ds = new DS_Devices(); ds.ReadXml(path); return ds; }
+
+        [Fact]
+        public void SaveAsWorkingFile_KeepsBackup_AndIsLoadedAtNextStart()
+        {
+            File.Delete(Work);
+            Start();
+            Assert.Equal(82, T("EI").Rows.Count);
+            Click("InsDev");
+            Ui.Run(() => Click("m_SaveAs"), Ui.Click("OK"));
+            Click("InsDev");
+            Ui.Run(() => Click("m_SaveAs"), Ui.Click("OK"));
+            Assert.Single(Read(Backup).Tables["Devices"].Rows);
+            Assert.Equal(2, Read(Work).Tables["Devices"].Rows.Count);
+            Start();
+            Assert.Equal(2, f.G_Dev.RowCount);
+            Assert.EndsWith("devices.xml", f.Text);
+        }
+
+        [Fact]
+        public void Save_Open_SaveCurrent_AndNew()
+        {
+            string a = Path.Combine(Dir, "a.xml");
+            Start(Path.Combine(Dir, "none.xml"));
+            Click("InsDev");
+            Click("InsPar");
+            Ui.Run(() => Click("m_Save"), FileName(a, "Save"));
+            Assert.Single(Read(a).Tables["Params"].Rows);
+            Ui.Run(() => Click("m_CreateNew"), Ui.Click("OK"));
+            Assert.Empty(T("Devices").Rows);
+            Assert.Equal(8, T("ParamType").Rows.Count);
+            Ui.Run(() => Click("m_Open"), FileName(a, "Open"));
+            Assert.Equal(1, f.G_Dev.RowCount);
+            Edit(f.G_Dev, 1, 0, "Счетчик");
+            Click("m_SaveCurrentFile");
+            Assert.Equal("Счетчик", Read(a).Tables["Devices"].Rows[0]["Name"]);
+        }
+    }
+}
