@@ -18,8 +18,11 @@ namespace SOLLEVO.Tests
         static readonly string Backup = Path.Combine(Application.StartupPath, "~devices.xml");
         F_DescDrv f;
 
+        readonly byte[] saved = File.Exists(Work) ? File.ReadAllBytes(Work) : null;
+
         public DevDescTests()
         {
+            File.Delete(Work);
             if (Directory.Exists(Dir)) Directory.Delete(Dir, true);
             Directory.CreateDirectory(Dir);
         }
@@ -28,6 +31,7 @@ namespace SOLLEVO.Tests
         {
             if (f != null) f.Dispose();
             File.Delete(Work); File.Delete(Backup);
+            if (saved != null) File.WriteAllBytes(Work, saved);
         }
 
         static T F<T>(object x, string name) => (T)x.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(x);
@@ -71,7 +75,6 @@ namespace SOLLEVO.Tests
         [Fact]
         public void SaveAsWorkingFile_KeepsBackup_AndIsLoadedAtNextStart()
         {
-            File.Delete(Work);
             Start();
             Assert.Equal(82, T("EI").Rows.Count);
             Click("InsDev");
@@ -102,6 +105,63 @@ namespace SOLLEVO.Tests
             Edit(f.G_Dev, 1, 0, "Счетчик");
             Click("m_SaveCurrentFile");
             Assert.Equal("Счетчик", Read(a).Tables["Devices"].Rows[0]["Name"]);
+        }
+    
+        [Fact]
+        public void EditDevice_Params_SubParams_Values()
+        {
+            Start();
+            Click("InsDev");
+            Edit(f.G_Dev, 1, 0, "Прибор");
+            Click("InsPar");
+            var gp = G("G_Params");
+            Edit(gp, 0, 0, "Режим");
+            Edit(gp, 1, 0, (byte)7);
+            gp.CurrentCell = gp[2, 0];
+            Assert.True(F<GroupBox>(f, "GB_Sub").Visible);
+            Click("InsSub");
+            Edit(G("G_SubParams"), 2, 0, "Бит 0");
+            Edit(G("G_SubParams"), 3, 0, 1);
+            Click("InsSubVal");
+            Edit(G("G_SubVal"), 2, 0, "вкл");
+            Assert.Equal(new[] { ": Число значений не может превышать указанного количества." }, Ui.Run(() => Click("InsSubVal")));
+            Ui.Run(() => Click("m_SaveAs"), Ui.Click("OK"));
+            var ds = Read(Work);
+            Assert.Equal("Прибор", ds.Tables["Devices"].Rows[0]["Name"]);
+            Assert.Equal(new object[] { 1, 1, "Режим", (byte)7, (short)1 }, ds.Tables["Params"].Rows[0].ItemArray.Where((v, i) => new[] { 0, 1, 2, 3, 8 }.Contains(i)));
+            Assert.Equal(new object[] { 1, 1, "Бит 0", 1 }, ds.Tables["SubParams"].Rows[0].ItemArray.Take(4));
+            Assert.Equal(new object[] { 0, 1, "вкл" }, ds.Tables["SubValue"].Rows[0].ItemArray.Take(3));
+        }
+    
+        [Fact]
+        public void EditLogicalDevices_TheirParams_AndSpecificParams()
+        {
+            Start();
+            Click("InsDev");
+            F<TabControl>(f, "TCParams").SelectedIndex = 1;
+            Click("InsLogDev");
+            Edit(G("G_LogDev"), 3, 0, "Текущие");
+            Click("InsLogParams");
+            Click("InsLogParams");
+            Edit(G("G_LParams"), 2, 1, "Энергия");
+            F<TabControl>(f, "tabControl1").SelectedIndex = 1;
+            Click("InsSpec");
+            var gs = G("G_SpecParams");
+            Edit(gs, 1, 0, "Флаг");
+            Edit(gs, 2, 0, (byte)7);
+            gs.CurrentCell = gs[3, 0];
+            Assert.True(F<GroupBox>(f, "gb_SpecSub").Visible);
+            Click("InsSpecSub");
+            Edit(G("G_SpecSub"), 3, 0, 2);
+            Click("InsSpecVal");
+            Edit(G("G_SpecVal"), 2, 0, "да");
+            Ui.Run(() => Click("m_SaveAs"), Ui.Click("OK"));
+            var ds = Read(Work);
+            Assert.Equal(new object[] { 1, 1, (byte)1, "Текущие" }, ds.Tables["LDevices"].Rows[0].ItemArray.Take(4));
+            Assert.Equal(new object[] { 2, 1, 2, DBNull.Value, "Энергия" }, ds.Tables["LParams"].Rows[1].ItemArray.Take(5));
+            Assert.Equal(new object[] { 1, 1, "Флаг", (byte)7 }, ds.Tables["DopParams"].Rows[0].ItemArray.Take(4));
+            Assert.Equal(new object[] { 1, 1, DBNull.Value, 2 }, ds.Tables["DopSubParams"].Rows[0].ItemArray.Take(4));
+            Assert.Equal(new object[] { 1, 1, "да" }, ds.Tables["DopSubValue"].Rows[0].ItemArray.Take(3));
         }
     }
 }
