@@ -163,5 +163,46 @@ namespace SOLLEVO.Tests
             Assert.Equal(new object[] { 1, 1, DBNull.Value, 2 }, ds.Tables["DopSubParams"].Rows[0].ItemArray.Take(4));
             Assert.Equal(new object[] { 1, 1, "да" }, ds.Tables["DopSubValue"].Rows[0].ItemArray.Take(3));
         }
+    
+        /// <summary>A started editor holding one described device, as one with a working file would.</summary>
+        void Sample()
+        {
+            Start();
+            T("Vid_dev_Conf").Rows.Add(1, "Счетчик");
+            T("Devices").Rows.Add(1, "Прибор", 1, 1000, 3, 5, 0, 1, 1, 1);
+            T("Params").Rows.Add(1, 1, "Режим", 7, 0, 1, false, 0, 1);
+            T("SubParams").Rows.Add(1, 1, "Бит 0", 2, 0, 0);
+            T("SubValue").Rows.Add(0, 1, "вкл");
+            T("LDevices").Rows.Add(1, 1, 1, "Текущие");
+            for (int i = 1; i <= 3; i++) T("LParams").Rows.Add(i, 1, i, 0, "P" + i, 4, 1, i, 17 + i, 1.0);
+            T("DopParams").Rows.Add(1, 1, "Флаг", 7, 0, 1);
+            T("DopSubParams").Rows.Add(1, 1, "Способ", 2, 0, 0);
+            T("DopSubValue").Rows.Add(0, 1, "да");
+            f.G_Dev.CurrentCell = f.G_Dev[1, 0];
+            F<TabControl>(f, "TCParams").SelectedIndex = 1;
+            G("G_LogDev").CurrentCell = G("G_LogDev")[3, 0];
+        }
+
+        [Fact]
+        public void CopyParams_LogicalDevice_AndDevice()
+        {
+            Sample();
+            var gl = G("G_LParams");
+            Ui.Run(() => Click("b_CopyAllLogParams"), Ui.Click("OK"));
+            Assert.Equal(6, gl.RowCount);
+            gl.ClearSelection(); gl.Rows[1].Selected = true;
+            Ui.Run(() => Click("b_CopySelectedLogParams"), Ui.Click("OK"));
+            Assert.Equal("P1 P2 P3 P1 P2 P3 P2", string.Join(" ", T("LParams").Select("Id_LD=1", "Idx").Select(r => r["Name"])));
+            Ui.Run(() => Click("b_CopyLogDev_In"), Ui.Click("OK"));
+            Assert.Equal("_копия Текущие", T("LDevices").Rows[1]["Name"]);
+            Assert.Equal(7, T("LParams").Select("Id_LD=2").Length);
+            Assert.Equal(new[] { 2, 2, 2 }, new[] { "DopParams", "DopSubParams", "DopSubValue" }.Select(t => T(t).Rows.Count));
+            Ui.Run(() => Click("m_copyPhisDev"), Ui.Click("OK"));
+            Assert.Equal("_копия Прибор", T("Devices").Rows[1]["Name"]);
+            Assert.Equal(new[] { 2, 2, 2, 4, 28, 4 }, new[] { "Params", "SubParams", "SubValue", "LDevices", "LParams", "DopParams" }.Select(t => T(t).Rows.Count));
+            G("G_LogDev").CurrentCell = G("G_LogDev")[3, 0];
+            Ui.Run(() => Click("b_CopyLogDev_Out"), d => { ((InputBox)d).RezultValue.Text = "2"; Ui.Click("Ok")(d); }, Ui.Click("OK"));
+            Assert.Equal(3, T("LDevices").Select("Id_Dev=2").Length);
+        }
     }
 }
