@@ -174,7 +174,7 @@ namespace SOLLEVO.Tests
             T("SubParams").Rows.Add(1, 1, "Бит 0", 2, 0, 0);
             T("SubValue").Rows.Add(0, 1, "вкл");
             T("LDevices").Rows.Add(1, 1, 1, "Текущие");
-            for (int i = 1; i <= 3; i++) T("LParams").Rows.Add(i, 1, i, 0, "P" + i, 4, 1, i, 17 + i, 1.0);
+            for (int i = 1; i <= 3; i++) T("LParams").Rows.Add(i, 1, i, 0, "P" + i, 4, 1, i, new[] { 2, 3, 18 }[i - 1], 1.0);
             T("DopParams").Rows.Add(1, 1, "Флаг", 7, 0, 1);
             T("DopSubParams").Rows.Add(1, 1, "Способ", 2, 0, 0);
             T("DopSubValue").Rows.Add(0, 1, "да");
@@ -203,6 +203,60 @@ namespace SOLLEVO.Tests
             G("G_LogDev").CurrentCell = G("G_LogDev")[3, 0];
             Ui.Run(() => Click("b_CopyLogDev_Out"), d => { ((InputBox)d).RezultValue.Text = "2"; Ui.Click("Ok")(d); }, Ui.Click("OK"));
             Assert.Equal(3, T("LDevices").Select("Id_Dev=2").Length);
+        }
+    
+        [Fact]
+        public void MoveParam_UpAndDown()
+        {
+            Sample();
+            var gl = G("G_LParams");
+            gl.CurrentCell = gl[2, 1];
+            Click("b_ParUp");
+            Assert.Equal("P2 P1 P3", string.Join(" ", T("LParams").Select("", "Id").Select(r => r["Name"])));
+            Assert.Equal(0, gl.CurrentCell.RowIndex);
+            Click("b_ParDown");
+            Click("b_ParDown");
+            Assert.Equal("P1 P3 P2", string.Join(" ", T("LParams").Select("", "Id").Select(r => r["Name"])));
+            Assert.Equal(new object[] { (byte)2, (byte)3 }, new[] { T("LParams").Rows[2]["ValType"], T("LParams").Rows[2]["EI_Code"] });
+            Assert.Equal(2, gl.CurrentCell.RowIndex);
+        }
+
+        [Fact]
+        public void LinkDefaults_AreShownAndSaved()
+        {
+            Sample();
+            F<TabControl>(f, "TCParams").SelectedIndex = 0;
+            f.G_Dev.CurrentCell = f.G_Dev[1, 0];
+            var timeout = F<NumericUpDown>(f, "E_TimeOut");
+            var save = F<Button>(f, "b_SaveDefParameters");
+            Assert.Equal(new object[] { 1000m, 5, (ushort)1, (ushort)1, false },
+                new object[] { timeout.Value, F<ComboBox>(f, "E_link_speed").SelectedIndex, F<ComboBox>(f, "Viddev").SelectedValue, F<ComboBox>(f, "Viddev_Conf").SelectedValue, save.Enabled });
+            timeout.Value = 2500;
+            F<ComboBox>(f, "Viddev").SelectedValue = (ushort)3;
+            Assert.True(save.Enabled);
+            save.PerformClick();
+            Ui.Run(() => Click("m_SaveAs"), Ui.Click("OK"));
+            var dev = Read(Work).Tables["Devices"].Rows[0];
+            Assert.Equal(new object[] { (ushort)2500, (byte)3, (byte)5, (ushort)3 }, new[] { dev["Def_TimeOut"], dev["Def_NumTry"], dev["Def_Speed"], dev["Vid_dev"] });
+        }
+
+        /// <summary>
+        /// Editing a unit shows only the units of the row's value type; the next finished edit shows them
+        /// all again. (Under Mono a choice in a grid combo column can't be committed: Mono's combo cell
+        /// parses the shown name as the value, so the unit edit is cancelled here, as Escape does.)
+        /// </summary>
+        [Fact]
+        public void UnitFilter_FollowsTheValueType()
+        {
+            Sample();
+            var gl = G("G_LParams");
+            var ei = F<BindingSource>(f, "eIBindingSource");
+            gl.CurrentCell = gl[7, 2];
+            gl.BeginEdit(true);
+            Assert.Equal(new[] { "куб.м", "л" }, ei.Cast<DataRowView>().Select(r => r["Name"]));
+            gl.CancelEdit();
+            Edit(gl, 2, 2, "Объем");
+            Assert.Equal(82, ei.Count);
         }
     }
 }
