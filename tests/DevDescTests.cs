@@ -258,5 +258,30 @@ namespace SOLLEVO.Tests
             Edit(gl, 2, 2, "Объем");
             Assert.Equal(82, ei.Count);
         }
+    
+        [Fact]
+        public void ImportRCX_FromADosBasFile()
+        {
+            string rcx = Path.Combine(Dir, "rcx.xml"), bas = Path.Combine(Dir, "rcx.bas");
+            new DS_Devices().WriteXml(rcx);
+            Func<string, string, string, string, string> line = (rec, db, off, type) => rec.PadRight(61) + db + off.PadLeft(5) + type.PadLeft(3);
+            File.WriteAllLines(bas, new[] { line("A1/Энергия", "1", "0A", "82"), line("A1/Объем", "1", "0E", "4"), line("D2/03/Архив", "2", "0", "42") },
+                System.Text.Encoding.GetEncoding(866));
+            Start(rcx);
+            Ui.Run(() => Click("m_ImportRCX"), d => d.BeginInvoke((Action)(() =>
+            {
+                F<CheckBox>(d, "ch_DOS").Checked = true;
+                F<Button>(d, "b_OpenFile").PerformClick();
+                F<Button>(d, "b_Run").PerformClick();
+            })), FileName(bas, "Open"));
+            Click("m_SaveCurrentFile");
+            var ds = Read(rcx);
+            Assert.Equal(new object[] { 65535, (byte)2 }, new[] { ds.Tables["Devices"].Rows[0]["Id"], ds.Tables["Devices"].Rows[0]["TypeDevice"] });
+            Assert.Equal(new[] { "Периодическая база №1", "Архивная база №2 (3)" }, ds.Tables["LDevices"].Rows.Cast<DataRow>().Select(r => r["Name"]));
+            Assert.Equal(new object[] { 65535, 65535, "Энергия", (byte)4, (ushort)4, (ushort)2, (ushort)10, "8" },
+                new[] { "Id", "Id_LD", "Name", "Id_Type", "Len", "Rcx_Len", "Rcx_offset", "Rcx_Type" }.Select(c => ds.Tables["LParams"].Rows[0][c]));
+            Assert.Equal("Объем Архив", string.Join(" ", ds.Tables["LParams"].Rows.Cast<DataRow>().Skip(1).Select(r => r["Name"])));
+            Assert.Equal(4, ds.Tables["DopSubValue"].Rows.Count);
+        }
     }
 }
