@@ -69,6 +69,14 @@ namespace DevExpress.XtraGrid {
             return cur;
         }
 
+        /// <summary>Whether a row has a field of this name (a path's first part).</summary>
+        public static bool HasField(object row, string path) {
+            string name = path.Split('.')[0].Split('!')[0];
+            if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(name);
+            if (row is DataRow dr) return dr.Table.Columns.Contains(name);
+            return row != null && Prop(row, name) != null;
+        }
+
         static object GetField(object row, string name) {
             if (row is DataRowView drv) return drv.Row.Table.Columns.Contains(name) ? drv[name] : null;
             if (row is DataRow dr) return dr.Table.Columns.Contains(name) ? dr[name] : null;

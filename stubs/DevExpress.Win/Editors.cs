@@ -167,6 +167,9 @@ namespace DevExpress.XtraEditors {
         }
         public RepositoryItemCheckEdit Properties => props;
         public IDXMenuManager MenuManager { get; set; }
+        public bool AutoSizeInLayoutControl { get; set; }
+        public string ToolTip { get; set; }
+        public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
         public event EventHandler EditValueChanged;
         public object EditValue {
             get => Checked ? props.ValueChecked : props.ValueUnchecked;
@@ -189,6 +192,8 @@ namespace DevExpress.XtraEditors {
         public ComboBoxEdit() { props = (RepositoryItemComboBox)EditHelper.Attach(this, new RepositoryItemComboBox(), ApplyProperties); }
         public RepositoryItemComboBox Properties => props;
         public IDXMenuManager MenuManager { get; set; }
+        public string ToolTip { get; set; }
+        public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
         public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
         public object EditValue {
@@ -246,6 +251,8 @@ namespace DevExpress.XtraEditors {
         protected virtual RepositoryItemLookUpEditBase CreateProperties() => new RepositoryItemLookUpEditBase();
         public RepositoryItemLookUpEditBase Properties => props;
         public IDXMenuManager MenuManager { get; set; }
+        public string ToolTip { get; set; }
+        public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
         public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
         public object EditValue {
@@ -298,6 +305,7 @@ namespace DevExpress.XtraEditors {
     public class LookUpEdit : LookUpEditBase {
         protected override RepositoryItemLookUpEditBase CreateProperties() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
+        public event GetNotInListValueEventHandler GetNotInListValue { add => Properties.GetNotInListValue += value; remove => Properties.GetNotInListValue -= value; }
     }
 
     public class TreeListLookUpEdit : LookUpEditBase {
@@ -315,6 +323,7 @@ namespace DevExpress.XtraEditors {
         public RadioGroup() { props = (RepositoryItemRadioGroup)EditHelper.Attach(this, new RepositoryItemRadioGroup(), Build); }
         public RepositoryItemRadioGroup Properties => props;
         public IDXMenuManager MenuManager { get; set; }
+        public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler EditValueChanged;
         public int SelectedIndex {
@@ -424,6 +433,7 @@ namespace DevExpress.XtraEditors {
     public class DropDownButton : SimpleButton {
         public object DropDownControl { get; set; }
         public object MenuManager { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         protected override void OnClick(EventArgs e) {
             base.OnClick(e);
             if (DropDownControl is ContextMenuStrip m) m.Show(this, new Point(0, Height));
@@ -431,11 +441,13 @@ namespace DevExpress.XtraEditors {
         }
     }
 
-    public class PanelControl : Panel {
+    public class PanelControl : Panel, ISupportInitialize {
         BorderStyles border = BorderStyles.Default;
         public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
         public new BorderStyles BorderStyle { get => border; set { border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class GroupControl : GroupBox {

@@ -154,12 +154,15 @@ namespace DevExpress.XtraGrid.Columns {
         public DefaultBoolean AllowSortDefault { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
-        public bool AllowMerge { get; set; } = true;
+        public DefaultBoolean AllowMerge { get; set; }
         public bool AllowIncrementalSearch { get; set; } = true;
+    }
+    public class OptionsColumnEditForm {
+        public DefaultBoolean Visible { get; set; }
     }
     public class OptionsColumnFilter {
         public bool AllowFilter { get; set; } = true;
@@ -204,6 +207,7 @@ namespace DevExpress.XtraGrid.Columns {
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public OptionsColumnEditForm OptionsEditForm { get; } = new OptionsColumnEditForm();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public string ToolTip { get; set; }

@@ -34,6 +34,10 @@ namespace DevExpress.XtraGrid.Views.Grid {
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
+    public class GridOptionsEditForm {
+        public int EditFormColumnCount { get; set; }
+    }
+
     /// <summary>Table view; as a master it shows the detail rows of the focused row (LevelTree) below the grid.</summary>
     public class GridView : ColumnView {
         public GridView() { }
@@ -51,6 +55,7 @@ namespace DevExpress.XtraGrid.Views.Grid {
         public string GroupFormat { get; set; }
         public string NewItemRowText { get; set; }
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
+        public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
 
         internal override void StyleRow(int rowHandle, DataGridViewCellStyle style) {
             if (RowStyle == null) return;

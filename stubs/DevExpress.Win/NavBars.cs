@@ -69,6 +69,10 @@ namespace DevExpress.XtraNavBar {
         public bool Expanded { get => expanded; set { expanded = value; Owner?.Rebuild(); } }
         public bool Visible { get => visible; set { visible = value; Owner?.Rebuild(); } }
         public NavBarItemLinkCollection ItemLinks { get; }
+        public int SelectedLinkIndex {
+            get => Owner?.SelectedLink?.Group == this ? ItemLinks.IndexOf(Owner.SelectedLink) : -1;
+            set { if (Owner != null && value >= 0 && value < ItemLinks.Count) Owner.SelectedLink = ItemLinks[value]; }
+        }
         public NavBarGroupStyle GroupStyle { get; set; }
         public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }

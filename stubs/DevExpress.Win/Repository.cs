@@ -246,7 +246,14 @@ namespace DevExpress.XtraEditors.Repository {
         /// <summary>The rows of DataSource as a list.</summary>
         public IList GetRows() => DevExpress.XtraGrid.DataHelper.GetList(dataSource, null);
         public object GetRowValue(object row) => string.IsNullOrEmpty(valueMember) ? row : DevExpress.XtraGrid.DataHelper.GetValue(row, valueMember);
-        public object GetRowText(object row) => string.IsNullOrEmpty(displayMember) ? row : DevExpress.XtraGrid.DataHelper.GetValue(row, displayMember);
+        /// <summary>Text of a row; a DisplayMember the rows lack is asked of GetNotInListValue.</summary>
+        public object GetRowText(object row) {
+            if (string.IsNullOrEmpty(displayMember)) return row;
+            if (GetNotInListValue == null || DevExpress.XtraGrid.DataHelper.HasField(row, displayMember)) return DevExpress.XtraGrid.DataHelper.GetValue(row, displayMember);
+            var e = new GetNotInListValueEventArgs(displayMember, GetRows().IndexOf(row));
+            GetNotInListValue((object)OwnerEdit ?? this, e);
+            return e.Value;
+        }
         /// <summary>The source row whose ValueMember equals value, or null.</summary>
         public object GetDataSourceRowByKeyValue(object value) {
             if (value == null) return null;
@@ -269,6 +276,7 @@ namespace DevExpress.XtraEditors.Repository {
 
     public class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase {
         public DevExpress.XtraTreeList.TreeList TreeList { get; set; }
+        public bool HideSelection { get; set; }
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit {

@@ -57,6 +57,8 @@ namespace DevExpress.XtraTab {
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangedEventHandler SelectedPageChanging;
         public DevExpress.Utils.AppearanceObject AppearancePage { get; } = new DevExpress.Utils.AppearanceObject();
+        public new DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public string PaintStyleName { get; set; }
         public XtraTabPage SelectedTabPage {
             get => SelectedTab as XtraTabPage;
             set { if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value; }
@@ -69,8 +71,8 @@ namespace DevExpress.XtraTab {
             get => showHeader;
             set {
                 showHeader = value;
-                if (value == DefaultBoolean.False) { Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
-                else { Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; }
+                if (value == DefaultBoolean.False) { base.Appearance = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
+                else { base.Appearance = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; }
                 PerformLayout();
             }
         }

@@ -44,6 +44,7 @@ namespace DevExpress.XtraTreeList.Nodes {
         public object GetValue(int columnIndex) => columnIndex >= 0 && columnIndex < values.Count ? values[columnIndex] : null;
         public object GetValue(TreeListColumn column) => GetValue(column?.AbsoluteIndex ?? -1);
         public object GetValue(string fieldName) => GetValue(TreeList?.Columns[fieldName]);
+        public string GetDisplayText(int columnIndex) => Convert.ToString(GetValue(columnIndex));
         public void SetValue(int columnIndex, object value) {
             while (values.Count <= columnIndex) values.Add(null);
             values[columnIndex] = value;
@@ -97,6 +98,7 @@ namespace DevExpress.XtraTreeList {
     }
     public class TreeListAppearances {
         public AppearanceObject FocusedNode { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();

@@ -70,7 +70,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         public bool AutoExpandAllGroups { get; set; }
         public bool KeepFocusedRowOnUpdate { get; set; } = true;
         public GridEditingMode EditingMode { get; set; }
-        public bool AllowFixedGroups { get; set; }
+        public DefaultBoolean AllowFixedGroups { get; set; }
     }
 
     public class ColumnViewOptionsView : ViewOptions {
@@ -85,6 +85,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         public bool ShowViewCaption { get; set; }
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool ShowDetailButtons { get; set; } = true;
+        public bool ShowGroupExpandCollapseButtons { get; set; } = true;
         public bool AllowCellMerge { get; set; }
         public bool ShowFooter { get; set; }
         public bool ShowHorizontalLines { get; set; } = true;
@@ -109,6 +110,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         public bool SmartDetailExpand { get; set; } = true;
         public bool AllowZoomDetail { get; set; } = true;
         public bool AllowExpandEmptyDetails { get; set; }
+        public bool EnableDetailToolTip { get; set; }
     }
 
     public class ViewOptionsCustomization : ViewOptions {
@@ -131,6 +133,10 @@ namespace DevExpress.XtraGrid.Views.Base {
 
     public class ViewOptionsMisc {
         public bool AllowFindPanel { get; set; } = true;
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowFilterIncrementalSearch { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
         public bool HighlightFindResults { get; set; } = true;
         public bool ShowClearButton { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
@@ -189,6 +195,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         public void EndDataUpdate() { ResetData(); }
         public void LayoutChanged() { }
         public virtual void RefreshData() { ResetData(); }
+        public virtual int RowCount => 0;
         internal virtual void ResetData() { }
         internal void RaiseClick(EventArgs e) => Click?.Invoke(this, e);
         internal void RaiseDoubleClick(EventArgs e) => DoubleClick?.Invoke(this, e);
@@ -339,7 +346,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         static object RowKey(object row) => row is DataRowView d ? d.Row : row;
 
         // ---- row access ----
-        public int RowCount { get { EnsureData(); return rows.Count; } }
+        public override int RowCount { get { EnsureData(); return rows.Count; } }
         public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int h) { EnsureData(); return h >= 0 && h < rows.Count; }
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
