@@ -515,16 +515,65 @@ namespace DevExpress.XtraEditors {
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
 
-    public class TileItem {
+    public class TileItemElement {
         public string Text { get; set; }
+        public Image Image { get; set; }
+    }
+
+    /// <summary>A tile: a button in its TileControl; a click raises ItemClick here and on the control.</summary>
+    public class TileItem : Component {
+        string text;
+        bool enabled = true, visible = true;
+        internal TileControl Owner;
+        public List<TileItemElement> Elements { get; } = new List<TileItemElement>();
+        public string Text { get => text ?? (Elements.Count > 0 ? Elements[0].Text : ""); set { text = value; Owner?.Rebuild(); } }
         public object Tag { get; set; }
         public string Name { get; set; }
+        public bool Enabled { get => enabled; set { enabled = value; Owner?.Rebuild(); } }
+        public bool Visible { get => visible; set { visible = value; Owner?.Rebuild(); } }
+        public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
+        public event TileItemClickEventHandler ItemClick;
+        public void PerformItemClick() { var e = new TileItemEventArgs(this); ItemClick?.Invoke(this, e); Owner?.RaiseItemClick(e); }
     }
     public class TileItemEventArgs : EventArgs {
         public TileItemEventArgs(TileItem item) { Item = item; }
         public TileItem Item { get; }
     }
     public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
+
+    public class TileGroup : Component {
+        internal TileControl Owner;
+        public TileGroup() { Items.Changed += (s, e) => Owner?.Rebuild(); }
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public NotifyCollection<TileItem> Items { get; } = new NotifyCollection<TileItem>();
+    }
+
+    /// <summary>Tiles of its groups, in order, as buttons.</summary>
+    public class TileControl : FlowLayoutPanel {
+        public TileControl() { AutoScroll = true; Groups.Changed += (s, e) => Rebuild(); }
+        public NotifyCollection<TileGroup> Groups { get; } = new NotifyCollection<TileGroup>();
+        public int MaxId { get; set; }
+        public event TileItemClickEventHandler ItemClick;
+        internal void RaiseItemClick(TileItemEventArgs e) { ItemClick?.Invoke(this, e); }
+        internal void Rebuild() {
+            SuspendLayout();
+            foreach (Control c in Controls.Cast<Control>().ToList()) { Controls.Remove(c); c.Dispose(); }
+            foreach (var g in Groups) {
+                g.Owner = this;
+                foreach (var t in g.Items) {
+                    t.Owner = this;
+                    if (!t.Visible) continue;
+                    var img = t.Elements.Select(el => el.Image).FirstOrDefault(i => i != null);
+                    var b = new Button { Text = t.Text, Name = t.Name, Enabled = t.Enabled, Size = new Size(120, 80), Image = img, TextImageRelation = TextImageRelation.ImageAboveText };
+                    var tile = t;
+                    b.Click += (s, e) => tile.PerformItemClick();
+                    Controls.Add(b);
+                }
+            }
+            ResumeLayout();
+        }
+    }
 }
 
 namespace DevExpress.XtraEditors.Container {
