@@ -387,7 +387,7 @@ namespace DevExpress.XtraEditors {
     }
 
     /// <summary>Check list whose Items are CheckedListBoxItem objects; ItemCheck is raised after the state changed.</summary>
-    public class CheckedListBoxControl : CheckedListBox {
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize {
         public CheckedListBoxControl() { Items = new CheckedListBoxItemCollection(this); CheckOnClick = true; }
         internal ObjectCollection BaseItems => base.Items;
         public new CheckedListBoxItemCollection Items { get; }
@@ -395,6 +395,8 @@ namespace DevExpress.XtraEditors {
         public new event Controls.ItemCheckEventHandler ItemCheck;
         public new SelectionMode SelectionMode { get => base.SelectionMode; set { if (value == SelectionMode.One || value == SelectionMode.None) base.SelectionMode = SelectionMode.One; } }
         public IDXMenuManager MenuManager { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice) {
             base.OnItemCheck(ice);
             if (ice.Index < 0 || ice.Index >= Items.Count) return;
@@ -450,11 +452,13 @@ namespace DevExpress.XtraEditors {
         public void EndInit() { }
     }
 
-    public class GroupControl : GroupBox {
+    public class GroupControl : GroupBox, ISupportInitialize {
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>One side of SplitContainerControl: a panel that can draw its Text as a caption.</summary>
