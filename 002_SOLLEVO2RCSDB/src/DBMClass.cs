@@ -1028,7 +1028,7 @@ namespace SOLLEVO._2RCS_DB
         /// <param name="_NetAdr">сетевой адрес регистратора</param>
         /// <param name="_Description">текстовое описание регистратора</param>
         /// <returns></returns>
-        public Regs Create_Registrator(Proj_Versions new_Vers, RefPoint _Id_Point = null, int _SN = 0, bool _IsActualMap = false, bool _IsCompil = false, bool _IsDel = false, bool _IsPort = false, byte[] _CMap = null, DateTime _Date_Comp = default(DateTime), string _COM_Parity = null, string _COM_Port = null, string _COM_Speed = null, string _E_IP = null, int _E_Port = 0, int _TimeOut = 0, int _N_Block = 0, int _N_Try = 0, int _NetAdr = 0, string _Description = null)
+        public Regs Create_Registrator(Proj_Versions new_Vers, RefPoint _Id_Point = null, int _SN = 0, bool _IsActualMap = false, bool _IsCompil = false, bool _IsDel = false, bool _IsPort = false, byte[] _CMap = null, DateTime _Date_Comp = default(DateTime), string _COM_Parity = null, string _COM_Port = null, string _COM_Speed = null, string _E_IP = null, int _E_Port = 1, int _TimeOut = 7, int _N_Block = 200, int _N_Try = 3, int _NetAdr = 0, string _Description = null)
         {
             int _id = Get_MaxId(typeof(Regs)) + 1;
             Regs _new_reg = new Regs(_MainSession);

@@ -106,7 +106,7 @@ namespace DevExpress.Xpo
     }
 
     // A plain Session writes on Save()/Delete(); a UnitOfWork collects them until CommitChanges.
-    public class Session : Component
+    public class Session : Component, ISupportInitialize
     {
         IDataLayer dataLayer;
         internal bool constructingForLoad;
@@ -137,6 +137,8 @@ namespace DevExpress.Xpo
         public bool IsConnected { get { return (dataLayer ?? XpoDefault.DataLayer) != null; } }
         public void Connect() { }
         public void Disconnect() { }
+        public void BeginInit() { }
+        public void EndInit() { }
 
         // --- identity map ---
         Dictionary<object, PersistentBase> MapOf(XPClassInfo ci)

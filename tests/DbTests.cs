@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using System.Linq;
+using DevExpress.Data.Filtering;
+using DevExpress.Xpo;
+using SOLLEVO._2RCS_DB;
+using Xunit;
+
+namespace SOLLEVO.Tests
+{
+    [Collection("db")]
+    public class DbTests
+    {
+        static DBMClass Connect()
+        {
+            DBMClass dbc = new DBMClass();
+            Assert.True(dbc.Connect2DB());
+            return dbc;
+        }
+
+        static string Unique(string s) { return s + " " + Guid.NewGuid().ToString("N").Substring(0, 8); }
+
+        /// <summary>Fills F_Login and presses its OK button.</summary>
+        static Action<Form> Login(string user, string pass)
+        {
+            return f => { ((F_Login)f).t_User.Text = user; ((F_Login)f).t_Pass.Text = pass; Ui.Click("Войти")(f); };
+        }
+
+        /// <summary>A project with working version 1, as Create_Project and CreateVersion make them (the owner account must exist).</summary>
+        static Proj_Versions NewProject(DBMClass dbc)
+        {
+            if (dbc.Get_Collection(typeof(Users), "Name", "Аргоадмин").Count == 0)
+            {
+                Ui.Run(() => dbc.ProLogin(), Login("Аргоадмин", "123"), Ui.Click("OK"));
+                Application.DoEvents();
+            }
+            Projects p = dbc.Create_Project(Unique("P"), "note");
+            return dbc.CreateVersion(null, p);
+        }
+
+        [Fact]
+        public void ProjectWithVersion_IsReadBackInANewSession_AndDeleted()
+        {
+            DBMClass dbc = Connect();
+            string name = Unique("P");
+            Projects p = new Projects(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Projects)) + 1, Name = name, Prim = "note" };
+            Proj_Versions v = new Proj_Versions(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Proj_Versions)) + 1, Id_Proj = p, Idx = 1 };
+            dbc.Commit();
+            Assert.Equal(v.Id, dbc.Get_MaxId(typeof(Proj_Versions)));
+
+            DBMClass other = Connect();
+            Projects back = (Projects)other.Get_Collection(typeof(Projects), new BinaryOperator("Name", name))[0];
+            Assert.Equal(new object[] { p.Id, "note" }, new object[] { back.Id, back.Prim });
+            Assert.Equal(new[] { v.Id }, back.Proj_Versionss.Select(x => x.Id).ToArray());
+            // criteria text as 004 builds it ("...=5" + "and ..." with no space)
+            Assert.Same(back, ((Proj_Versions)other.Get_Collection(typeof(Proj_Versions), "Id_Proj=" + back.Id + "and Idx=1")[0]).Id_Proj);
+
+            other.Delete_From_Collection(typeof(Proj_Versions), "Id_Proj", back.Id.ToString());
+            back.Delete();
+            other.Commit();
+            Assert.Equal(0, Connect().Get_Collection(typeof(Projects), "Name", name).Count);
+        }
+    
+        [Fact]
+        public void FirstStart_AsksConnectionSettings_WritesDbCon_AndConnects()
+        {
+            DBMClass saved = new DBMClass();
+            string text = File.ReadAllText(saved.DBCon_file);
+            try
+            {
+                File.Delete(saved.DBCon_file);
+                DBMClass dbc = new DBMClass();
+                bool ok = false;
+                var seen = Ui.Run(() => ok = dbc.Connect2DB(true), f =>
+                {
+                    F_DBLogin d = (F_DBLogin)f;
+                    d.c_DBType.Text = saved._DBType; d.t_DataSource.Text = saved._DataSource; d.t_Port.Text = saved._Port;
+                    d.t_InitialCatalog.Text = saved._InitialCatalog; d.t_UserID.Text = saved._UserID; d.t_Password.Text = saved._Password;
+                    Ui.Click("Сохранить")(f);
+                });
+                Assert.Equal(new[] { "Подключение к БД: " + string.Join(" ", new[] { "Тип БД", "Сервер", "Порт", "БД (файл)", "Пользователь", "Пароль", "", "Таймаут" }) }, seen);
+                Assert.True(ok);
+                Assert.Equal(saved._InitialCatalog, new DBMClass()._InitialCatalog);
+            }
+            finally
+            {
+                File.WriteAllText(saved.DBCon_file, text);
+            }
+        }
+
+        [Fact]
+        public void Login_OnEmptyDatabase_CreatesDefaultUsers_AndChecksThePassword()
+        {
+            DBMClass dbc = Connect();
+            dbc._MainSession.Delete(dbc.Get_Collection(typeof(Users)));
+            dbc.Commit();
+            bool ok = false;
+            var seen = Ui.Run(() => ok = dbc.ProLogin(), Login("Аргоадмин", "123"), Ui.Click("OK"), Ui.Click("OK"));
+            Assert.True(ok);
+            Assert.Contains("пользователей по умолчанию", seen[1]);
+            Assert.Contains("успешно создан", seen[2]);
+            Application.DoEvents(); // ProLogin called Application.Exit (the program is to be started again): take its quit message
+            Users u = (Users)Connect().Get_Collection(typeof(Users), "Name", "Аргопользователь")[0];
+            Assert.Equal(dbc.GetHashString("111").ToString(), u.Pass);
+
+            seen = Ui.Run(() => ok = dbc.ProLogin(4), Login("Аргопользователь", "123"));
+            Assert.False(ok);
+            Assert.Equal("Вход в систему: Пароль не верный", seen[1]);
+            Assert.True(Ui.Run(() => ok = dbc.ProLogin(4), Login("Аргопользователь", "111")).Count == 1 && ok);
+            Assert.Equal(new[] { "Аргопользователь", "Пользователь" }, new[] { dbc._DefUser, dbc._DefRole });
+        }
+
+        [Fact]
+        public void SelectProject_ShowsProjectsWithVersions_AndSetsTheChosenVersion()
+        {
+            DBMClass dbc = Connect();
+            Proj_Versions v1 = NewProject(dbc);
+            Assert.True(dbc.MakeVersRO(v1));
+            Proj_Versions v2 = dbc.CreateVersion(v1);
+            Action<Form> pick(bool onlyWork) => f =>
+            {
+                GridControl g = Ui.All(f).OfType<GridControl>().First();
+                GridView pv = (GridView)g.MainView;
+                Ui.All(f).OfType<DevExpress.XtraEditors.CheckEdit>().First().Checked = onlyWork;
+                pv.FocusedRowHandle = Enumerable.Range(0, pv.RowCount).First(i => (int)pv.GetRowCellValue(i, "Id") == v1.Id_Proj.Id);
+                if (!onlyWork)
+                {
+                    GridView vv = (GridView)pv.GetDetailView(pv.FocusedRowHandle, 1);
+                    Assert.Equal(new[] { 1, 2 }, Enumerable.Range(0, vv.RowCount).Select(i => (int)vv.GetRowCellValue(i, "Idx")).OrderBy(i => i));
+                    vv.FocusedRowHandle = Enumerable.Range(0, vv.RowCount).First(i => (int)vv.GetRowCellValue(i, "Idx") == 1);
+                }
+                Ui.Click("Выбрать")(f);
+            };
+            Ui.Run(dbc.SelectProject, pick(true));
+            Assert.Equal(new object[] { (uint)v1.Id_Proj.Id, (uint)v2.Id, 2u, false }, new object[] { dbc._Proj_Id, dbc._Vers_Id, dbc._Vers_Nom, dbc._RO_Version });
+            Ui.Run(dbc.SelectProject, pick(false));
+            Assert.Equal(new object[] { (uint)v1.Id, 1u, true }, new object[] { dbc._Vers_Id, dbc._Vers_Nom, dbc._RO_Version });
+        }
+
+        [Fact]
+        public void CopyVersInWork_CopiesTheRegistratorAndItsDevices_IntoANewWorkingVersion()
+        {
+            DBMClass dbc = Connect();
+            Proj_Versions v1 = NewProject(dbc);
+            Assert.Equal(new object[] { 1, 1, "В работе" }, new object[] { v1.Idx, v1.Status.Id, v1.Status.Name });
+            Regs r = dbc.Create_Registrator(v1);
+            Assert.Equal(new[] { 1, 7, 200, 3 }, new[] { r.E_Port, r.TimeOut, r.N_Block, r.N_Try }); // what F_RegBrowser's editors accept
+            r.SN = 4711;
+            Vid_dev vd = new Vid_dev(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Vid_dev)) + 1, Name = "vd" };
+            Devices d = new Devices(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Devices)) + 1 };
+            dbc.Commit();
+            Assert.NotNull(dbc.Create_F_devices(1, 0, r, vd, d, "counter", 2, 9600, "8", 1, 100, 3, null));
+            Assert.True(dbc.MakeVersRO(v1));
+            Assert.Equal("Архив", v1.Status.Name);
+            Assert.True(dbc.CopyVersInWork(v1));
+
+            Proj_Versions v2 = Connect().Get_Collection(typeof(Proj_Versions), "Id_Proj", v1.Id_Proj.Id.ToString()).Cast<Proj_Versions>().Single(v => v.Idx == 2);
+            Assert.Equal(1, v2.Status.Id);
+            Regs r2 = v2.RegsCollection.Single();
+            Assert.Equal(new object[] { 4711, 1 }, new object[] { r2.SN, r2.Id_Prototype.ID });
+            Assert.NotEqual(r.Id, r2.Id);
+            F_devices f2 = r2.F_devicess.Single();
+            Assert.Equal(new object[] { "counter", 9600, vd.Id, d.Id }, new object[] { f2.FName, f2.Speed, f2.Vid_dev.Id, f2.D_Id.Id });
+        }
+    }
+}
