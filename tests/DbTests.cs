@@ -29,14 +29,18 @@ namespace SOLLEVO.Tests
             return f => { ((F_Login)f).t_User.Text = user; ((F_Login)f).t_Pass.Text = pass; Ui.Click("Войти")(f); };
         }
 
+        /// <summary>The default accounts, made by ProLogin on a database without users.</summary>
+        static void EnsureUsers(DBMClass dbc)
+        {
+            if (dbc.Get_Collection(typeof(Users), "Name", "Аргоадмин").Count > 0) return;
+            Ui.Run(() => dbc.ProLogin(), Login("Аргоадмин", "123"), Ui.Click("OK"));
+            Application.DoEvents(); // ProLogin called Application.Exit (the program is to be started again): take its quit message
+        }
+
         /// <summary>A project with working version 1, as Create_Project and CreateVersion make them (the owner account must exist).</summary>
         static Proj_Versions NewProject(DBMClass dbc)
         {
-            if (dbc.Get_Collection(typeof(Users), "Name", "Аргоадмин").Count == 0)
-            {
-                Ui.Run(() => dbc.ProLogin(), Login("Аргоадмин", "123"), Ui.Click("OK"));
-                Application.DoEvents();
-            }
+            EnsureUsers(dbc);
             Projects p = dbc.Create_Project(Unique("P"), "note");
             return dbc.CreateVersion(null, p);
         }
@@ -84,6 +88,8 @@ namespace SOLLEVO.Tests
                 Assert.Equal(new[] { "Подключение к БД: " + string.Join(" ", new[] { "Тип БД", "Сервер", "Порт", "БД (файл)", "Пользователь", "Пароль", "", "Таймаут" }) }, seen);
                 Assert.True(ok);
                 Assert.Equal(saved._InitialCatalog, new DBMClass()._InitialCatalog);
+                EnsureUsers(dbc); // then 004's start logs in with the same DBMClass
+                Assert.True(Ui.Run(() => ok = dbc.ProLogin(), Login("Аргоадмин", "123")).Count == 1 && ok);
             }
             finally
             {

@@ -69,8 +69,6 @@ namespace DevExpress.Data.Filtering
         public BinaryOperator(CriteriaOperator left, CriteriaOperator right, BinaryOperatorType type) { LeftOperand = left; RightOperand = right; OperatorType = type; }
         public BinaryOperator(string propertyName, object value, BinaryOperatorType type = BinaryOperatorType.Equal)
             : this(new OperandProperty(propertyName), value as CriteriaOperator ?? new OperandValue(value), type) { }
-        public BinaryOperator(string leftProperty, string rightProperty, BinaryOperatorType type)
-            : this(new OperandProperty(leftProperty), new OperandProperty(rightProperty), type) { }
         static readonly string[] Ops = { "=", "<>", ">", "<", "<=", ">=", "LIKE", "+", "-", "*", "/", "%", "&", "|", "^" };
 
         internal override string ToSql(SqlContext c)
