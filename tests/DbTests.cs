@@ -98,6 +98,16 @@ namespace SOLLEVO.Tests
         }
 
         [Fact]
+        public void Connect2DB_WithAWrongPassword_SaysSoAndFails()
+        {
+            DBMClass dbc = new DBMClass { _Password = "wrong" };
+            bool ok = true;
+            var seen = Ui.Run(() => ok = dbc.Connect2DB());
+            Assert.False(ok);
+            Assert.Equal(new[] { "Подключение к БД: Подключиться к БД " + dbc._InitialCatalog + " не удалось" }, seen);
+        }
+
+        [Fact]
         public void Login_OnEmptyDatabase_CreatesDefaultUsers_AndChecksThePassword()
         {
             DBMClass dbc = Connect();
@@ -117,6 +127,8 @@ namespace SOLLEVO.Tests
             Assert.Equal("Вход в систему: Пароль не верный", seen[1]);
             Assert.True(Ui.Run(() => ok = dbc.ProLogin(4), Login("Аргопользователь", "111")).Count == 1 && ok);
             Assert.Equal(new[] { "Аргопользователь", "Пользователь" }, new[] { dbc._DefUser, dbc._DefRole });
+            Assert.Equal("Вход в систему: Такой пользователь не найден", Ui.Run(() => ok = dbc.ProLogin(), Login("Никто", "1"))[1]);
+            Assert.False(ok);
         }
 
         [Fact]
@@ -155,11 +167,13 @@ namespace SOLLEVO.Tests
             Regs r = dbc.Create_Registrator(v1);
             Assert.Equal(new[] { 1, 7, 200, 3 }, new[] { r.E_Port, r.TimeOut, r.N_Block, r.N_Try }); // what F_RegBrowser's editors accept
             r.SN = 4711;
-            Vid_dev vd = new Vid_dev(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Vid_dev)) + 1, Name = "vd" };
-            Devices d = new Devices(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Devices)) + 1 };
+            // a device kind and type with ids clear of those that imported device descriptions bring
+            Vid_dev vd = new Vid_dev(dbc._MainSession) { Id = Math.Max(dbc.Get_MaxId(typeof(Vid_dev)), 50000) + 1, Name = "vd" };
+            Devices d = new Devices(dbc._MainSession) { Id = Math.Max(dbc.Get_MaxId(typeof(Devices)), 50000) + 1 };
             dbc.Commit();
             Assert.NotNull(dbc.Create_F_devices(1, 0, r, vd, d, "counter", 2, 9600, "8", 1, 100, 3, null));
             Assert.True(dbc.MakeVersRO(v1));
+            Assert.False(dbc.MakeVersRO(v1)); // only a version in work can be archived
             Assert.Equal("Архив", v1.Status.Name);
             Assert.True(dbc.CopyVersInWork(v1));
 
