@@ -167,6 +167,9 @@ namespace DevExpress.XtraEditors {
         }
         public RepositoryItemCheckEdit Properties => props;
         public IDXMenuManager MenuManager { get; set; }
+        public bool AutoSizeInLayoutControl { get; set; }
+        public string ToolTip { get; set; }
+        public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
         public event EventHandler EditValueChanged;
         public object EditValue {
             get => Checked ? props.ValueChecked : props.ValueUnchecked;
@@ -189,6 +192,8 @@ namespace DevExpress.XtraEditors {
         public ComboBoxEdit() { props = (RepositoryItemComboBox)EditHelper.Attach(this, new RepositoryItemComboBox(), ApplyProperties); }
         public RepositoryItemComboBox Properties => props;
         public IDXMenuManager MenuManager { get; set; }
+        public string ToolTip { get; set; }
+        public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
         public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
         public object EditValue {
@@ -246,6 +251,8 @@ namespace DevExpress.XtraEditors {
         protected virtual RepositoryItemLookUpEditBase CreateProperties() => new RepositoryItemLookUpEditBase();
         public RepositoryItemLookUpEditBase Properties => props;
         public IDXMenuManager MenuManager { get; set; }
+        public string ToolTip { get; set; }
+        public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
         public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
         public object EditValue {
@@ -298,6 +305,7 @@ namespace DevExpress.XtraEditors {
     public class LookUpEdit : LookUpEditBase {
         protected override RepositoryItemLookUpEditBase CreateProperties() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
+        public event GetNotInListValueEventHandler GetNotInListValue { add => Properties.GetNotInListValue += value; remove => Properties.GetNotInListValue -= value; }
     }
 
     public class TreeListLookUpEdit : LookUpEditBase {
@@ -315,6 +323,7 @@ namespace DevExpress.XtraEditors {
         public RadioGroup() { props = (RepositoryItemRadioGroup)EditHelper.Attach(this, new RepositoryItemRadioGroup(), Build); }
         public RepositoryItemRadioGroup Properties => props;
         public IDXMenuManager MenuManager { get; set; }
+        public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler EditValueChanged;
         public int SelectedIndex {
@@ -378,7 +387,7 @@ namespace DevExpress.XtraEditors {
     }
 
     /// <summary>Check list whose Items are CheckedListBoxItem objects; ItemCheck is raised after the state changed.</summary>
-    public class CheckedListBoxControl : CheckedListBox {
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize {
         public CheckedListBoxControl() { Items = new CheckedListBoxItemCollection(this); CheckOnClick = true; }
         internal ObjectCollection BaseItems => base.Items;
         public new CheckedListBoxItemCollection Items { get; }
@@ -386,6 +395,8 @@ namespace DevExpress.XtraEditors {
         public new event Controls.ItemCheckEventHandler ItemCheck;
         public new SelectionMode SelectionMode { get => base.SelectionMode; set { if (value == SelectionMode.One || value == SelectionMode.None) base.SelectionMode = SelectionMode.One; } }
         public IDXMenuManager MenuManager { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice) {
             base.OnItemCheck(ice);
             if (ice.Index < 0 || ice.Index >= Items.Count) return;
@@ -424,6 +435,7 @@ namespace DevExpress.XtraEditors {
     public class DropDownButton : SimpleButton {
         public object DropDownControl { get; set; }
         public object MenuManager { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         protected override void OnClick(EventArgs e) {
             base.OnClick(e);
             if (DropDownControl is ContextMenuStrip m) m.Show(this, new Point(0, Height));
@@ -431,18 +443,22 @@ namespace DevExpress.XtraEditors {
         }
     }
 
-    public class PanelControl : Panel {
+    public class PanelControl : Panel, ISupportInitialize {
         BorderStyles border = BorderStyles.Default;
         public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
         public new BorderStyles BorderStyle { get => border; set { border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
-    public class GroupControl : GroupBox {
+    public class GroupControl : GroupBox, ISupportInitialize {
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     /// <summary>One side of SplitContainerControl: a panel that can draw its Text as a caption.</summary>
@@ -503,16 +519,65 @@ namespace DevExpress.XtraEditors {
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
 
-    public class TileItem {
+    public class TileItemElement {
         public string Text { get; set; }
+        public Image Image { get; set; }
+    }
+
+    /// <summary>A tile: a button in its TileControl; a click raises ItemClick here and on the control.</summary>
+    public class TileItem : Component {
+        string text;
+        bool enabled = true, visible = true;
+        internal TileControl Owner;
+        public List<TileItemElement> Elements { get; } = new List<TileItemElement>();
+        public string Text { get => text ?? (Elements.Count > 0 ? Elements[0].Text : ""); set { text = value; Owner?.Rebuild(); } }
         public object Tag { get; set; }
         public string Name { get; set; }
+        public bool Enabled { get => enabled; set { enabled = value; Owner?.Rebuild(); } }
+        public bool Visible { get => visible; set { visible = value; Owner?.Rebuild(); } }
+        public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
+        public event TileItemClickEventHandler ItemClick;
+        public void PerformItemClick() { var e = new TileItemEventArgs(this); ItemClick?.Invoke(this, e); Owner?.RaiseItemClick(e); }
     }
     public class TileItemEventArgs : EventArgs {
         public TileItemEventArgs(TileItem item) { Item = item; }
         public TileItem Item { get; }
     }
     public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
+
+    public class TileGroup : Component {
+        internal TileControl Owner;
+        public TileGroup() { Items.Changed += (s, e) => Owner?.Rebuild(); }
+        public string Name { get; set; }
+        public string Text { get; set; }
+        public NotifyCollection<TileItem> Items { get; } = new NotifyCollection<TileItem>();
+    }
+
+    /// <summary>Tiles of its groups, in order, as buttons.</summary>
+    public class TileControl : FlowLayoutPanel {
+        public TileControl() { AutoScroll = true; Groups.Changed += (s, e) => Rebuild(); }
+        public NotifyCollection<TileGroup> Groups { get; } = new NotifyCollection<TileGroup>();
+        public int MaxId { get; set; }
+        public event TileItemClickEventHandler ItemClick;
+        internal void RaiseItemClick(TileItemEventArgs e) { ItemClick?.Invoke(this, e); }
+        internal void Rebuild() {
+            SuspendLayout();
+            foreach (Control c in Controls.Cast<Control>().ToList()) { Controls.Remove(c); c.Dispose(); }
+            foreach (var g in Groups) {
+                g.Owner = this;
+                foreach (var t in g.Items) {
+                    t.Owner = this;
+                    if (!t.Visible) continue;
+                    var img = t.Elements.Select(el => el.Image).FirstOrDefault(i => i != null);
+                    var b = new Button { Text = t.Text, Name = t.Name, Enabled = t.Enabled, Size = new Size(120, 80), Image = img, TextImageRelation = TextImageRelation.ImageAboveText };
+                    var tile = t;
+                    b.Click += (s, e) => tile.PerformItemClick();
+                    Controls.Add(b);
+                }
+            }
+            ResumeLayout();
+        }
+    }
 }
 
 namespace DevExpress.XtraEditors.Container {
