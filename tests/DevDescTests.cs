@@ -283,5 +283,30 @@ namespace SOLLEVO.Tests
             Assert.Equal("Объем Архив", string.Join(" ", ds.Tables["LParams"].Rows.Cast<DataRow>().Skip(1).Select(r => r["Name"])));
             Assert.Equal(4, ds.Tables["DopSubValue"].Rows.Count);
         }
+    
+        [Fact]
+        public void ReferenceBooks_AddAndDeleteRows()
+        {
+            Start();
+            var seen = Ui.Run(() => Click("m_Sprav"), d => d.BeginInvoke((Action)(() =>
+            {
+                var tabs = F<TabControl>(d, "xtraTabControl1");
+                F<Button>(d, "b_VDPlus").PerformClick();
+                tabs.SelectedIndex = 1;
+                F<Button>(d, "b_ATPlus").PerformClick();
+                tabs.SelectedIndex = 2;
+                F<Button>(d, "b_VidConf_Add").PerformClick();
+                F<Button>(d, "b_VidConf_Add").PerformClick();
+                F<DevExpress.XtraGrid.Views.Grid.GridView>(d, "v_VDConf").FocusedRowHandle = 0;
+                F<Button>(d, "b_VidConf_Del").PerformClick();
+                d.Close();
+            })), Ui.Click("Yes"));
+            Assert.StartsWith("Удаление записи: Удалить из справочника значение <Новый вид>?", seen[1]);
+            Ui.Run(() => Click("m_SaveAs"), Ui.Click("OK"));
+            var ds = Read(Work);
+            Assert.Equal(new object[] { (ushort)6, "Новый вид" }, ds.Tables["Vid_dev"].Rows[5].ItemArray);
+            Assert.Equal(new object[] { (short)1, "Новый вид" }, ds.Tables["AttrType"].Rows[0].ItemArray);
+            Assert.Equal(new object[] { (ushort)2 }, ds.Tables["Vid_dev_Conf"].Rows.Cast<DataRow>().Select(r => r["Id"]));
+        }
     }
 }
