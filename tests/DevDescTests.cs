@@ -308,5 +308,15 @@ namespace SOLLEVO.Tests
             Assert.Equal(new object[] { (short)1, "Новый вид" }, ds.Tables["AttrType"].Rows[0].ItemArray);
             Assert.Equal(new object[] { (ushort)2 }, ds.Tables["Vid_dev_Conf"].Rows.Cast<DataRow>().Select(r => r["Id"]));
         }
+    
+        /// <summary>Started on a file that doesn't exist (RCX mode) no name is known: a cancelled Save says so and writes nothing.</summary>
+        [Fact]
+        public void Save_Cancelled_WithNoFileName_SaysSo()
+        {
+            Start(Path.Combine(Dir, "none.xml"));
+            var seen = Ui.Run(() => Click("m_Save"), Ui.Click("Cancel"));
+            Assert.Equal("Сохранение описания устройств: Не указано имя файла. Данные не сохранены.", seen[1]);
+            Assert.Empty(Directory.GetFiles(Dir));
+        }
     }
 }
