@@ -55,7 +55,10 @@ namespace SOLLEVO.Tests
             Ui.Click(button)(d);
         };
 
-        /// <summary>Makes a cell current and gives it a value, as typing in the grid does.</summary>
+        /// <summary>
+        /// Makes a cell current and gives it a value: text cells are typed into; a combo or check cell gets
+        /// the chosen value set (Mono can't commit a choice from a bound combo cell's editing control).
+        /// </summary>
         static void Edit(DataGridView g, int col, int row, object value)
         {
             g.CurrentCell = g[col, row];
