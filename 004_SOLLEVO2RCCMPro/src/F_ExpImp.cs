@@ -237,8 +237,8 @@ namespace SOLLEVO._2RCC_MPro
                     {
                     // Получим исходную версию
                     srcVCol = new XPCollection();
-                    srcVCol.Session = dbc_out._MainSession;
-                    srcVCol = dbc_out.Get_Collection(typeof(Proj_Versions), "Id", idV.ToString());
+                    srcVCol.Session = dbc_in._MainSession;
+                    srcVCol = dbc_in.Get_Collection(typeof(Proj_Versions), "Id", idV.ToString());
                     if (srcVCol.Count != 1) return;
                     srcVers = (Proj_Versions)srcVCol[0];
                     srcPro = srcVers.Id_Proj;
@@ -246,12 +246,12 @@ namespace SOLLEVO._2RCC_MPro
                     // Получим целевой проект. Если он = 0, то создаем новый
                     tg_idPro = int.Parse(T_Right.SelectedNode.Name.Substring(2));
                     curCol = new XPCollection();
-                    curCol.Session = dbc_in._MainSession;
+                    curCol.Session = dbc_out._MainSession;
                     if (T_Right.SelectedNode.Name.Substring(0, 1) == "P")        // В правой части выделен проект!
                         {
                         if (tg_idPro > 0)                                       // Конкретный проект
                             {
-                            curCol = dbc_in.Get_Collection(typeof(Projects), "Id", tg_idPro.ToString());
+                            curCol = dbc_out.Get_Collection(typeof(Projects), "Id", tg_idPro.ToString());
                             if (curCol.Count != 1) return;
                             curPro = (Projects)curCol[0];
                             }
@@ -259,19 +259,19 @@ namespace SOLLEVO._2RCC_MPro
                             {
                             // When the "create new project" node is chosen, a project named after
                             // the source project is created before the in-progress check.
-                            curPro = dbc_in.Create_Project(srcPro.Name, "Импорт проекта из внешней базы " + DateTime.Now.ToShortDateString());
+                            curPro = dbc_out.Create_Project(srcPro.Name, "Импорт проекта из внешней базы " + DateTime.Now.ToShortDateString());
                             if (curPro == null) { MessageBox.Show("Возникли проблемы с созданием проекта в целевой БД.", "Импорт проекта"); return; }
                             }
                         }
                     else                                                        // Да, это версия в правой части
                         {
-                        curCol = dbc_in.Get_Collection(typeof(Proj_Versions), "Id", tg_idPro.ToString());
+                        curCol = dbc_out.Get_Collection(typeof(Proj_Versions), "Id", tg_idPro.ToString());
                         if (curCol.Count != 1) return;
                         curPro = ((Proj_Versions)curCol[0]).Id_Proj;
                         }
 
                     // Проверим, что в выбранном проекте нет версий со статусом <В работе>
-                    curCol = dbc_in.Get_Collection(typeof(Proj_Versions), "Id_Proj", curPro.Id.ToString());
+                    curCol = dbc_out.Get_Collection(typeof(Proj_Versions), "Id_Proj", curPro.Id.ToString());
                     foreach (Proj_Versions curV in curCol)
                         {
                         if (curV.Status.Id == 1)
@@ -280,7 +280,7 @@ namespace SOLLEVO._2RCC_MPro
 
                     // Отрработаем вопрос копирования версии проекта
                     if (MessageBox.Show("Скопировать выбранную версию из внешней БД и сделать ее рабочей в выбранном проекте внутренней БД?", "Копирование версии проекта", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
-                    if (dbc_in.CopyVersInWork(srcVers, curPro)) MessageBox.Show("Новая версия создана без ошибок в полном объеме.");
+                    if (dbc_out.CopyVersInWork(srcVers, curPro)) MessageBox.Show("Новая версия создана без ошибок в полном объеме.");
                     else MessageBox.Show("Возникли проблемы в создании новой версии. Версия создана в неполном объеме.");
                     }
                 else MessageBox.Show("Возникли проблемы с определением версии в текущей БД.", "Импорт проекта");

@@ -34,6 +34,7 @@ namespace SOLLEVO._2RCC_MPro
         {
             InitializeComponent();
             dbc = _dbc;
+            c_Users.Session = dbc._MainSession;
         }
 
         private void b_Edit_Click(object sender, EventArgs e)

@@ -8,6 +8,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Xpo;
 using SOLLEVO._2RCS_DB;
+using SOLLEVO._2RCS_Cfg;
 
 namespace SOLLEVO._2RCC_MPro
 {
@@ -286,7 +287,7 @@ namespace SOLLEVO._2RCC_MPro
                 // Поиск драйвера с таким номером в наличии
                 foreach (LDevices lddd in ldc)
                 {
-                    if (lddd.Cod == cod && lddd.Id == rDev.Id) ld = lddd;
+                    if (lddd.Cod == cod && lddd.Id_Dev == rDev) ld = lddd;
                 }
 
                 if (ld == null) // добавляем новый драйвер
@@ -297,7 +298,7 @@ namespace SOLLEVO._2RCC_MPro
 
                     LLD.Id = lang_maxid++;
                     LLD.Name = dr["Name"].ToString();
-                    LLD.Id_Dev = (Devices)dc.Lookup(int.Parse(dr["Id_Dev"].ToString()));
+                    LLD.Id_Dev = rDev;
                     LLD.Cod = int.Parse(dr["Cod"].ToString());
                     // RCX часть
                     if (RCXcheck.Checked)

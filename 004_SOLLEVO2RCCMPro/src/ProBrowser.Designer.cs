@@ -157,6 +157,8 @@ namespace SOLLEVO._2RCC_MPro
             this.m_Pro_Users,
             this.m_ExpImpPro,
             this.m_NPPro_edit});
+            this.Pro_contextMenu.Items.Add("Учетные записи пользователей", null, (s, e) => new F_Users(dbc).ShowDialog());
+            this.Pro_contextMenu.Items.Add("Импорт описаний устройств и справочных данных", null, (s, e) => new F_devimport(dbc).ShowDialog());
             this.Pro_contextMenu.Name = "Pro_contextMenu";
             this.Pro_contextMenu.Size = new System.Drawing.Size(359, 114);
             // 
