@@ -1,0 +1,278 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.Xpo;
+using DevExpress.XtraGrid.Views.Base;
+using SOLLEVO._2RCC_MPro;
+using SOLLEVO._2RCS_DB;
+using Xunit;
+
+namespace SOLLEVO.Tests
+{
+    /// <summary>Jobs of the project manager (004), run through ProBrowser and the forms it opens.</summary>
+    [Collection("db")]
+    public class MProTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static void Menu(ProBrowser b, string item) => F<ToolStripMenuItem>(b, item).PerformClick();
+        static Action<Form> Yes => Ui.Click("Yes");
+        static Action<Form> Ok => Ui.Click("OK");
+        static string Name() => "T" + DateTime.Now.Ticks % 100000000;
+
+        /// <summary>Connects as the program does (to the database dbcon.xml names, plus a suffix for the second one) and
+        /// puts in the rows every database has once in use: the main administrator, the two version states, registrar type 1.</summary>
+        static DBMClass Db(string suffix = "")
+        {
+            DBMClass dbc = new DBMClass();
+            dbc._InitialCatalog += suffix;
+            Assert.True(dbc.Connect2DB());
+            UnitOfWork s = dbc._MainSession;
+            if (dbc.Get_Collection(typeof(Users)).Lookup("Аргоадмин") == null)
+                new Users(s) { Name = "Аргоадмин", P1 = "Администратор", P2 = "Администратор", P3 = "Администратор", P4 = "Администратор", Pass = dbc.GetHashString("123").ToString() };
+            for (int i = 1; i < 3; i++)
+                if (dbc.Get_Collection(typeof(Status)).Lookup(i) == null) new Status(s) { Id = i, Name = i == 1 ? "В работе" : "Архив" };
+            if (dbc.Get_Collection(typeof(RegsDictionary)).Lookup(1) == null) new RegsDictionary(s) { ID = 1 };
+            dbc.Commit();
+            dbc._DefUser = "Аргоадмин";
+            return dbc;
+        }
+
+        /// <summary>A project with one version (status 1 = in work, 2 = archive) and registrars with the given serial numbers.</summary>
+        static Proj_Versions Project(DBMClass dbc, int status, params int[] sns)
+        {
+            Projects p = dbc.Create_Project(Name(), "");
+            Proj_Versions v = new Proj_Versions(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Proj_Versions)) + 1, Id_Proj = p, Idx = 1,
+                Date_Create = DateTime.Now, Date_LastUpdate = DateTime.Now, Status = (Status)dbc.Get_Collection(typeof(Status)).Lookup(status) };
+            dbc.Commit();
+            foreach (int sn in sns) dbc.Create_Registrator(v, _SN: sn, _IsCompil: true, _CMap: new byte[] { 1, 2, 3, (byte)sn });
+            return v;
+        }
+
+        /// <summary>Deleting a project or a version leaves its versions or registrars with an empty link (this database
+        /// has no cascading deletes); the trees of all projects (compare maps, export/import) can't place them, so they go.</summary>
+        static void Orphans(DBMClass dbc)
+        {
+            foreach (Proj_Versions v in dbc.Get_Collection(typeof(Proj_Versions))) if (v.Id_Proj == null) v.Delete();
+            foreach (Regs r in dbc.Get_Collection(typeof(Regs))) if (r.Id_ProjVers == null || r.Id_ProjVers.Id_Proj == null) r.Delete();
+            dbc.Commit();
+        }
+
+        static ProBrowser Browser(DBMClass dbc, Projects focus = null)
+        {
+            ProBrowser b = new ProBrowser(dbc);
+            b.Show();
+            Application.DoEvents();
+            if (focus != null) Focus(F<ColumnView>(b, "ProView"), focus.Id);
+            return b;
+        }
+
+        static void Focus(ColumnView v, object id)
+        {
+            v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).First(h => Equals(v.GetRowCellValue(h, "Id"), id));
+        }
+
+        /// <summary>What dbc reads now from the database, in a fresh session.</summary>
+        static T Fresh<T>(object id) => (T)Db().Get_Collection(typeof(T)).Lookup(id);
+
+        [Fact]
+        public void Browse_ShowsTheFocusedProjectsVersionsAndRegistrars()
+        {
+            DBMClass dbc = Db();
+            Proj_Versions v = Project(dbc, 1, 501, 502);
+            ProBrowser b = Browser(dbc, v.Id_Proj);
+            ColumnView vers = F<ColumnView>(b, "VersView"), regs = F<ColumnView>(b, "RegView");
+            Assert.Equal(1, vers.RowCount);
+            Assert.Equal(v.Id, vers.GetRowCellValue(0, "Id"));
+            Assert.Equal(new object[] { 501, 502 }, Enumerable.Range(0, regs.RowCount).Select(h => regs.GetRowCellValue(h, "SN")).ToArray());
+            b.Close();
+        }
+
+        [Fact]
+        public void NewProject_GetsTheTypedNameAndWorkingVersion1()
+        {
+            DBMClass dbc = Db();
+            ProBrowser b = Browser(dbc);
+            string name = Name();
+            Ui.Run(() => Menu(b, "m_NewProj"), f => { ((InputString)f).RezultValue.Text = name; Ui.Click("Ok")(f); });
+            Projects p = (Projects)Db().Get_Collection(typeof(Projects), "Name", name)[0];
+            Proj_Versions v = p.Proj_Versionss.Single();
+            Assert.Equal(new object[] { 1, 1, "Аргоадмин" }, new object[] { v.Idx, v.Status.Id, p.Owner.Name });
+            b.Close();
+        }
+
+        [Fact]
+        public void EditProject_SavesNameAndNote()
+        {
+            DBMClass dbc = Db();
+            Projects p = Project(dbc, 1).Id_Proj;
+            ProBrowser b = Browser(dbc, p);
+            Ui.Run(() => Menu(b, "m_NPPro_edit"), f => { ((F_ProEdit)f).ProName.Text = "Новое имя"; ((F_ProEdit)f).ProDesc.Text = "Заметка"; Ui.Click("Сохранить")(f); });
+            Projects back = Fresh<Projects>(p.Id);
+            Assert.Equal(new[] { "Новое имя", "Заметка" }, new[] { back.Name, back.Prim });
+            b.Close();
+        }
+
+        [Fact]
+        public void EditVersionNote_SavesTheNote()
+        {
+            DBMClass dbc = Db();
+            Proj_Versions v = Project(dbc, 1);
+            ProBrowser b = Browser(dbc, v.Id_Proj);
+            Ui.Run(() => Menu(b, "m_NPVers_Edit"), f => { ((F_VersEdit)f).memoEdit1.Text = "Описание версии"; Ui.Click("Сохранить")(f); });
+            Assert.Equal("Описание версии", Fresh<Proj_Versions>(v.Id).Prim);
+            b.Close();
+        }
+
+        [Fact]
+        public void DeleteProject_RemovesItAfterConfirmation()
+        {
+            DBMClass dbc = Db();
+            Proj_Versions v = Project(dbc, 1, 503);
+            Projects p = v.Id_Proj;
+            ProBrowser b = Browser(dbc, p);
+            var seen = Ui.Run(() => Menu(b, "m_DelProj"), Yes);
+            Assert.Equal("Удаление проекта: Удалить выбранный проект <" + p.Name + ">?", seen.Single());
+            Assert.Null(Fresh<Projects>(p.Id));
+            ColumnView pv = F<ColumnView>(b, "ProView");
+            Assert.DoesNotContain(p.Id, Enumerable.Range(0, pv.RowCount).Select(h => pv.GetRowCellValue(h, "Id")));
+            b.Close();
+        }
+
+        /// <summary>Runs job with a stand-in program of the given name in the working directory (where the code looks
+        /// for it); the stand-in writes the arguments it was started with. Returns them.</summary>
+        static string Launched(string exe, Action job)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mpro" + Guid.NewGuid().ToString("N")), old = Environment.CurrentDirectory;
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, exe), "#!/bin/sh\necho \"$@\" > \"" + dir + "/args\"\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(dir, exe) + "\"").WaitForExit();
+            Environment.CurrentDirectory = dir;
+            try { job(); }
+            finally { Environment.CurrentDirectory = old; }
+            for (int i = 0; i < 100 && !File.Exists(dir + "/args"); i++) Thread.Sleep(100);
+            return File.ReadAllText(dir + "/args").Trim();
+        }
+
+        [Fact]
+        public void StartConfigurator_LaunchesItWithVersionAndUser()
+        {
+            DBMClass dbc = Db();
+            Proj_Versions v = Project(dbc, 1);
+            ProBrowser b = Browser(dbc, v.Id_Proj);
+            Assert.Equal("PVersId=" + v.Id + " UserName=Аргоадмин", Launched("SOLLEVO.2RCS_Cfg.exe", () => Menu(b, "m_StartCfg")));
+            b.Close();
+        }
+        [Fact]
+        public void CompareMaps_CountsTheDifferingBytesOfTheTwoSelectedRegistrars()
+        {
+            DBMClass dbc = Db();
+            Orphans(dbc);
+            Proj_Versions v = Project(dbc, 1, 504, 505);
+            ProBrowser b = Browser(dbc, v.Id_Proj);
+            Regs[] r = v.RegsCollection.OrderBy(x => x.SN).ToArray();
+            Focus(F<ColumnView>(b, "RegView"), r[0].Id);
+            string diff = null;
+            Ui.Run(() => Menu(b, "m_MapComp"), f =>
+            {
+                F_MapCompare m = (F_MapCompare)f;
+                Assert.Equal("R_" + r[0].Id, m.T_Left.SelectedNode.Name);
+                m.T_Right.SelectedNode = m.T_Right.Nodes.Find("R_" + r[1].Id, true)[0];
+                diff = m.l_Diff.Text + " / " + m.L_Left.Items[0].Text + " / " + m.L_Right.Items[0].Text;
+                f.Close();
+            });
+            Assert.Equal("Размер мапов: 4 / 4 байт, отличающихся байт: 1 / 0000: 01 02 03 F8 / 0000: 01 02 03 F9", diff);
+            b.Close();
+        }
+
+        [Fact]
+        public void DragRegistrarOntoAnotherProject_MovesItIntoThatProjectsWorkingVersion()
+        {
+            DBMClass dbc = Db();
+            Proj_Versions from = Project(dbc, 1, 506), to = Project(dbc, 1);
+            ProBrowser b = Browser(dbc, from.Id_Proj);
+            Regs reg = from.RegsCollection.Single();
+            // The drag starts in RegView's MouseDown (Regsgrid.DoDragDrop after storing the card's Id); the drop
+            // is raised on Progrid at the screen point of the target project's card.
+            typeof(ProBrowser).GetField("moved_RegId", Any).SetValue(b, reg.Id.ToString());
+            ColumnView pv = F<ColumnView>(b, "ProView");
+            DataGridView g = (DataGridView)typeof(ColumnView).GetProperty("Grid", Any).GetValue(pv);
+            int row = Enumerable.Range(0, pv.RowCount).First(h => Equals(pv.GetRowCellValue(h, "Id"), to.Id_Proj.Id));
+            g.FirstDisplayedScrollingRowIndex = row;
+            System.Drawing.Rectangle c = g.GetCellDisplayRectangle(0, row, false);
+            System.Drawing.Point p = g.PointToScreen(new System.Drawing.Point(c.X + 5, c.Y + 5));
+            Control grid = F<Control>(b, "Progrid");
+            var seen = Ui.Run(() => typeof(Control).GetMethod("OnDragDrop", Any).Invoke(grid, new object[] { new DragEventArgs(new DataObject(reg.Id.ToString()), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move) }), Yes);
+            Assert.Equal("Перенос регистратора: Перенести регистратор с с/н 506 в проект <" + to.Id_Proj.Name + ">?", seen.Single());
+            Assert.Equal(to.Id, Fresh<Regs>(reg.Id).Id_ProjVers.Id);
+            b.Close();
+        }
+
+        [Fact]
+        public void ArchiveVersion_SetsStatus2()
+        {
+            DBMClass dbc = Db();
+            Proj_Versions v = Project(dbc, 1, 507);
+            ProBrowser b = Browser(dbc, v.Id_Proj);
+            var seen = Ui.Run(() => Menu(b, "m_VersToArc"), Ok);
+            Assert.Equal(": Версия помечена как архивная.", seen.Single());
+            Assert.Equal(2, Fresh<Proj_Versions>(v.Id).Status.Id);
+            b.Close();
+        }
+
+        [Fact]
+        public void CopyVersionIntoWork_MakesVersion2InWorkWithTheRegistrars()
+        {
+            DBMClass dbc = Db();
+            Proj_Versions v = Project(dbc, 2, 508);
+            ProBrowser b = Browser(dbc, v.Id_Proj);
+            var seen = Ui.Run(() => Menu(b, "m_CopyVersInWork"), Yes, Ok);
+            Assert.Equal(": Новая версия создана без ошибок в полном объеме.", seen.Last());
+            Proj_Versions nv = Fresh<Projects>(v.Id_Proj.Id).Proj_Versionss.Single(x => x.Idx == 2);
+            Assert.Equal(1, nv.Status.Id);
+            Assert.Equal(508, nv.RegsCollection.Single().SN);
+            Assert.Equal(2, F<ColumnView>(b, "VersView").RowCount);
+            b.Close();
+        }
+
+        [Fact]
+        public void DeleteVersion_RemovesIt()
+        {
+            DBMClass dbc = Db();
+            Proj_Versions v = Project(dbc, 1, 509);
+            ProBrowser b = Browser(dbc, v.Id_Proj);
+            Ui.Run(() => Menu(b, "m_DelVers"), Yes);
+            Assert.Null(Fresh<Proj_Versions>(v.Id));
+            Assert.Equal(0, F<ColumnView>(b, "VersView").RowCount);
+            b.Close();
+        }
+
+        [Fact]
+        public void ProjectUsers_AddsAndDeletesAUsersRole()
+        {
+            DBMClass dbc = Db();
+            Projects p = Project(dbc, 1).Id_Proj;
+            ProBrowser b = Browser(dbc, p);
+            int added = 0;
+            Ui.Run(() => Menu(b, "m_Pro_Users"), f =>
+            {
+                F_Proj_Users u = (F_Proj_Users)f;
+                u.c_User.SelectedItem = "Аргоадмин";
+                u.c_Role.SelectedItem = "Оператор";
+                u.b_Add.PerformClick();
+                Proj_User pu = Fresh<Projects>(p.Id).Proj_Users.Single();
+                Assert.Equal(new[] { "Аргоадмин", "Оператор" }, new[] { pu.User.Name, pu.Role });
+                added = F<ColumnView>(u, "PUView").RowCount;
+                u.b_Del.PerformClick();
+                f.Close();
+            });
+            Assert.Equal(1, added);
+            Assert.Empty(Fresh<Projects>(p.Id).Proj_Users);
+            b.Close();
+        }
+    }
+}
