@@ -71,9 +71,9 @@ namespace SOLLEVO.Tests
             return b;
         }
 
-        static void Focus(ColumnView v, object id)
+        static void Focus(ColumnView v, object id, string key = "Id")
         {
-            v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).First(h => Equals(v.GetRowCellValue(h, "Id"), id));
+            v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).First(h => Equals(v.GetRowCellValue(h, key), id));
         }
 
         /// <summary>What dbc reads now from the database, in a fresh session.</summary>
@@ -272,6 +272,88 @@ namespace SOLLEVO.Tests
             });
             Assert.Equal(1, added);
             Assert.Empty(Fresh<Projects>(p.Id).Proj_Users);
+            b.Close();
+        }
+        /// <summary>An answer that opens further windows: it runs from the window's message loop after Ui's timer tick
+        /// (Mono's timer doesn't tick again while a tick is still running).</summary>
+        static Action<Form> Later(Action<Form> answer) => f => f.BeginInvoke(new Action(() =>
+        {
+            try { answer(f); }
+            catch (Exception x) { failed = x; f.Close(); }
+        }));
+        static Exception failed;
+        static System.Collections.Generic.List<string> Run(Action job, params Action<Form>[] answers)
+        {
+            failed = null;
+            var seen = Ui.Run(job, answers);
+            if (failed != null) throw new Exception("answer failed", failed);
+            return seen;
+        }
+
+        [Fact]
+        public void ExportAndImport_CopyAVersionIntoAProjectOfTheOtherDatabase()
+        {
+            DBMClass dbc = Db(), db2 = Db("2");
+            Orphans(dbc); Orphans(db2);
+            Proj_Versions v = Project(dbc, 2, 510);
+            Projects p2 = db2.Create_Project(Name(), "");
+            string saved = File.ReadAllText(dbc.DBCon_file);
+            ProBrowser b = Browser(dbc, v.Id_Proj);
+            Action<Form> second = f => { ((F_DBLogin)f).t_InitialCatalog.Text = dbc._InitialCatalog + "2"; Ui.Click("Сохранить")(f); };
+            Proj_Versions exported = null;
+            try
+            {
+                var seen = Run(() => Menu(b, "m_ExpImpPro"), Later(f =>
+                {
+                    F_ExpImp e = (F_ExpImp)f;
+                    F<Button>(e, "b_Db_out_select").PerformClick();
+                    e.T_Left.SelectedNode = e.T_Left.Nodes.Find("V_" + v.Id, true)[0];
+                    e.T_Right.SelectedNode = e.T_Right.Nodes.Find("P_" + p2.Id, true)[0];
+                    F<Button>(e, "b_RunOper").PerformClick();
+                    exported = (Proj_Versions)db2.Get_Collection(typeof(Proj_Versions), "Id_Proj", p2.Id.ToString()).Cast<object>().Single();
+                    F<DevExpress.XtraEditors.RadioGroup>(e, "rg_OperSelector").SelectedIndex = 1;
+                    F<Button>(e, "b_Db_out_select").PerformClick();
+                    e.T_Right.SelectedNode = e.T_Right.Nodes.Find("V_" + exported.Id, true)[0];
+                    e.T_Left.SelectedNode = e.T_Left.Nodes.Find("P_" + v.Id_Proj.Id, true)[0];
+                    F<Button>(e, "b_RunOper").PerformClick();
+                    f.Close();
+                }), second, Yes, Ok, second, Yes, Ok);
+                Assert.Equal(2, seen.Count(t => t.EndsWith("Новая версия создана без ошибок в полном объеме.")));
+            }
+            finally { File.WriteAllText(dbc.DBCon_file, saved); }
+            Assert.Equal(510, exported.RegsCollection.Single().SN);
+            Proj_Versions imported = Fresh<Projects>(v.Id_Proj.Id).Proj_Versionss.Single(x => x.Idx == 2);
+            Assert.Equal(new[] { 1, 510 }, new[] { imported.Status.Id, imported.RegsCollection.Single().SN });
+            b.Close();
+        }
+
+        [Fact]
+        public void UserAccounts_AddWithPasswordEditRolesDelete_ProtectedAccountsStay()
+        {
+            DBMClass dbc = Db();
+            ProBrowser b = Browser(dbc);
+            string name = "u" + Name(), editName = null;
+            Users added = null, edited = null;
+            Action<Form> add = f => { F_UEdit u = (F_UEdit)f; u.t_User.Text = name; u.t_Pass.Text = "pw"; u.P1.SelectedIndex = 2; u.b_Ok.PerformClick(); };
+            Action<Form> edit = f => { F_UEdit u = (F_UEdit)f; editName = u.t_User.Text; u.P2.SelectedIndex = 1; u.b_Ok.PerformClick(); };
+            var seen = Run(() => F<ContextMenuStrip>(b, "Pro_contextMenu").Items.Cast<ToolStripItem>().First(i => i.Text == "Учетные записи пользователей").PerformClick(), Later(f =>
+            {
+                ColumnView uv = F<ColumnView>(f, "UView");
+                F<ToolStripMenuItem>(f, "b_Ins").PerformClick();
+                added = Fresh<Users>(name);
+                Focus(uv, name, "Name");
+                F<ToolStripMenuItem>(f, "b_Edit").PerformClick();
+                edited = Fresh<Users>(name);
+                Focus(uv, "Аргоадмин", "Name");
+                F<ToolStripMenuItem>(f, "b_Del").PerformClick();
+                Focus(uv, name, "Name");
+                F<ToolStripMenuItem>(f, "b_Del").PerformClick();
+                f.Close();
+            }), add, edit, Ok, Ok);
+            Assert.Equal(new[] { "Администратор", dbc.GetHashString("pw").ToString(), name, "Оператор" }, new[] { added.P1, added.Pass, editName, edited.P2 });
+            Assert.Contains("Удаление пользователя: Нельзя удалить предустановленного пользователя", seen);
+            Assert.Null(Fresh<Users>(name));
+            Assert.NotNull(Fresh<Users>("Аргоадмин"));
             b.Close();
         }
     }
