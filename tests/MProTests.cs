@@ -356,5 +356,112 @@ namespace SOLLEVO.Tests
             Assert.NotNull(Fresh<Users>("Аргоадмин"));
             b.Close();
         }
+        /// <summary>A description file as 003 writes it: reference rows with Id 1, devices with Ids from id on (one device
+        /// for an RCX registrar), and one driver of the first device with a parameter and a specific parameter.</summary>
+        static string DevicesXml(int id, int devices, bool rcx)
+        {
+            var ds = new SOLLEVO._2RCS_Cfg.DS_Devices();
+            Action<string, object[]> row = (t, v) => { var r = ds.Tables[t].NewRow(); for (int k = 0; k < v.Length; k += 2) r[(string)v[k]] = v[k + 1]; ds.Tables[t].Rows.Add(r); };
+            foreach (string t in new[] { "AttrType", "Vid_dev", "Vid_dev_Conf", "CalcType", "ValType" }) row(t, new object[] { "Id", 1, "Name", t });
+            row("ParamType", new object[] { "id_type", 1, "EnName", "In", "RusName", "Вход", "InOut", 0 });
+            row("EI", new object[] { "Id", 1, "Id_VT", 1, "Code", 1, "Name", "кВт*ч" });
+            for (int d = 0; d < devices; d++)
+                row("Devices", new object[] { "Id", id + d, "Name", "Устройство " + d, "TypeDevice", 1, "Def_TimeOut", 100, "Def_NumTry", 3, "Def_Speed", 5, "Def_Format", 0, "Def_Stop", 1, "Vid_dev", 1, "Vid_dev_Conf", 1, "IsUse", 1 });
+            row("Params", new object[] { "Id", id, "Id_Dev", id, "Name", "Адрес", "TypePar", 1, "Offset", 0, "Len", 2, "InName", false, "Obj_Vol", 0, "AttrType", 1 });
+            row("SubParams", new object[] { "Id", id, "Id_P", id, "Name", "Бит", "ValCount", 1, "Bit_B", 0, "Bit_E", 1, "Str_val", "x" });
+            row("SubValue", new object[] { "Id", id, "Id_SP", id, "SValue", "1" });
+            row("LDevices", new object[] { "Id", id, "Id_Dev", id, "Cod", 9, "Name", "Драйвер", "Rcx_TypeBD", 1, "Rcx_IdxBD", 2, "Rcx_IdxDev", 3 });
+            row("LParams", new object[] { "Id", id, "Id_LD", id, "Idx", 1, "Id_Type", 1, "Name", "Энергия", "Len", 4, "CalcType", 1, "ValType", 1, "Mult", 1.0, "Rcx_Len", 4, "Rcx_offset", 0, "Rcx_Type", "F" });
+            row("DopParams", new object[] { "Id", id, "Id_LD", id, "Name", "Доп", "TypePar", 1, "Offset", 0, "Len", 1 });
+            row("DopSubParams", new object[] { "Id", id, "Id_P", id, "Name", "ДопБит", "ValCount", 1, "Bit_B", 0, "Bit_E", 0, "Str_val", "y" });
+            row("DopSubValue", new object[] { "Id", id, "Id_SP", id, "SValue", "2" });
+            string file = Path.Combine(Path.GetTempPath(), "mpro" + Guid.NewGuid().ToString("N") + ".xml");
+            ds.WriteXml(file);
+            return file;
+        }
+
+        /// <summary>Opens F_devimport from ProBrowser's menu and runs answer on it.</summary>
+        static System.Collections.Generic.List<string> DevImport(ProBrowser b, Action<F_devimport> answer, params Action<Form>[] more)
+        {
+            return Run(() => F<ContextMenuStrip>(b, "Pro_contextMenu").Items.Cast<ToolStripItem>().First(i => i.Text.StartsWith("Импорт описаний")).PerformClick(),
+                new[] { Later(f => answer((F_devimport)f)) }.Concat(more).ToArray());
+        }
+
+        /// <summary>Answers a file dialog with the given file.</summary>
+        static Action<Form> FileAnswer(string file) => f =>
+        {
+            Ui.All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            Ui.All(f).OfType<Button>().First(x => x.Text == "Open" || x.Text == "Save").PerformClick();
+        };
+
+        /// <summary>Chooses the file through the editor's button and its dialog, then imports.</summary>
+        static void Import(F_devimport f, bool rcx, int sn)
+        {
+            f.Controls.Find("RCXcheck", true).OfType<CheckBox>().Single().Checked = rcx;
+            F<NumericUpDown>(f, "RCSSN").Value = sn;
+            var edit = F<DevExpress.XtraEditors.ButtonEdit>(f, "xmlname");
+            edit.PerformClick(edit.Properties.Buttons[0]);
+            F<Button>(f, "b_NewFound").PerformClick();
+        }
+
+        [Fact]
+        public void ImportDeviceDescriptions_AddsDevicesDriversAndReferenceRows()
+        {
+            DBMClass dbc = Db();
+            int id = 20000 + (int)(DateTime.Now.Ticks / 10000 % 20000);
+            string file = DevicesXml(id, 2, false);
+            ProBrowser b = Browser(dbc);
+            var seen = DevImport(b, f => Import(f, false, 0), FileAnswer(file), Ok);
+            Assert.StartsWith(": Импортировано новых описаний - 2, драйверов - 1", seen.Last());
+            Devices d = Fresh<Devices>(id);
+            LDevices ld = d.LDevicesCollection.Single();
+            Assert.Equal(new object[] { "Устройство 0", 1, "Адрес", 1, 9, "Энергия", "2" },
+                new object[] { d.Name, d.Vid_dev.Id, d.ParamsCollection.Single().Name, d.ParamsCollection.Single().AttrType.Id, ld.Cod, ld.LparamsCollection.Single().Name,
+                    ld.DopParamsCollection.Single().DopSubParamsCollection.Single().DopSubValues.Single().SValue });
+            Assert.Equal("В работе", Fresh<Status>(1).Name);
+            b.Close();
+        }
+
+        [Fact]
+        public void ImportRcxDescription_MakesADeviceOfTheRegistrarAndKeepsItsDriversOnAgain()
+        {
+            DBMClass dbc = Db();
+            int sn = 30000 + (int)(DateTime.Now.Ticks / 10000 % 30000);
+            Proj_Versions v = Project(dbc, 1, sn, sn + 1);
+            string file = DevicesXml(1, 1, true);
+            ProBrowser b = Browser(dbc, v.Id_Proj);
+            var first = DevImport(b, f => Import(f, true, sn), FileAnswer(file), Ok);
+            Devices d = (Devices)Db().Get_Collection(typeof(Devices), "Only_For_Reg", sn.ToString()).Cast<object>().Single();
+            LDevices ld = d.LDevicesCollection.Single();
+            Assert.Equal(new object[] { 9, (short)2, "Энергия", 4, "Адрес" }, new object[] { ld.Cod, ld.Rcx_IdxBD, ld.LparamsCollection.Single().Name, ld.LparamsCollection.Single().Rcx_Len, d.ParamsCollection.Single().Name });
+            var again = DevImport(b, f => Import(f, true, sn), FileAnswer(file), Yes, Ok);
+            var other = DevImport(b, f => Import(f, true, sn + 1), FileAnswer(file), Ok);
+            Assert.Equal(new[] { ": Импортировано новых описаний - 1, драйверов - 1", ": Импортировано новых описаний - 0, драйверов - 0", ": Импортировано новых описаний - 1, драйверов - 1" },
+                new[] { first.Last(), again.Last(), other.Last() });
+            Assert.Single(Fresh<Devices>(d.Id).LDevicesCollection);
+            b.Close();
+        }
+
+        [Fact]
+        public void ExportReferenceTables_WritesThemAndStartsTheDescriptionEditorWithTheFile()
+        {
+            DBMClass dbc = Db();
+            string file = Path.Combine(Path.GetTempPath(), "mpro" + Guid.NewGuid().ToString("N") + ".xml");
+            ProBrowser b = Browser(dbc);
+            string args = Launched("SOLLEVO.2RCS_DevDesc.exe", () => DevImport(b, f =>
+            {
+                f.Controls.Find("RCXcheck", true).OfType<CheckBox>().Single().Checked = true;
+                F<Button>(f, "b_CreateRCXFile").PerformClick();
+                f.Close();
+            }, FileAnswer(file), Yes));
+            Assert.Equal(file, args);
+            var ds = new SOLLEVO._2RCS_Cfg.DS_Devices();
+            ds.ReadXml(file);
+            Assert.Equal(new[] { 0, 0 }, new[] { ds.Tables["Devices"].Rows.Count, ds.Tables["LDevices"].Rows.Count });
+            Assert.Equal(dbc.Get_Collection(typeof(Vid_dev)).Count, ds.Tables["Vid_dev"].Rows.Count);
+            Assert.Equal(dbc.Get_Collection(typeof(ParamType)).Count, ds.Tables["ParamType"].Rows.Count);
+            Assert.NotEqual(0, ds.Tables["AttrType"].Rows.Count);
+            b.Close();
+        }
     }
 }

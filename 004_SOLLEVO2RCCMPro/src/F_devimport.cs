@@ -231,9 +231,9 @@ namespace SOLLEVO._2RCC_MPro
                     // expression.
                     DataRow[] drsubp = ds_dev.Tables["SubParams"].Select("id_p=" + dr["Id"].ToString());
 
-                    // максимальный Id будем искать как минимум с 32768
+                    // максимальный Id будем искать как минимум с 65536
                     int sp_maxid = dbc.Get_MaxId(typeof(SubParams), "Id", true);
-                    if (sp_maxid == 0) sp_maxid = 32768;
+                    if (sp_maxid == 0) sp_maxid = 65536;
                     sp_maxid = sp_maxid - drsubp.Length;
 
                     foreach (DataRow drsp in drsubp)
@@ -251,9 +251,9 @@ namespace SOLLEVO._2RCC_MPro
 
                         DataRow[] drspval = ds_dev.Tables["SubValue"].Select("id_sp=" + drsp["Id"].ToString());
 
-                        // максимальный Id будем искать как минимум с 32768
+                        // максимальный Id будем искать как минимум с 65536
                         int spv_maxid = dbc.Get_MaxId(typeof(SubValue), "Id", true);
-                        if (spv_maxid == 0) spv_maxid = 32768;
+                        if (spv_maxid == 0) spv_maxid = 65536;
                         spv_maxid = spv_maxid - drspval.Length;
 
                         foreach (DataRow drspv in drspval)
