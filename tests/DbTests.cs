@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -125,7 +126,9 @@ namespace SOLLEVO.Tests
             seen = Ui.Run(() => ok = dbc.ProLogin(4), Login("Аргопользователь", "123"));
             Assert.False(ok);
             Assert.Equal("Вход в систему: Пароль не верный", seen[1]);
-            Assert.True(Ui.Run(() => ok = dbc.ProLogin(4), Login("Аргопользователь", "111")).Count == 1 && ok);
+            // Enter in the password box logs in (Mono names key 13 "Enter", not "Return")
+            Action<Form> enter = f => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(((F_Login)f).t_Pass, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.True(Ui.Run(() => ok = dbc.ProLogin(4), f => { ((F_Login)f).t_User.Text = "Аргопользователь"; ((F_Login)f).t_Pass.Text = "111"; enter(f); }).Count == 1 && ok);
             Assert.Equal(new[] { "Аргопользователь", "Пользователь" }, new[] { dbc._DefUser, dbc._DefRole });
             Assert.Equal("Вход в систему: Такой пользователь не найден", Ui.Run(() => ok = dbc.ProLogin(), Login("Никто", "1"))[1]);
             Assert.False(ok);

@@ -35,7 +35,7 @@ namespace SOLLEVO._2RCS_DB {
 
         private void t_Pass_KeyDown(object sender, KeyEventArgs e) {
             // Enter in the password box runs the same OK path; sender is not read.
-            if (e.KeyCode.ToString() == "Return")
+            if (e.KeyCode == Keys.Return)
                 b_Ok_Click(null, null);
         }
 
