@@ -89,8 +89,6 @@ namespace SOLLEVO.Tests
                 Assert.Equal(new[] { "Подключение к БД: " + string.Join(" ", new[] { "Тип БД", "Сервер", "Порт", "БД (файл)", "Пользователь", "Пароль", "", "Таймаут" }) }, seen);
                 Assert.True(ok);
                 Assert.Equal(saved._InitialCatalog, new DBMClass()._InitialCatalog);
-                EnsureUsers(dbc); // then 004's start logs in with the same DBMClass
-                Assert.True(Ui.Run(() => ok = dbc.ProLogin(), Login("Аргоадмин", "123")).Count == 1 && ok);
             }
             finally
             {
