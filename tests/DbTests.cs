@@ -1,12 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using System.Linq;
-using DevExpress.Data.Filtering;
-using DevExpress.Xpo;
 using SOLLEVO._2RCS_DB;
 using Xunit;
 
@@ -68,7 +67,7 @@ namespace SOLLEVO.Tests
             other.Commit();
             Assert.Equal(0, Connect().Get_Collection(typeof(Projects), "Name", name).Count);
         }
-    
+
         [Fact]
         public void FirstStart_AsksConnectionSettings_WritesDbCon_AndConnects()
         {
@@ -110,8 +109,8 @@ namespace SOLLEVO.Tests
         public void Login_OnEmptyDatabase_CreatesDefaultUsers_AndChecksThePassword()
         {
             DBMClass dbc = Connect();
-            dbc._MainSession.Delete(dbc.Get_Collection(typeof(Users)));
-            dbc.Commit();
+            dbc.Get_Collection(typeof(Users)); // (makes the table on a new database)
+            dbc._MainSession.ExecuteNonQuery("DELETE FROM Users"); // rows only: projects keep their owner names
             bool ok = false;
             var seen = Ui.Run(() => ok = dbc.ProLogin(), Login("Аргоадмин", "123"), Ui.Click("OK"), Ui.Click("OK"));
             Assert.True(ok);
