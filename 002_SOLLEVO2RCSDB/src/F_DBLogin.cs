@@ -65,6 +65,7 @@ namespace SOLLEVO._2RCS_DB {
             t_Password.Properties.UseSystemPasswordChar = true;
             c_IntegratedSecurity.Text = "Встроенная безопасность";
             s_TimeOut.Properties.MaxValue = 100000;
+            s_TimeOut.Properties.IsFloatValue = false;
             string[] captions = { "Тип БД", "Сервер", "Порт", "БД (файл)", "Пользователь", "Пароль", "", "Таймаут" };
             Control[] edits = { c_DBType, t_DataSource, t_Port, t_InitialCatalog, t_UserID, t_Password, c_IntegratedSecurity, s_TimeOut };
             for (int i = 0; i < edits.Length; i++) {
