@@ -225,7 +225,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         List<object> rows = new List<object>();
         List<GridColumn> shown = new List<GridColumn>();
         readonly Dictionary<object, Dictionary<GridColumn, object>> unbound = new Dictionary<object, Dictionary<GridColumn, object>>();
-        bool dirty = true, posted, filling, columnsDirty = true;
+        bool dirty = true, posted, filling, columnsDirty = true, checkWasEditing;
         int focused = GridControl.InvalidRowHandle;
         object focusedRow;
 
@@ -526,6 +526,14 @@ namespace DevExpress.XtraGrid.Views.Base {
             };
             grid.CellMouseDown += (s, e) => {
                 if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.RowIndex != focused) FocusedRowHandle = e.RowIndex;
+                checkWasEditing = e.RowIndex >= 0 && e.ColumnIndex >= 0 && grid.CurrentCell == grid[e.ColumnIndex, e.RowIndex] && grid.IsCurrentCellInEditMode;
+            };
+            grid.CellMouseClick += (s, e) => {
+                // A check cell toggles on the first click, as in the DevExpress grid (the WinForms grid toggles only a cell in edit mode).
+                if (e.Button == MouseButtons.Left && !checkWasEditing && e.RowIndex >= 0 && e.RowIndex < rows.Count && e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count
+                    && grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && CanEdit(shown[e.ColumnIndex])) {
+                    grid[e.ColumnIndex, e.RowIndex].Value = !true.Equals(grid[e.ColumnIndex, e.RowIndex].Value);
+                }
             };
             grid.CellMouseClick += (s, e) => { if (e.RowIndex >= 0) OnRowCellClick(GridControl.Translate(grid, e), e.RowIndex, e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count ? shown[e.ColumnIndex] : null); };
             grid.ColumnHeaderMouseClick += (s, e) => {
@@ -652,6 +660,9 @@ namespace DevExpress.XtraGrid.Views.Base {
             object v = grid[col, h].Value;
             if (v is LookupItem li) v = li.Value;
             if (grid.Columns[col] is DataGridViewCheckBoxColumn && c.ColumnEdit is RepositoryItemCheckEdit ce) v = true.Equals(v) ? ce.ValueChecked : ce.ValueUnchecked;
+            // An edit that leaves the value as it was changes nothing (no CellValueChanged).
+            object old = CellRaw(rows[h], c);
+            if (DataHelper.SameValue(v, old) || (Convert.ToString(v) == "" && Convert.ToString(old) == "")) return;
             SetRowCellValue(h, c, v);
         }
 
