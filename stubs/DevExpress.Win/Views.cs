@@ -469,11 +469,15 @@ namespace DevExpress.XtraGrid.Views.Base {
         public void UnselectRow(int rowHandle) { if (grid != null && rowHandle >= 0 && rowHandle < grid.RowCount) grid.Rows[rowHandle].Selected = false; }
         public void SelectAll() { grid?.SelectAll(); }
         public void ClearSelection() { grid?.ClearSelection(); }
-        public bool PostEditor() { grid?.EndEdit(); return true; }
-        public void CloseEditor() { grid?.EndEdit(); }
-        public void HideEditor() { grid?.CancelEdit(); }
-        public void ShowEditor() { grid?.BeginEdit(true); }
-        public bool UpdateCurrentRow() { grid?.EndEdit(); return true; }
+        public bool PostEditor() { ClosePopup(true); grid?.EndEdit(); return true; }
+        public void CloseEditor() { ClosePopup(true); grid?.EndEdit(); }
+        public void HideEditor() { ClosePopup(false); grid?.CancelEdit(); }
+        public void ShowEditor() {
+            var cell = grid?.CurrentCell;
+            if (cell != null && cell.ColumnIndex < shown.Count && IsPopup(shown[cell.ColumnIndex]) && CanEdit(shown[cell.ColumnIndex])) ShowPopup(cell.RowIndex, cell.ColumnIndex);
+            else grid?.BeginEdit(true);
+        }
+        public bool UpdateCurrentRow() { ClosePopup(true); grid?.EndEdit(); return true; }
         public void BestFitColumns() { grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
@@ -522,7 +526,9 @@ namespace DevExpress.XtraGrid.Views.Base {
             };
             grid.DataError += (s, e) => { e.ThrowException = false; };
             grid.CellClick += (s, e) => {
-                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.ColumnIndex < shown.Count && CanEdit(shown[e.ColumnIndex]) && !grid.IsCurrentCellInEditMode) grid.BeginEdit(false);
+                if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= shown.Count || !CanEdit(shown[e.ColumnIndex])) return;
+                if (IsPopup(shown[e.ColumnIndex])) ShowPopup(e.RowIndex, e.ColumnIndex);
+                else if (!grid.IsCurrentCellInEditMode) grid.BeginEdit(false);
             };
             grid.CellMouseDown += (s, e) => {
                 if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && e.RowIndex != focused) FocusedRowHandle = e.RowIndex;
@@ -563,6 +569,60 @@ namespace DevExpress.XtraGrid.Views.Base {
 
         internal virtual void OnRowCellClick(MouseEventArgs e, int rowHandle, GridColumn column) { }
 
+        // ---- lookup and combo cells ----
+        // They are edited in a ComboBox of the view's own laid over the cell: the WinForms combo cell
+        // can't map the shown text back to the value under Mono. Choosing an item stores its value.
+        ComboBox popup;
+        bool popupOpen;
+        int popupRow, popupSession;
+        GridColumn popupColumn;
+        static bool IsPopup(GridColumn c) => c.ColumnEdit is RepositoryItemLookUpEditBase || c.ColumnEdit is RepositoryItemComboBox;
+
+        void ShowPopup(int h, int col) {
+            ClosePopup(false);
+            if (h < 0 || h >= rows.Count) return;
+            if (popup == null) {
+                var p = popup = new ComboBox { Visible = false };
+                p.SelectionChangeCommitted += (s, e) => ClosePopup(true);
+                p.DropDownClosed += (s, e) => { int n = popupSession; grid.BeginInvoke((Action)(() => { if (n == popupSession && !p.DroppedDown) ClosePopup(true); })); };
+                p.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) ClosePopup(false); else if (e.KeyCode == Keys.Enter) ClosePopup(true); };
+                p.LostFocus += (s, e) => { int n = popupSession; grid.BeginInvoke((Action)(() => { if (n == popupSession && !p.Focused && !p.DroppedDown) ClosePopup(true); })); };
+                grid.Controls.Add(p);
+            }
+            var c = shown[col];
+            var cb = popup;
+            var free = c.ColumnEdit is RepositoryItemComboBox rc && rc.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            cb.Font = grid.Font;
+            cb.DropDownStyle = free ? ComboBoxStyle.DropDown : ComboBoxStyle.DropDownList;
+            cb.Items.Clear();
+            if (c.ColumnEdit is RepositoryItemLookUpEditBase lk)
+                foreach (var r in lk.GetRows()) cb.Items.Add(new LookupItem { Value = lk.GetRowValue(r), Text = Convert.ToString(lk.GetRowText(r)) });
+            else cb.Items.AddRange(((RepositoryItemComboBox)c.ColumnEdit).Items.ToArray());
+            object cur = CellRaw(rows[h], c);
+            int i = cb.Items.Cast<object>().ToList().FindIndex(o => DataHelper.SameValue(o is LookupItem li ? li.Value : o, cur));
+            cb.SelectedIndex = i;
+            if (i < 0 && free) cb.Text = Convert.ToString(cur is DBNull ? null : cur);
+            cb.Bounds = grid.GetCellDisplayRectangle(col, h, false);
+            popupRow = h; popupColumn = c; popupOpen = true; popupSession++;
+            cb.Visible = true;
+            cb.BringToFront();
+            cb.Focus();
+        }
+
+        void ClosePopup(bool commit) {
+            if (!popupOpen) return;
+            popupOpen = false;
+            var cb = popup;
+            if (commit && popupRow < rows.Count && (cb.SelectedIndex >= 0 || cb.DropDownStyle == ComboBoxStyle.DropDown)) {
+                object v = cb.SelectedItem is LookupItem li ? li.Value : cb.SelectedItem ?? cb.Text;
+                object old = CellRaw(rows[popupRow], popupColumn);
+                if (!DataHelper.SameValue(v, old)) SetRowCellValue(popupRow, popupColumn, v);
+            }
+            bool had = cb.Focused;
+            cb.Visible = false;
+            if (had) grid.Focus();
+        }
+
         void ApplyOptions() {
             grid.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
             grid.MultiSelect = OptionsSelection.MultiSelect;
@@ -587,22 +647,12 @@ namespace DevExpress.XtraGrid.Views.Base {
                 DataGridViewColumn dc;
                 if (c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && FieldType(c) == typeof(bool)))
                     dc = new DataGridViewCheckBoxColumn();
-                else if (edit && c.ColumnEdit is RepositoryItemLookUpEditBase lk) {
-                    var cb = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
-                    foreach (var r in lk.GetRows()) cb.Items.Add(new LookupItem { Value = lk.GetRowValue(r), Text = Convert.ToString(lk.GetRowText(r)) });
-                    dc = cb;
-                }
-                else if (edit && c.ColumnEdit is RepositoryItemComboBox rc) {
-                    var cb = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, FlatStyle = FlatStyle.Flat };
-                    cb.Items.AddRange(rc.Items.ToArray());
-                    dc = cb;
-                }
                 else dc = new DataGridViewTextBoxColumn();
                 dc.HeaderText = c.Caption;
                 dc.Name = c.Name ?? c.FieldName;
                 dc.Width = Math.Max(20, c.Width);
                 dc.FillWeight = Math.Max(1, c.Width);
-                dc.ReadOnly = !edit;
+                dc.ReadOnly = !edit || IsPopup(c);
                 dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                 if (c.AppearanceCell.TextOptions.HAlignment == HorzAlignment.Center) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 else if (c.AppearanceCell.TextOptions.HAlignment == HorzAlignment.Far) dc.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -618,17 +668,11 @@ namespace DevExpress.XtraGrid.Views.Base {
             var dc = grid.Columns[col];
             if (dc is DataGridViewCheckBoxColumn)
                 return v is bool b ? b : c.ColumnEdit is RepositoryItemCheckEdit ce ? DataHelper.SameValue(v, ce.ValueChecked) : v != null && DataHelper.SameValue(v, 1);
-            if (dc is DataGridViewComboBoxColumn cb) {
-                if (c.ColumnEdit is RepositoryItemComboBox) {
-                    if (v != null && !cb.Items.Contains(v)) cb.Items.Add(v);
-                    return v;
-                }
-                return cb.Items.Cast<LookupItem>().FirstOrDefault(i => DataHelper.SameValue(i.Value, v));
-            }
             return v;
         }
 
         void Fill() {
+            ClosePopup(false);
             filling = true;
             try {
                 if (columnsDirty) BuildColumns();
@@ -658,7 +702,6 @@ namespace DevExpress.XtraGrid.Views.Base {
             if (h >= rows.Count || col >= shown.Count) return;
             var c = shown[col];
             object v = grid[col, h].Value;
-            if (v is LookupItem li) v = li.Value;
             if (grid.Columns[col] is DataGridViewCheckBoxColumn && c.ColumnEdit is RepositoryItemCheckEdit ce) v = true.Equals(v) ? ce.ValueChecked : ce.ValueUnchecked;
             // An edit that leaves the value as it was changes nothing (no CellValueChanged).
             object old = CellRaw(rows[h], c);
@@ -670,7 +713,7 @@ namespace DevExpress.XtraGrid.Views.Base {
             if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex >= shown.Count) return;
             StyleRow(e.RowIndex, e.CellStyle);
             var dc = grid.Columns[e.ColumnIndex];
-            if (dc is DataGridViewCheckBoxColumn || dc is DataGridViewComboBoxColumn) return;
+            if (dc is DataGridViewCheckBoxColumn) return;
             var c = shown[e.ColumnIndex];
             e.Value = DisplayText(e.RowIndex, c, CellRaw(rows[e.RowIndex], c));
             e.FormattingApplied = true;
