@@ -54,10 +54,11 @@ namespace SOLLEVO.Tests
         }
 
         /// <summary>Deleting a project or a version leaves its versions or registrars with an empty link (this database
-        /// has no cascading deletes); the trees of all projects (compare maps, export/import) can't place them, so they go.</summary>
+        /// has no cascading deletes), and a version made while no Status rows existed has none; the trees of all projects
+        /// (compare maps, export/import) can't show such rows, so they go.</summary>
         static void Orphans(DBMClass dbc)
         {
-            foreach (Proj_Versions v in dbc.Get_Collection(typeof(Proj_Versions))) if (v.Id_Proj == null) v.Delete();
+            foreach (Proj_Versions v in dbc.Get_Collection(typeof(Proj_Versions))) if (v.Id_Proj == null || v.Status == null) v.Delete();
             foreach (Regs r in dbc.Get_Collection(typeof(Regs))) if (r.Id_ProjVers == null || r.Id_ProjVers.Id_Proj == null) r.Delete();
             dbc.Commit();
         }
@@ -446,6 +447,7 @@ namespace SOLLEVO.Tests
         public void ExportReferenceTables_WritesThemAndStartsTheDescriptionEditorWithTheFile()
         {
             DBMClass dbc = Db();
+            if (dbc.Get_Collection(typeof(AttrType)).Count == 0) { new AttrType(dbc._MainSession) { Id = 1, Name = "Атрибут" }; dbc.Commit(); }
             string file = Path.Combine(Path.GetTempPath(), "mpro" + Guid.NewGuid().ToString("N") + ".xml");
             ProBrowser b = Browser(dbc);
             string args = Launched("SOLLEVO.2RCS_DevDesc.exe", () => DevImport(b, f =>
@@ -460,7 +462,7 @@ namespace SOLLEVO.Tests
             Assert.Equal(new[] { 0, 0 }, new[] { ds.Tables["Devices"].Rows.Count, ds.Tables["LDevices"].Rows.Count });
             Assert.Equal(dbc.Get_Collection(typeof(Vid_dev)).Count, ds.Tables["Vid_dev"].Rows.Count);
             Assert.Equal(dbc.Get_Collection(typeof(ParamType)).Count, ds.Tables["ParamType"].Rows.Count);
-            Assert.NotEqual(0, ds.Tables["AttrType"].Rows.Count);
+            Assert.Equal(dbc.Get_Collection(typeof(AttrType)).Count, ds.Tables["AttrType"].Rows.Count);
             b.Close();
         }
     }
