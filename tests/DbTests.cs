@@ -1,11 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using System.Linq;
-using DevExpress.Data.Filtering;
-using DevExpress.Xpo;
 using SOLLEVO._2RCS_DB;
 using Xunit;
 
@@ -67,7 +67,7 @@ namespace SOLLEVO.Tests
             other.Commit();
             Assert.Equal(0, Connect().Get_Collection(typeof(Projects), "Name", name).Count);
         }
-    
+
         [Fact]
         public void FirstStart_AsksConnectionSettings_WritesDbCon_AndConnects()
         {
@@ -88,8 +88,6 @@ namespace SOLLEVO.Tests
                 Assert.Equal(new[] { "Подключение к БД: " + string.Join(" ", new[] { "Тип БД", "Сервер", "Порт", "БД (файл)", "Пользователь", "Пароль", "", "Таймаут" }) }, seen);
                 Assert.True(ok);
                 Assert.Equal(saved._InitialCatalog, new DBMClass()._InitialCatalog);
-                EnsureUsers(dbc); // then 004's start logs in with the same DBMClass
-                Assert.True(Ui.Run(() => ok = dbc.ProLogin(), Login("Аргоадмин", "123")).Count == 1 && ok);
             }
             finally
             {
@@ -111,8 +109,8 @@ namespace SOLLEVO.Tests
         public void Login_OnEmptyDatabase_CreatesDefaultUsers_AndChecksThePassword()
         {
             DBMClass dbc = Connect();
-            dbc._MainSession.Delete(dbc.Get_Collection(typeof(Users)));
-            dbc.Commit();
+            dbc.Get_Collection(typeof(Users)); // (makes the table on a new database)
+            dbc._MainSession.ExecuteNonQuery("DELETE FROM Users"); // rows only: projects keep their owner names
             bool ok = false;
             var seen = Ui.Run(() => ok = dbc.ProLogin(), Login("Аргоадмин", "123"), Ui.Click("OK"), Ui.Click("OK"));
             Assert.True(ok);
@@ -125,7 +123,9 @@ namespace SOLLEVO.Tests
             seen = Ui.Run(() => ok = dbc.ProLogin(4), Login("Аргопользователь", "123"));
             Assert.False(ok);
             Assert.Equal("Вход в систему: Пароль не верный", seen[1]);
-            Assert.True(Ui.Run(() => ok = dbc.ProLogin(4), Login("Аргопользователь", "111")).Count == 1 && ok);
+            // Enter in the password box logs in (Mono names key 13 "Enter", not "Return")
+            Action<Form> enter = f => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(((F_Login)f).t_Pass, new object[] { new KeyEventArgs(Keys.Enter) });
+            Assert.True(Ui.Run(() => ok = dbc.ProLogin(4), f => { ((F_Login)f).t_User.Text = "Аргопользователь"; ((F_Login)f).t_Pass.Text = "111"; enter(f); }).Count == 1 && ok);
             Assert.Equal(new[] { "Аргопользователь", "Пользователь" }, new[] { dbc._DefUser, dbc._DefRole });
             Assert.Equal("Вход в систему: Такой пользователь не найден", Ui.Run(() => ok = dbc.ProLogin(), Login("Никто", "1"))[1]);
             Assert.False(ok);

@@ -8,6 +8,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Xpo;
 using SOLLEVO._2RCS_DB;
+using SOLLEVO._2RCS_Cfg;
 
 namespace SOLLEVO._2RCC_MPro
 {
@@ -230,9 +231,9 @@ namespace SOLLEVO._2RCC_MPro
                     // expression.
                     DataRow[] drsubp = ds_dev.Tables["SubParams"].Select("id_p=" + dr["Id"].ToString());
 
-                    // максимальный Id будем искать как минимум с 32768
+                    // максимальный Id будем искать как минимум с 65536
                     int sp_maxid = dbc.Get_MaxId(typeof(SubParams), "Id", true);
-                    if (sp_maxid == 0) sp_maxid = 32768;
+                    if (sp_maxid == 0) sp_maxid = 65536;
                     sp_maxid = sp_maxid - drsubp.Length;
 
                     foreach (DataRow drsp in drsubp)
@@ -250,9 +251,9 @@ namespace SOLLEVO._2RCC_MPro
 
                         DataRow[] drspval = ds_dev.Tables["SubValue"].Select("id_sp=" + drsp["Id"].ToString());
 
-                        // максимальный Id будем искать как минимум с 32768
+                        // максимальный Id будем искать как минимум с 65536
                         int spv_maxid = dbc.Get_MaxId(typeof(SubValue), "Id", true);
-                        if (spv_maxid == 0) spv_maxid = 32768;
+                        if (spv_maxid == 0) spv_maxid = 65536;
                         spv_maxid = spv_maxid - drspval.Length;
 
                         foreach (DataRow drspv in drspval)
@@ -286,7 +287,7 @@ namespace SOLLEVO._2RCC_MPro
                 // Поиск драйвера с таким номером в наличии
                 foreach (LDevices lddd in ldc)
                 {
-                    if (lddd.Cod == cod && lddd.Id == rDev.Id) ld = lddd;
+                    if (lddd.Cod == cod && lddd.Id_Dev == rDev) ld = lddd;
                 }
 
                 if (ld == null) // добавляем новый драйвер
@@ -297,7 +298,7 @@ namespace SOLLEVO._2RCC_MPro
 
                     LLD.Id = lang_maxid++;
                     LLD.Name = dr["Name"].ToString();
-                    LLD.Id_Dev = (Devices)dc.Lookup(int.Parse(dr["Id_Dev"].ToString()));
+                    LLD.Id_Dev = rDev;
                     LLD.Cod = int.Parse(dr["Cod"].ToString());
                     // RCX часть
                     if (RCXcheck.Checked)
