@@ -560,6 +560,7 @@ namespace DevExpress.XtraEditors {
         public int MaxId { get; set; }
         public event TileItemClickEventHandler ItemClick;
         internal void RaiseItemClick(TileItemEventArgs e) { ItemClick?.Invoke(this, e); }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
         internal void Rebuild() {
             SuspendLayout();
             foreach (Control c in Controls.Cast<Control>().ToList()) { Controls.Remove(c); c.Dispose(); }
