@@ -263,10 +263,10 @@ namespace SOLLEVO.Tests
             {
                 F_Proj_Users u = (F_Proj_Users)f;
                 u.c_User.SelectedItem = "Аргоадмин";
-                u.c_Role.SelectedItem = "Оператор";
+                u.c_Role.SelectedItem = "Пользователь";
                 u.b_Add.PerformClick();
                 Proj_User pu = Fresh<Projects>(p.Id).Proj_Users.Single();
-                Assert.Equal(new[] { "Аргоадмин", "Оператор" }, new[] { pu.User.Name, pu.Role });
+                Assert.Equal(new[] { "Аргоадмин", "Пользователь" }, new[] { pu.User.Name, pu.Role });
                 added = F<ColumnView>(u, "PUView").RowCount;
                 u.b_Del.PerformClick();
                 f.Close();
@@ -335,8 +335,8 @@ namespace SOLLEVO.Tests
             ProBrowser b = Browser(dbc);
             string name = "u" + Name(), editName = null;
             Users added = null, edited = null;
-            Action<Form> add = f => { F_UEdit u = (F_UEdit)f; u.t_User.Text = name; u.t_Pass.Text = "pw"; u.P1.SelectedIndex = 2; u.b_Ok.PerformClick(); };
-            Action<Form> edit = f => { F_UEdit u = (F_UEdit)f; editName = u.t_User.Text; u.P2.SelectedIndex = 1; u.b_Ok.PerformClick(); };
+            Action<Form> add = f => { F_UEdit u = (F_UEdit)f; u.t_User.Text = name; u.t_Pass.Text = "pw"; u.P1.SelectedIndex = 1; u.b_Ok.PerformClick(); };
+            Action<Form> edit = f => { F_UEdit u = (F_UEdit)f; editName = u.t_User.Text; u.P2.SelectedIndex = 0; u.b_Ok.PerformClick(); };
             var seen = Run(() => F<ContextMenuStrip>(b, "Pro_contextMenu").Items.Cast<ToolStripItem>().First(i => i.Text == "Учетные записи пользователей").PerformClick(), Later(f =>
             {
                 ColumnView uv = F<ColumnView>(f, "UView");
@@ -351,7 +351,7 @@ namespace SOLLEVO.Tests
                 F<ToolStripMenuItem>(f, "b_Del").PerformClick();
                 f.Close();
             }), add, edit, Ok, Ok);
-            Assert.Equal(new[] { "Администратор", dbc.GetHashString("pw").ToString(), name, "Оператор" }, new[] { added.P1, added.Pass, editName, edited.P2 });
+            Assert.Equal(new[] { "Администратор", dbc.GetHashString("pw").ToString(), name, "Пользователь" }, new[] { added.P1, added.Pass, editName, edited.P2 });
             Assert.Contains("Удаление пользователя: Нельзя удалить предустановленного пользователя", seen);
             Assert.Null(Fresh<Users>(name));
             Assert.NotNull(Fresh<Users>("Аргоадмин"));

@@ -156,7 +156,6 @@ namespace SOLLEVO._2RCC_MPro
             this.c_Role.Name = "c_Role";
             this.c_Role.Properties.Items.AddRange(new object[] {
             "Пользователь",
-            "Оператор",
             "Администратор"});
             this.c_Role.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.c_Role.Size = new System.Drawing.Size(130, 20);

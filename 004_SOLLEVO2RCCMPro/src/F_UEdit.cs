@@ -82,7 +82,6 @@ namespace SOLLEVO._2RCC_MPro
                 roles[i].Name = "P" + (i + 1).ToString();
                 roles[i].Properties.Items.AddRange(new object[] {
                 "Пользователь",
-                "Оператор",
                 "Администратор"});
                 roles[i].Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
                 roles[i].Size = new System.Drawing.Size(200, 20);
