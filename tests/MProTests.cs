@@ -25,18 +25,14 @@ namespace SOLLEVO.Tests
         static string Name() => "T" + DateTime.Now.Ticks % 100000000;
 
         /// <summary>Connects as the program does (to the database dbcon.xml names, plus a suffix for the second one) and
-        /// puts in the rows every database has once in use: the main administrator, the two version states, registrar type 1.</summary>
+        /// puts in the main administrator (the version states and registrar type 1 come from seed.sql).</summary>
         static DBMClass Db(string suffix = "")
         {
             DBMClass dbc = new DBMClass();
             dbc._InitialCatalog += suffix;
             Assert.True(dbc.Connect2DB());
-            UnitOfWork s = dbc._MainSession;
             if (dbc.Get_Collection(typeof(Users)).Lookup("Аргоадмин") == null)
-                new Users(s) { Name = "Аргоадмин", P1 = "Администратор", P2 = "Администратор", P3 = "Администратор", P4 = "Администратор", Pass = dbc.GetHashString("123").ToString() };
-            for (int i = 1; i < 3; i++)
-                if (dbc.Get_Collection(typeof(Status)).Lookup(i) == null) new Status(s) { Id = i, Name = i == 1 ? "В работе" : "Архив" };
-            if (dbc.Get_Collection(typeof(RegsDictionary)).Lookup(1) == null) new RegsDictionary(s) { ID = 1 };
+                new Users(dbc._MainSession) { Name = "Аргоадмин", P1 = "Администратор", P2 = "Администратор", P3 = "Администратор", P4 = "Администратор", Pass = dbc.GetHashString("123").ToString() };
             dbc.Commit();
             dbc._DefUser = "Аргоадмин";
             return dbc;
