@@ -4,7 +4,7 @@ using BrightIdeasSoftware;
 using System.Windows.Forms;
 using System.Linq;
 using SOLLEVO._2RCS_Cfg;
-using SOLLEVO._2RCS_Cfg.helper;
+using static SOLLEVO._2RCS_Cfg.helper;
 
 namespace EditRoutesNameSpace
 {

@@ -19,7 +19,7 @@ namespace EditRoutesNameSpace
         /// This is the base class for each operating mode's set of frames. The form forwards the
         /// grid, menu and button events to the active instance.
         /// </summary>
-        private abstract class commonObject
+        private abstract partial class commonObject
         {
             /// <summary>
             /// загрузить данные

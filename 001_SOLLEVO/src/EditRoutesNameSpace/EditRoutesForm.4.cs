@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using System.Windows.Forms.Design;
-using SOLLEVO._2RCS_Cfg.helper;
+using static SOLLEVO._2RCS_Cfg.helper;
 using SOLLEVO._2RCS_Cfg;
 
 //INITIALIZATION

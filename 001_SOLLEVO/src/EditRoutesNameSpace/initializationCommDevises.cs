@@ -10,7 +10,7 @@ namespace EditRoutesNameSpace
     public partial class EditRoutesForm : Form
     {
         #region Инициализация устройств связей (устройства связей)
-        private class initializationCommDevises : commonObject
+        private partial class initializationCommDevises : commonObject
         {
             bool addPage = false;
             int indexUART = 0;

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using SOLLEVO._2RCS_DB;
-using SOLLEVO._2RCS_Cfg.Routes;
-using SOLLEVO._2RCS_Cfg.Patterns;
 
 using DevExpress.Xpo;
 
-using CommonClasses;
 
 namespace SOLLEVO._2RCS_Cfg
 {

@@ -11,12 +11,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing;
-using SOLLEVO.Helper;
 using SOLLEVO._2RCS_Cfg.RoutesDB;
 using SOLLEVO._2RCS_DB;
-using FormConfig;
-using SOLLEVO._2RCS_Cfg.DeliveryBD;
-using FormConfig.FormulasX;
 
 namespace SOLLEVO._2RCS_Cfg
 {

@@ -29,8 +29,6 @@ namespace SOLLEVO._2RCS_Cfg
     public partial class F_SetConfig : Form
     {
 
-        public UInt16 RegId;
-        public DBMClass dbc;
         public void F_SetConfig_Load(object sender, EventArgs e)
         {
             session1 = dbc._MainSession;

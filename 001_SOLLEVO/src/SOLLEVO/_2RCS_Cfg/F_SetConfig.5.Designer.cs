@@ -1,5 +1,3 @@
-using SOLLEVO._2RCS.DB_Config;
-using SOLLEVO._2RCS.Generaleshared.ConfigurationDb;
 
 namespace SOLLEVO._2RCS_Cfg
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.Xpo;
 using System.Xml.Serialization;
 
-using SOLLEVO._2RCS_Cfg.Lib;
 
 namespace SOLLEVO._2RCS_Cfg
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.Linq;
-using SOLLEVO._2RCS_Cfg.DataBases;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.Xpo;
