@@ -30,6 +30,11 @@ namespace SOLLEVO._2RCS_Cfg
         public static int indexRoute = 0;
         public static int indexChannel = 0;
         /// <summary>
+        /// Index of the last channel: the device has five (UART 1-5, indexes 0..4), as the
+        /// initialization and reset lists of Map hold.
+        /// </summary>
+        public static int count = 4;
+        /// <summary>
         /// -1 means no channel has been selected yet.
         /// </summary>
         public static int selectChannel = -1;
@@ -115,7 +120,11 @@ namespace SOLLEVO._2RCS_Cfg
         public static bool TempNeedAccess = false;
         public static byte TempCommand = 0x60;
         public static TypeMemory _typeMemory;
-        public static Port port;
+        /// <summary>
+        /// Port picks COM or Ethernet from data.channal each time it opens, so one object serves
+        /// both and exists before anything subscribes to it.
+        /// </summary>
+        public static Port port = new Port();
     }
 
     public class tagTree
