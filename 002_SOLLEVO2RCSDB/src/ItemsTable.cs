@@ -192,6 +192,21 @@ namespace SOLLEVO._2RCS_DB {
 			get { return fIndexChannelReg; }
 			set { SetPropertyValue<int>("IndexChannelReg", ref fIndexChannelReg, value); }
 		}
+		bool fBaseCh;
+		public bool BaseCh {
+			get { return fBaseCh; }
+			set { SetPropertyValue<bool>("BaseCh", ref fBaseCh, value); }
+		}
+		bool fHead;
+		public bool Head {
+			get { return fHead; }
+			set { SetPropertyValue<bool>("Head", ref fHead, value); }
+		}
+		int fIdx;
+		public int Idx {
+			get { return fIdx; }
+			set { SetPropertyValue<int>("Idx", ref fIdx, value); }
+		}
 		Regs fReg_Id;
 		/// <summary>
 		/// Links to Regs through its own association, separate from the Regs links held by

@@ -9,6 +9,7 @@ using System.Drawing;
 using DevExpress.XtraTab;
 using SOLLEVO._2RCS_Cfg;
 using SOLLEVO._2RCS_DB;
+using RoutesDB = SOLLEVO._2RCS_Cfg.RoutesDB;
 #endregion
 namespace EditRoutesNameSpace
 {

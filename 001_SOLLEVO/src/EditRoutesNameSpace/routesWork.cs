@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using RoutesDB = SOLLEVO._2RCS_Cfg.RoutesDB;
 
 namespace EditRoutesNameSpace
 {

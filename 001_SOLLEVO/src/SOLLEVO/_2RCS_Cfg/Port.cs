@@ -356,10 +356,11 @@ namespace SOLLEVO._2RCS_Cfg
             /// <returns></returns>
             public bool IsOpen()
             {
+                // A client that never connected is closed (Mono does not fail the probe below on it).
                 // A zero-byte send probes the socket without putting data on the wire. Winsock
                 // error 10035, WSAEWOULDBLOCK, means the socket is busy, not disconnected, so it
                 // still counts as open.
-                if (_tcpClient == null) return false;
+                if (_tcpClient == null || !_tcpClient.Connected) return false;
                 try
                 {
                     Byte[] tmp = new Byte[1];

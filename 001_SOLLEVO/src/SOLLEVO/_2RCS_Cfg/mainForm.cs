@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
@@ -335,6 +335,8 @@ namespace SOLLEVO._2RCS_Cfg
 
         private void tile_Devices_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
         {
+            new F_RegBrowser(dbc).ShowDialog();
+            createTable();
         }
         #endregion Обработчики событий
 
