@@ -857,6 +857,78 @@ namespace SOLLEVO._2RCS_Cfg
                     Port[i] = value[i];
             }
         }
+
+        /// <summary>
+        /// Дерево маршрута готово (варианты и их шаблоны)
+        /// </summary>
+        public event Action<Tree> createTreeEvent = t => { };
+
+        /// <summary>
+        /// Прочитать маршрут из БД в _sett и построить его дерево: вариант - шаблоны
+        /// </summary>
+        public void SelectRoute(DBMClass dbc, int regId, int routeIdx, ref SettClass sett, byte channel)
+        {
+            Tree tree = new Tree();
+            List<byte> description = new RoutesFromDB().GetRoute(dbc, routeIdx, regId);
+            sett.noll();
+            if (description != null && description.Count > 0 &&
+                new Translator().ByteArrayToFrameList(sett, description, TypePattern.Routes) != null)
+            {
+                PatternMain pm = new PatternMain();
+                for (int i = 0; i < sett.Map_list.Count; i++)
+                {
+                    tree.NameNodes.Add(new List<string>());
+                    tree.Tags.Add(new List<PatternSave>());
+                    ReadRoutes rr = new ReadRoutes { Variant = i };
+                    rr.SeparateIdent(sett);
+                    rr.SeparateFrames(sett);
+                    while (rr.Ident_sect[0].Count + rr.Ident_sect[1].Count + rr.Ident_sect[2].Count > 0)
+                    {
+                        PatternSave pattern;
+                        string name;
+                        if (rr.Test1() && rr.Test2())
+                        {
+                            int id = rr.GetIndexesPatternAndRoute()[0];
+                            pattern = rr.CopyAndDelete();
+                            pattern.type = pm.IsIncaps(id) ? TypeNode.incaps : TypeNode.route;
+                            List<string> requests = new List<string>();
+                            foreach (string[] f in pattern.frames)
+                                requests.Add(f[8]);
+                            name = pm.GetDescription_newPattern(requests, id);
+                        }
+                        else
+                        {
+                            // Не узнанные кадры варианта показываются одним узлом
+                            pattern = rr.GetAllVariant(sett);
+                            pattern.type = TypeNode.unknownRoute;
+                            name = "Неизвестный маршрут";
+                        }
+                        if (pattern.type == TypeNode.incaps)
+                        {
+                            pattern.incapsBlock = sett.Incaps[i];
+                            pattern.codeIncaps = sett.CodeIncaps[i];
+                        }
+                        tree.NameNodes[i].Add(name);
+                        tree.Tags[i].Add(pattern);
+                        if (pattern.type == TypeNode.unknownRoute)
+                            break;
+                    }
+                }
+            }
+            else
+                sett.noll();
+            sett.NumberChannel = channel;
+            createTreeEvent(tree);
+        }
+    }
+
+    /// <summary>
+    /// Дерево маршрута: имена шаблонов и их описания по вариантам
+    /// </summary>
+    public class Tree
+    {
+        public List<List<string>> NameNodes = new List<List<string>>();
+        public List<List<PatternSave>> Tags = new List<List<PatternSave>>();
     }
     #endregion Описание типа маршрута
 }
