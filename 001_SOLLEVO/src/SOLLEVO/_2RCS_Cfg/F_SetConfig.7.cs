@@ -216,15 +216,15 @@ namespace SOLLEVO._2RCS_Cfg
         {
             // The byte's bit string is reversed so that index 0 is bit 0. Bits 0-3 give the speed
             // index, bits 4-6 the parity index and bit 7 the stop index.
-            string f = new string(Byte2Bin(b).Reverse().ToArray());
+            string f = new string(Byte2Bin(b).ToArray().Reverse().ToArray());
             // Each slice is padded to eight characters with zeros and reversed back, so Bin2Byte
             // reads it as a small number; for example a speed slice "1010" (bits 0..3) becomes
             // "00000101", index 5.
-            string t = new string(f.Substring(0, 4).PadRight(8,'0').Reverse().ToArray());
+            string t = new string(f.Substring(0, 4).PadRight(8,'0').ToArray().Reverse().ToArray());
             link_speed.SelectedIndex = (int)(Bin2Byte(t));
-            t = new string(f.Substring(4, 3).PadRight(8,'0').Reverse().ToArray());
+            t = new string(f.Substring(4, 3).PadRight(8,'0').ToArray().Reverse().ToArray());
             link_parity.SelectedIndex = (int)(Bin2Byte(t));
-            t = new string(f.Substring(7, 1).PadRight(8,'0').Reverse().ToArray());
+            t = new string(f.Substring(7, 1).PadRight(8,'0').ToArray().Reverse().ToArray());
             link_stop.SelectedIndex = (int)(Bin2Byte(t));
         }
         private string GetDopName(int f_id)
