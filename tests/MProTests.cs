@@ -26,7 +26,7 @@ namespace SOLLEVO.Tests
 
         /// <summary>Connects as the program does (to the database dbcon.xml names, plus a suffix for the second one) and
         /// puts in the main administrator (the version states and registrar type 1 come from seed.sql).</summary>
-        static DBMClass Db(string suffix = "")
+        internal static DBMClass Db(string suffix = "")
         {
             DBMClass dbc = new DBMClass();
             dbc._InitialCatalog += suffix;
@@ -39,7 +39,7 @@ namespace SOLLEVO.Tests
         }
 
         /// <summary>A project with one version (status 1 = in work, 2 = archive) and registrars with the given serial numbers.</summary>
-        static Proj_Versions Project(DBMClass dbc, int status, params int[] sns)
+        internal static Proj_Versions Project(DBMClass dbc, int status, params int[] sns)
         {
             Projects p = dbc.Create_Project(Name(), "");
             Proj_Versions v = new Proj_Versions(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Proj_Versions)) + 1, Id_Proj = p, Idx = 1,

@@ -8,12 +8,18 @@ namespace SOLLEVO._2RCS_Cfg
     {
         /// <summary>
         /// Упорядочить индексы: физ. устройства 1.. в канале, драйверы 1.. в устройстве,
-        /// сквозные SIdx устройств и драйверов с first по порядку канал - индекс
+        /// сквозные SIdx устройств и драйверов по порядку канал - индекс.
+        /// regId - регистратор, если форма открыта не для него (0 - регистратор формы)
         /// </summary>
-        private void ReindexProject(bool commit, int first = 0)
+        public void ReindexProject(bool commit, int regId = 0)
         {
+            if (regId != 0)
+            {
+                RegId = (ushort)regId;
+                T_F_Devices.Criteria = T_L_Devices.Criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("Reg_Id=" + regId);
+            }
             var devs = T_F_Devices.Cast<F_devices>().OrderBy(d => d.NChanel).ThenBy(d => d.Idx).ToList();
-            int sF = first, sL = first;
+            int sF = 0, sL = 0;
             foreach (var ch in devs.GroupBy(d => d.NChanel))
             {
                 int i = 0;
