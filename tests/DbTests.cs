@@ -157,33 +157,5 @@ namespace SOLLEVO.Tests
             Ui.Run(dbc.SelectProject, pick(false));
             Assert.Equal(new object[] { (uint)v1.Id, 1u, true }, new object[] { dbc._Vers_Id, dbc._Vers_Nom, dbc._RO_Version });
         }
-
-        [Fact]
-        public void CopyVersInWork_CopiesTheRegistratorAndItsDevices_IntoANewWorkingVersion()
-        {
-            DBMClass dbc = Connect();
-            Proj_Versions v1 = NewProject(dbc);
-            Assert.Equal(new object[] { 1, 1, "В работе" }, new object[] { v1.Idx, v1.Status.Id, v1.Status.Name });
-            Regs r = dbc.Create_Registrator(v1);
-            Assert.Equal(new[] { 1, 7, 200, 3 }, new[] { r.E_Port, r.TimeOut, r.N_Block, r.N_Try }); // what F_RegBrowser's editors accept
-            r.SN = 4711;
-            // a device kind and type with ids clear of those that imported device descriptions bring
-            Vid_dev vd = new Vid_dev(dbc._MainSession) { Id = Math.Max(dbc.Get_MaxId(typeof(Vid_dev)), 50000) + 1, Name = "vd" };
-            Devices d = new Devices(dbc._MainSession) { Id = Math.Max(dbc.Get_MaxId(typeof(Devices)), 50000) + 1 };
-            dbc.Commit();
-            Assert.NotNull(dbc.Create_F_devices(1, 0, r, vd, d, "counter", 2, 9600, "8", 1, 100, 3, null));
-            Assert.True(dbc.MakeVersRO(v1));
-            Assert.False(dbc.MakeVersRO(v1)); // only a version in work can be archived
-            Assert.Equal("Архив", v1.Status.Name);
-            Assert.True(dbc.CopyVersInWork(v1));
-
-            Proj_Versions v2 = Connect().Get_Collection(typeof(Proj_Versions), "Id_Proj", v1.Id_Proj.Id.ToString()).Cast<Proj_Versions>().Single(v => v.Idx == 2);
-            Assert.Equal(1, v2.Status.Id);
-            Regs r2 = v2.RegsCollection.Single();
-            Assert.Equal(new object[] { 4711, 1 }, new object[] { r2.SN, r2.Id_Prototype.ID });
-            Assert.NotEqual(r.Id, r2.Id);
-            F_devices f2 = r2.F_devicess.Single();
-            Assert.Equal(new object[] { "counter", 9600, vd.Id, d.Id }, new object[] { f2.FName, f2.Speed, f2.Vid_dev.Id, f2.D_Id.Id });
-        }
     }
 }

@@ -102,7 +102,7 @@ namespace SOLLEVO.Tests
             Assert.Single(Read(a).Tables["Params"].Rows);
             Ui.Run(() => Click("m_CreateNew"), Ui.Click("OK"));
             Assert.Empty(T("Devices").Rows);
-            Assert.Equal(8, T("ParamType").Rows.Count);
+            Assert.Equal(new[] { 8, 6, 19, 82, 5 }, new[] { "ParamType", "CalcType", "ValType", "EI", "Vid_dev" }.Select(t => T(t).Rows.Count));
             Ui.Run(() => Click("m_Open"), FileName(a, "Open"));
             Assert.Equal(1, f.G_Dev.RowCount);
             Edit(f.G_Dev, 1, 0, "Счетчик");
@@ -167,7 +167,7 @@ namespace SOLLEVO.Tests
             Assert.Equal(new object[] { 1, 1, "да" }, ds.Tables["DopSubValue"].Rows[0].ItemArray.Take(3));
         }
     
-        /// <summary>A started editor holding one described device, as one with a working file would.</summary>
+        /// <summary>A started editor holding one described device, as one with a working file would (its returned values' Idx differ from their Id).</summary>
         void Sample()
         {
             Start();
@@ -177,7 +177,7 @@ namespace SOLLEVO.Tests
             T("SubParams").Rows.Add(1, 1, "Бит 0", 2, 0, 0);
             T("SubValue").Rows.Add(0, 1, "вкл");
             T("LDevices").Rows.Add(1, 1, 1, "Текущие");
-            for (int i = 1; i <= 3; i++) T("LParams").Rows.Add(i, 1, i, 0, "P" + i, 4, 1, i, new[] { 2, 3, 18 }[i - 1], 1.0);
+            for (int i = 1; i <= 3; i++) T("LParams").Rows.Add(i, 1, i + 10, 0, "P" + i, 4, 1, i, new[] { 2, 3, 18 }[i - 1], 1.0);
             T("DopParams").Rows.Add(1, 1, "Флаг", 7, 0, 1);
             T("DopSubParams").Rows.Add(1, 1, "Способ", 2, 0, 0);
             T("DopSubValue").Rows.Add(0, 1, "да");
@@ -298,18 +298,20 @@ namespace SOLLEVO.Tests
                 tabs.SelectedIndex = 1;
                 F<Button>(d, "b_ATPlus").PerformClick();
                 tabs.SelectedIndex = 2;
-                F<Button>(d, "b_VidConf_Add").PerformClick();
-                F<Button>(d, "b_VidConf_Add").PerformClick();
-                F<DevExpress.XtraGrid.Views.Grid.GridView>(d, "v_VDConf").FocusedRowHandle = 0;
-                F<Button>(d, "b_VidConf_Del").PerformClick();
+                for (int i = 0; i < 3; i++) F<Button>(d, "b_VidConf_Add").PerformClick();
+                for (int i = 0; i < 2; i++)
+                {
+                    F<DevExpress.XtraGrid.Views.Grid.GridView>(d, "v_VDConf").FocusedRowHandle = 0;
+                    F<Button>(d, "b_VidConf_Del").PerformClick();
+                }
                 d.Close();
-            })), Ui.Click("Yes"));
+            })), Ui.Click("Yes"), Ui.Click("Yes"));
             Assert.StartsWith("Удаление записи: Удалить из справочника значение <Новый вид>?", seen[1]);
             Ui.Run(() => Click("m_SaveAs"), Ui.Click("OK"));
             var ds = Read(Work);
             Assert.Equal(new object[] { (ushort)6, "Новый вид" }, ds.Tables["Vid_dev"].Rows[5].ItemArray);
             Assert.Equal(new object[] { (short)1, "Новый вид" }, ds.Tables["AttrType"].Rows[0].ItemArray);
-            Assert.Equal(new object[] { (ushort)2 }, ds.Tables["Vid_dev_Conf"].Rows.Cast<DataRow>().Select(r => r["Id"]));
+            Assert.Equal(new object[] { (ushort)3 }, ds.Tables["Vid_dev_Conf"].Rows.Cast<DataRow>().Select(r => r["Id"]));
         }
     
         /// <summary>Started on a file that doesn't exist (RCX mode) no name is known: a cancelled Save says so and writes nothing.</summary>

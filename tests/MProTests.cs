@@ -49,16 +49,6 @@ namespace SOLLEVO.Tests
             return v;
         }
 
-        /// <summary>Deleting a project or a version leaves its versions or registrars with an empty link (this database
-        /// has no cascading deletes), and a version made while no Status rows existed has none; the trees of all projects
-        /// (compare maps, export/import) can't show such rows, so they go.</summary>
-        static void Orphans(DBMClass dbc)
-        {
-            foreach (Proj_Versions v in dbc.Get_Collection(typeof(Proj_Versions))) if (v.Id_Proj == null || v.Status == null) v.Delete();
-            foreach (Regs r in dbc.Get_Collection(typeof(Regs))) if (r.Id_ProjVers == null || r.Id_ProjVers.Id_Proj == null) r.Delete();
-            dbc.Commit();
-        }
-
         static ProBrowser Browser(DBMClass dbc, Projects focus = null)
         {
             ProBrowser b = new ProBrowser(dbc);
@@ -168,9 +158,10 @@ namespace SOLLEVO.Tests
         public void CompareMaps_CountsTheDifferingBytesOfTheTwoSelectedRegistrars()
         {
             DBMClass dbc = Db();
-            Orphans(dbc);
             Proj_Versions v = Project(dbc, 1, 504, 505);
-            ProBrowser b = Browser(dbc, v.Id_Proj);
+            ProBrowser b = Browser(dbc, Project(dbc, 1, 503).Id_Proj);
+            Ui.Run(() => Menu(b, "m_DelProj"), Yes); // leaves its version with no project and the registrar under it
+            Focus(F<ColumnView>(b, "ProView"), v.Id_Proj.Id);
             Regs[] r = v.RegsCollection.OrderBy(x => x.SN).ToArray();
             Focus(F<ColumnView>(b, "RegView"), r[0].Id);
             string diff = null;
@@ -291,7 +282,6 @@ namespace SOLLEVO.Tests
         public void ExportAndImport_CopyAVersionIntoAProjectOfTheOtherDatabase()
         {
             DBMClass dbc = Db(), db2 = Db("2");
-            Orphans(dbc); Orphans(db2);
             Proj_Versions v = Project(dbc, 2, 510);
             Projects p2 = db2.Create_Project(Name(), "");
             string saved = File.ReadAllText(dbc.DBCon_file);
@@ -316,6 +306,7 @@ namespace SOLLEVO.Tests
                     f.Close();
                 }), second, Yes, Ok, second, Yes, Ok);
                 Assert.Equal(2, seen.Count(t => t.EndsWith("Новая версия создана без ошибок в полном объеме.")));
+                Assert.Equal(saved, File.ReadAllText(dbc.DBCon_file));
             }
             finally { File.WriteAllText(dbc.DBCon_file, saved); }
             Assert.Equal(510, exported.RegsCollection.Single().SN);

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 
 namespace SOLLEVO._2RCS_DB {
     /// <summary>
-    /// Настройки подключения к БД: показывает поля DBMClass, по OK сохраняет их в dbcon.xml через WriteDBCon.
+    /// Настройки подключения к БД: показывает поля DBMClass, по OK сохраняет их (для подключения самой программы) в dbcon.xml через WriteDBCon.
     /// </summary>
     public class F_DBLogin : Form {
         private DBMClass dbc;
@@ -44,7 +44,7 @@ namespace SOLLEVO._2RCS_DB {
             dbc._Password = t_Password.Text;
             dbc._IntegratedSecurity = c_IntegratedSecurity.Checked;
             dbc._TimeOut = (int)s_TimeOut.Value;
-            dbc.WriteDBCon();
+            if (dbc._FirstConnection) dbc.WriteDBCon();
             DialogResult = DialogResult.OK;
             Close();
         }

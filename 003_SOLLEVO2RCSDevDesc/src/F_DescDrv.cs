@@ -55,6 +55,7 @@ namespace SOLLEVO._2RCS_DevDesc
                 if (MessageBox.Show("Все изменения в открытом документе будут потеряны! Продолжить?", "Создание нового описания", MessageBoxButtons.OKCancel, MessageBoxIcon.Hand) == DialogResult.OK)
                     CreateNewDataSet();
                 else return;
+                Createreferencebook();
             }
         }
 
@@ -795,7 +796,7 @@ namespace SOLLEVO._2RCS_DevDesc
             // in this loop.
             foreach (DataGridViewRow dgr in G_LParams.Rows)
             {
-                if ((All) || (!All && dgr.Selected)) Ids = Ids.Concat(new UInt16[] { UInt16.Parse(dgr.Cells[0].Value.ToString()) }).ToArray<UInt16>();
+                if ((All) || (!All && dgr.Selected)) Ids = Ids.Concat(new UInt16[] { UInt16.Parse(((DataRowView)dgr.DataBoundItem)["Id"].ToString()) }).ToArray<UInt16>();
             };
 
             foreach (UInt16 Id in Ids)
@@ -1223,7 +1224,7 @@ namespace SOLLEVO._2RCS_DevDesc
             dr["Def_Format"] = (Byte)E_link_parity.SelectedIndex;
             dr["Def_Stop"] = (Byte)E_link_stopbit.Value;
             dr["Vid_dev"] = (UInt16)Viddev.SelectedValue;
-            dr["Vid_dev_Conf"] = (UInt16)Viddev_Conf.SelectedValue;
+            if (Viddev_Conf.SelectedValue != null) dr["Vid_dev_Conf"] = (UInt16)Viddev_Conf.SelectedValue;
             DS_DescDRV.Tables["Devices"].AcceptChanges();
             b_SaveDefParameters.Enabled = false;
         }

@@ -91,6 +91,7 @@ namespace SOLLEVO._2RCC_MPro
                 }
             foreach (Proj_Versions curV in Vers)
                 {
+                if (curV.Id_Proj == null) continue;
                 ftn = new TreeNode();
                 ftn.ForeColor = System.Drawing.Color.Green;
                 ftn.Name = "V_" + curV.Id;

@@ -995,6 +995,7 @@ namespace SOLLEVO._2RCC_MPro
 
                 dr["Id"] = pt.Id;
                 dr["Name"] = pt.Name;
+                dr["Code"] = pt.Code;
 
                 // Id_VT is written only when the unit has a value type. Otherwise the column is
                 // left unset.

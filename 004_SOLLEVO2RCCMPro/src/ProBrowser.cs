@@ -271,6 +271,7 @@ namespace SOLLEVO._2RCC_MPro
                     }
                     foreach (Proj_Versions vv in c_Vers)
                     {
+                        if (vv.Id_Proj == null) continue;
                         TreeNode node2 = new TreeNode();
                         node2.ForeColor = Color.Green;
                         node2.Name = "V_" + vv.Id.ToString();
@@ -283,6 +284,7 @@ namespace SOLLEVO._2RCC_MPro
                     }
                     foreach (Regs rp in c_Regs)
                     {
+                        if (rp.Id_ProjVers == null || rp.Id_ProjVers.Id_Proj == null) continue;
                         TreeNode node3 = new TreeNode();
                         node3.ForeColor = Color.Black;
                         node3.Name = "R_" + rp.Id.ToString();
@@ -307,7 +309,7 @@ namespace SOLLEVO._2RCC_MPro
         private void RegView_MouseDown(object sender, MouseEventArgs e)
         {
             DevExpress.XtraGrid.Views.Card.ViewInfo.CardHitInfo hitInfo = RegView.CalcHitInfo(new System.Drawing.Point(e.X, e.Y));
-            if (hitInfo.HitTest == DevExpress.XtraGrid.Views.Card.ViewInfo.CardHitTest.Card)  
+            if (e.Button == MouseButtons.Left && hitInfo.HitTest == DevExpress.XtraGrid.Views.Card.ViewInfo.CardHitTest.Card)  
             {
                 moved_RegId = RegView.GetRowCellValue(hitInfo.RowHandle, RegView.Columns["Id"]).ToString();
                 // The Id also travels as the drag data, but the drop handler uses moved_RegId
