@@ -1,0 +1,45 @@
+using System;
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using SOLLEVO._2RCS_Cfg;
+
+namespace SOLLEVO.Tests
+{
+    /// <summary>
+    /// The device stand-in (stubs/Registrar) on a free localhost port, with 001's connection pointed at it
+    /// the way its Ethernet settings do.
+    /// </summary>
+    static class Device
+    {
+        static Process proc;
+        public static int Port;
+
+        static Device() { AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop(); }
+
+        /// <summary>Starts a new stand-in (an empty EEPROM, or the given image file) in place of the last one.</summary>
+        public static void Start(string eeprom = null)
+        {
+            Stop();
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            Port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            proc = Process.Start(new ProcessStartInfo("mono", "RegistrarStandIn.exe " + Port + (eeprom != null ? " \"" + eeprom + "\"" : ""))
+                { WorkingDirectory = Application.StartupPath, UseShellExecute = false });
+            for (int i = 0; i < 100; i++, Thread.Sleep(100))
+                try { new TcpClient("127.0.0.1", Port).Close(); break; } catch (SocketException) { }
+            data.channal = "eth";
+            data.ip = "127.0.0.1";
+            data.ethernetPort = Port.ToString();
+        }
+
+        public static void Stop()
+        {
+            if (proc != null && !proc.HasExited) { proc.Kill(); proc.WaitForExit(); }
+            proc = null;
+        }
+    }
+}
