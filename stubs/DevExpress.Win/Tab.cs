@@ -95,6 +95,10 @@ namespace DevExpress.XtraTab {
             if (sel != null && want.Contains(sel)) SelectedTab = sel;
             OnSelectedIndexChanged(EventArgs.Empty);
         }
+        /// <summary>A page gets Enter/Leave from the focus alone, as in the real control: a page chosen by code
+        /// while the focus is elsewhere raises neither (WinForms' TabControl raises both on every switch).</summary>
+        protected override void OnDeselected(TabControlEventArgs e) { if (SelectedTab != null && SelectedTab.ContainsFocus) base.OnDeselected(e); }
+        protected override void OnSelected(TabControlEventArgs e) { if (ContainsFocus) base.OnSelected(e); }
         protected override void OnSelectedIndexChanged(EventArgs e) {
             if (syncing) return;
             base.OnSelectedIndexChanged(e);
