@@ -116,6 +116,8 @@ namespace SOLLEVO._2RCS_Cfg
             if (map.DataBases_List.Count == 0) return;
 
             formMemory _formMemory = new formMemory();
+            // The description of base n: 13 bytes at 13 * n in the device RAM.
+            new WriteClass().WriteToPort(0x22, BitConverter.GetBytes(13 * indexDataBase).Concat(BitConverter.GetBytes((short)13)).ToArray(), true);
 
             byte[] masRead = data.resultReadPort;
 
@@ -332,6 +334,7 @@ namespace SOLLEVO._2RCS_Cfg
                 }
 
                 record = new byte[0];
+                new WriteClass().WriteToPort(_type, BitConverter.GetBytes(adrRec).Concat(BitConverter.GetBytes((short)lengthRecord)).ToArray(), true);
 
                 record = data.resultReadPort;
 
@@ -661,6 +664,7 @@ namespace SOLLEVO._2RCS_Cfg
                         Add((int)ushort.Parse(r["Len"].ToString()));
 
                     namesParamsList[countLog].Add(r[4].ToString());
+                    typeParamsList[countLog].Add(dS_Dev.Tables["ParamType"].Select("id_type=" + r["Id_Type"])[0]["EnName"].ToString());
                 }
             }
             return res;

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RikTheVeggie;
+using SOLLEVO._2RCS_Cfg;
+using Xunit;
+
+namespace SOLLEVO.Tests
+{
+    /// <summary>The device-DB layout editor (dataBase_form) and the records of a device DB (dataBaseReadRecords_form).</summary>
+    [Collection("db")]
+    public class CfgDbLayoutTests : IDisposable
+    {
+        static readonly string Xml = Path.Combine(Application.StartupPath, "devices.xml");
+        readonly byte[] saved = File.Exists(Xml) ? File.ReadAllBytes(Xml) : null;
+        static readonly Assembly Cfg = typeof(dataBase_form).Assembly;
+        static readonly object map = Cfg.GetType("SOLLEVO._2RCS_Cfg.Map").GetMethod("GetInstance").Invoke(null, null);
+        static List<List<byte>> Dbs { get => F<List<List<byte>>>(map, "DataBases_List"); set => Set("DataBases_List", value); }
+        static void Set(string name, List<List<byte>> value) => map.GetType().GetField(name).SetValue(map, value);
+
+        /// <summary>devices.xml with one device (id 1) and its logical device (code 5) of one 2-byte UBIN parameter;
+        /// the map holds that device on channel 0.</summary>
+        public CfgDbLayoutTests()
+        {
+            var ds = new DS_Devices();
+            ds.Tables["Devices"].Rows.Add(1, "Dev");
+            ds.Tables["LDevices"].Rows.Add(10, 1, 5, "LD");
+            ds.Tables["LParams"].Rows.Add(100, 10, 0, 0, "P", 2);
+            ds.Tables["ParamType"].Rows.Add(0, "UBIN");
+            ds.WriteXml(Xml, System.Data.XmlWriteMode.WriteSchema);
+            Set("physicalDevises_List", new List<List<byte>> { new List<byte> { 1, 0, 0 } });
+            Set("logicalDevises_List", new List<List<byte>> { new List<byte> { 5, 0, 0, 1, 0, 0x01 } });
+            Dbs = new List<List<byte>>();
+        }
+
+        public void Dispose()
+        {
+            File.Delete(Xml);
+            if (saved != null) File.WriteAllBytes(Xml, saved);
+        }
+
+        static T F<T>(object x, string name) => (T)x.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(x);
+        static byte Crc(byte[] b) => (byte)Cfg.GetType("SOLLEVO._2RCS_Cfg.mainForm").GetMethod("CRC8_dallas").Invoke(null, new object[] { b });
+        static void Call(object x, string name) => x.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { null, EventArgs.Empty });
+
+        [Fact]
+        public void LayoutEditorOkWritesTheDatabasesOfTheMap()
+        {
+            using (var f = new dataBase_form())
+            {
+                f.Show(); Application.DoEvents();
+                Call(f, "button1_Click"); // add a base: a periodic one on page 2
+                var tree = F<List<List<Control>>>(f, "list_controls")[1][7] as TriStateTreeView;
+                tree.Nodes[0].LastNode.Nodes[0].Checked = true; // channel 1, Dev, LD
+                Call(f, "button3_Click");
+            }
+            Assert.Equal(2, Dbs.Count);
+            Assert.Equal(3, Dbs[0][0] & 15); // the journal
+            List<byte> db = Dbs[1];
+            Assert.Equal(1, db[0] & 15); // periodic
+            Assert.Equal(1, db[19]); // logical device 0 in the mask
+        }
+
+        [Fact]
+        public void RecordsAreReadFromTheDeviceAndDecodedWithTheirTime()
+        {
+            // Base 1: periodic, RAM, channel 0, from 0x1000, 11-byte records (6-byte time, status, mask, value, CRC), 3 of them.
+            Dbs = new List<List<byte>> { new List<byte> { 3, 2, 0, 0, 0, 0, 8, 0, 1, 0, 6 },
+                new List<byte> { 1, 2, 0, 0x10, 0, 0, 11, 0, 3, 0, 6, 1, 3, 1, 0, 0, 0, 0, 0, 1 } };
+            byte[] desc = { 1, 2, 0, 0, 0x24, 0x05, 0x17, 0x10, 0x30, 0x00, 1, 0 }; // last active 17.05.2024, at record 2
+            byte[] rec = { 0x24, 0x05, 0x17, 0x10, 0x20, 0x05, 0, 1, 0x39, 0x30 };
+            Device.Start();
+            Write(13, desc.Concat(new[] { Crc(desc) }).ToArray());
+            Write(0x1000 + 11, rec.Concat(new[] { Crc(rec) }).ToArray());
+            using (var f = new dataBaseReadRecords_form(1))
+            {
+                Assert.Equal("10:20:05  17.05.2024", F<Label>(f, "label9").Text);
+                DataGridViewRow row = F<DataGridView>(f, "dataGridView1").Rows[0];
+                Assert.Equal("P", row.Cells[0].Value);
+                Assert.Equal("12345", row.Cells[1].Value);
+            }
+        }
+
+        /// <summary>Puts bytes into the stand-in's RAM the way 001's memory editor writes.</summary>
+        static void Write(int address, byte[] bytes)
+        {
+            object m = Activator.CreateInstance(Cfg.GetType("SOLLEVO._2RCS_Cfg.Memory"));
+            m.GetType().GetMethod("Write").Invoke(m, new object[] { TypeMemory.RAM, address, bytes, true });
+        }
+    }
+}
