@@ -210,7 +210,7 @@ namespace SOLLEVO._2RCS_Cfg
             }
             // This line runs even when the lookup failed, so the node leaves the tree while the
             // record stays.
-            TreeMap.Nodes.Remove(TreeMap.SelectedNode);
+            TreeMap.SelectedNode.Remove();
         }
         private void ViewSpeed(byte b, ComboBox link_speed, ComboBox link_parity, ComboBox link_stop)
         {

@@ -1,0 +1,84 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SOLLEVO._2RCC_MPro;
+using SOLLEVO._2RCS_Cfg;
+using SOLLEVO._2RCS_DB;
+using Xunit;
+
+namespace SOLLEVO.Tests
+{
+    /// <summary>Device and route jobs of the configuration editor (001's F_SetConfig), through its own handlers.</summary>
+    [Collection("db")]
+    public class CfgEditDevTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a.Length > 0 ? a : new object[] { null, EventArgs.Empty });
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static Action<Form> Later(Action<Form> a) => f => f.BeginInvoke(a, f);
+        static Action<Form> Pick(Func<object, bool> which) => Later(d => { var l = Ui.All(d).OfType<ListBox>().First(c => c.Name.StartsWith("lb_D")); l.SelectedItem = l.Items.Cast<object>().First(which); d.DialogResult = DialogResult.OK; });
+        static DBMClass dbc;
+        static int dev;
+
+        /// <summary>F_SetConfig of a new registrar with one route, as an administrator, with a device (id dev) imported as 004 does.</summary>
+        static F_SetConfig Open()
+        {
+            dbc = MProTests.Db();
+            dbc._DefRole = "Администратор";
+            dev = 40000 + (int)(DateTime.Now.Ticks / 10000 % 20000);
+            var imp = new F_devimport(dbc);
+            imp.GetType().GetField("devicesxml", Any).SetValue(imp, typeof(MProTests).GetMethod("DevicesXml", Any).Invoke(null, new object[] { dev, 2, false }));
+            Ui.Run(() => Call(imp, "b_NewFound_Click"), Later(Ui.Click("OK")));
+            Regs reg = MProTests.Project(dbc, 1, dev).RegsCollection[0];
+            dbc.Create_Rout(reg, 1, true);
+            var f = new F_SetConfig(dbc, (ushort)reg.Id, "");
+            f.Show();
+            return f;
+        }
+
+        static T Fresh<T>(object id) { var d = new DBMClass { _InitialCatalog = dbc._InitialCatalog }; d.Connect2DB(); return (T)d.Get_Collection(typeof(T)).Lookup(id); }
+
+        [Fact]
+        public void DeviceAndDriverAreAddedSavedMarkedClonedMovedAndDeleted()
+        {
+            F_SetConfig f = Open();
+            TreeView t = f.TreeMap;
+            t.SelectedNode = t.Nodes["C_1"];
+            Ui.Run(() => Call(f, "b_AddDev_Click"), Pick(d => ((Devices)d).Id == dev));
+            TreeNode fd = t.SelectedNode;
+            Ui.Run(() => Call(f, "b_AddDev_Click"), Pick(d => true));
+            int id = int.Parse(fd.Name.Substring(2));
+            Assert.Equal("1.Драйвер", fd.Nodes[0].Text);
+            // an edited parameter is saved when the focus leaves the device's page
+            t.SelectedNode = fd;
+            var n = (NumericUpDown)F<System.Collections.Generic.Dictionary<string, Control>>(f, "dic_contrl").Values.Single();
+            f.Activate(); n.Focus(); n.Value = 7; t.Focus();
+            Assert.Equal("7", Fresh<F_devices>(id).F_Parameterss.Single().Val);
+            Call(f, "pum_LDel_Click");
+            Assert.True(Fresh<F_devices>(id).IsDel);
+            Call(f, "pum_LDel_Click");
+            // two clones with their drivers on channel 2, moved to channel 4
+            Ui.Run(() => Call(f, "pum_CloneDevice_Click"), Later(d => { var v = (TreeView)Ui.All(d).First(c => c is TreeView); v.SelectedNode = v.Nodes["C_2"];
+                Ui.All(d).OfType<CheckBox>().First(c => c.Name == "c_log").Checked = true; Ui.All(d).OfType<NumericUpDown>().First(c => c.Name == "CopyCount").Value = 2; Ui.Click("ОК")(d); }));
+            F<NumericUpDown>(f, "N_FromChanel").Value = 2;
+            F<NumericUpDown>(f, "N_ToChanel").Value = 4;
+            Call(f, "b_ChangeChanal_Click");
+            Assert.Equal(new[] { "1.Устройство 0", "2.Устройство 0" }, t.Nodes["C_4"].Nodes.Cast<TreeNode>().Select(x => x.Text));
+            Assert.Equal("1.Драйвер", t.Nodes["C_4"].Nodes[1].Nodes[0].Text);
+            // a driver, then its device, are deleted from the tree and the DB
+            t.SelectedNode = t.Nodes["C_1"].Nodes[fd.Name].Nodes[0];
+            string drv = t.SelectedNode.Name;
+            Ui.Run(() => Call(f, "pum_Del_Click"), Later(Ui.Click("Yes")));
+            t.SelectedNode = t.Nodes["C_1"].Nodes[fd.Name];
+            Ui.Run(() => Call(f, "pum_Del_Click"), Later(Ui.Click("Yes")));
+            Assert.Null(t.Nodes["C_1"].Nodes[fd.Name]);
+            Assert.Null(Fresh<L_Devices>(int.Parse(drv.Substring(2))));
+            Assert.Null(Fresh<F_devices>(id));
+            // channel initialisation opens for the channel
+            t.SelectedNode = t.Nodes["C_4"];
+            Assert.StartsWith("Инициализация канала 4", Ui.Run(() => Call(f, "b_IniChanel_Click")).Single());
+            f.Close();
+        }
+    }
+}
