@@ -80,5 +80,20 @@ namespace SOLLEVO.Tests
             Assert.StartsWith("Инициализация канала 4", Ui.Run(() => Call(f, "b_IniChanel_Click")).Single());
             f.Close();
         }
+
+        [Fact]
+        public void RouteIsAddedAndDeleted()
+        {
+            F_SetConfig f = Open();
+            TreeView t = f.TreeMap;
+            t.SelectedNode = t.Nodes["C_3"];
+            Call(f, "b_AddRout_Click");
+            TreeNode m = t.Nodes["C_3"].Nodes.Cast<TreeNode>().Single();
+            Assert.Equal(new object[] { "Маршрут 2", 3, "000" + 3 + "0000000000ffffff" }, new object[] { m.Text, Fresh<Routes>(int.Parse(m.Name.Substring(2))).NChannel, Fresh<Routes>(int.Parse(m.Name.Substring(2))).BString });
+            Assert.Contains("Удаление маршрута: Удалить <Маршрут 2>?", Ui.Run(() => Call(f, "b_DelRout_Click"), Later(Ui.Click("Yes"))));
+            Assert.Empty(t.Nodes["C_3"].Nodes);
+            Assert.Null(Fresh<Routes>(int.Parse(m.Name.Substring(2))));
+            f.Close();
+        }
     }
 }
