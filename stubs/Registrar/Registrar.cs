@@ -2,7 +2,8 @@
 // Listens on a localhost TCP port and answers what 001 sends: frames as ProtocolRCC builds and
 // checks them (1B 01/02 … CRC16 … 1B 00, unencrypted) and the modem's AT command lines, all
 // computed from its own state: memories (EEPROM optionally kept in a file), clock, mode, databases,
-// open routes, firmware loader and modem call.
+// open routes, firmware loader and modem call. The text line "FAULT CRC", "FAULT MUTE", "FAULT ERR n"
+// or "FAULT OFF" sets how the frames that follow are answered (to see 001 report a fault).
 // Usage: mono RegistrarStandIn.exe <port> [eeprom-file]
 using System;
 using System.Collections.Generic;
@@ -31,7 +32,7 @@ static class Registrar
     static readonly HashSet<int> routes = new HashSet<int>();
     static readonly Dictionary<int, int> dbCur = new Dictionary<int, int>();
     static readonly Dictionary<int, byte[]> dbRecs = new Dictionary<int, byte[]>();
-    static string call;
+    static string call, fault; // fault: null, "CRC" (answers with a wrong CRC16), "MUTE" (no answers), "ERR n" (error n)
 
     static int Units(int from, int n) { int s = 0; for (int i = from; i < from + n; i++) s += Vol[i]; return s * 8192; }
     static DateTime Now { get { return DateTime.Now + clockShift; } }
@@ -96,6 +97,7 @@ static class Registrar
         if (t == "AT+CSPN?") return "+CSPN: \"Stand-in\", 0\r\nOK";
         if (t.StartsWith("ATD")) { call = t.Substring(3); return "CONNECT 9600"; }
         if (t == "ATH0") { call = null; return "OK"; }
+        if (t.StartsWith("FAULT ")) { fault = t == "FAULT OFF" ? null : t.Substring(6); return "OK"; } // fault of the frames that follow
         return "ERROR";
     }
 
@@ -144,8 +146,9 @@ static class Registrar
             try { answers = Do(cmd, d); }
             catch (Err e) { answers = new List<byte[]> { null }; err = e.Code; }
             catch (Exception) { answers = new List<byte[]> { null }; err = 2; }
-        Console.WriteLine("cmd " + cmd.ToString("X2") + " (" + d.Length + " bytes) -> " + (err != 0 ? "error " + err : answers.Count + " answer(s)"));
-        if (f[1] == 0x02) return new byte[0];
+        if (fault != null && fault.StartsWith("ERR ")) { answers = new List<byte[]> { null }; err = byte.Parse(fault.Substring(4)); }
+        Console.WriteLine("cmd " + cmd.ToString("X2") + " (" + d.Length + " bytes) -> " + (err != 0 ? "error " + err : answers.Count + " answer(s)") + (fault != null ? ", fault " + fault : ""));
+        if (f[1] == 0x02 || fault == "MUTE") return new byte[0];
         List<byte> o = new List<byte>();
         foreach (byte[] r in answers)
         {
@@ -153,7 +156,7 @@ static class Registrar
             int l = r == null ? 0 : r.Length + 4;
             p.Add((byte)l); p.Add((byte)(l >> 8));
             if (r != null) { p.AddRange(new byte[4]); p.AddRange(r); }
-            crc = Crc16(p, 2, p.Count);
+            crc = (ushort)(Crc16(p, 2, p.Count) ^ (fault == "CRC" ? 1 : 0));
             p.Add((byte)crc); p.Add((byte)(crc >> 8));
             o.Add(0x1B); o.Add(0x01);
             for (int i = 2; i < p.Count; i++)
@@ -240,6 +243,7 @@ static class Registrar
             case 0xA3: r.Add(new[] { mode }); break;
             case 0xA4: loader = true; r.Add(null); break;
             case 0xA5: loader = false; starts.Add(DateTime.Now); r.Add(null); break;
+            case 0xA6: r.Add(null); break; // refresh: the configuration is taken anew
             case 0x88: if (!loader) throw new Err(3); newVersion = Encoding.ASCII.GetString(d); r.Add(null); break;
             case 0x85: if (!loader) throw new Err(3); Thread.Sleep(2000); fwBlocks = 0; r.Add(null); break; // flash erase takes a while
             case 0x86: if (!loader) throw new Err(3); fwBlocks++; r.Add(null); break;

@@ -385,7 +385,9 @@ namespace SOLLEVO._2RCS_Cfg
                 // Parses replies by polling the socket. An answer starts at 0x1B 0x01 and ends at
                 // 0x1B 0x00, and both markers are kept in the stored answer. Error codes: 300 on
                 // user stop, 6 when the connection drops, 105 when nothing framed arrived, 106
-                // when more answers arrived than expected.
+                // when more answers arrived than expected. Text replies (data.ASCII_request, the
+                // modem's AT lines) are read as lines, as ComPort does.
+                if (data.ASCII_request) { read_ASCII(); return; }
                 List<List<byte>> answersList = new List<List<byte>>(); //список ответов, где элемент - список байтов в одном ответе          
 
                 
@@ -552,6 +554,31 @@ namespace SOLLEVO._2RCS_Cfg
                 }                                        
             }
            
+
+            /// <summary>
+            /// As ComPort.read_ASCII: lines end in CR LF and go to ATcommand.testAnswers as text;
+            /// error 1 when none is accepted within portTimeout seconds, 300 on stop.
+            /// </summary>
+            private void read_ASCII()
+            {
+                List<List<byte>> lines = new List<List<byte>> { new List<byte>() };
+                DateTime enterTime = DateTime.Now;
+                while ((DateTime.Now - enterTime).TotalMilliseconds <= data.portTimeout * 1000)
+                {
+                    if (data.stop) { data.stop = false; data.codeError = 300; return; }
+                    Thread.Sleep(50);
+                    if (AvailableRead() == 0) continue;
+                    byte[] got = _reader.ReadBytes(AvailableRead());
+                    readyBytes(got);
+                    foreach (byte b in got)
+                    {
+                        lines[lines.Count - 1].Add(b);
+                        if (b == 0x0A && lines[lines.Count - 1].Count > 1 && lines[lines.Count - 1][lines[lines.Count - 1].Count - 2] == 0x0D) lines.Add(new List<byte>());
+                    }
+                    if (ATcommand.testAnswers(lines.Select(l => System.Text.Encoding.Default.GetString(l.ToArray())).ToList())) return;
+                }
+                data.codeError = 1;
+            }
 
             /// <summary>
             /// Отчистка буффера

@@ -36,7 +36,7 @@ namespace SOLLEVO._2RCS_Cfg
 
         private bool Failed(string title)
         {
-            if (data.codeError == 0) return false;
+            if (data.codeError == 0 || data.codeError == 100) return false;
             MessageBox.Show(ProtocolRCC.InterpretationError(), title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return true;
         }
