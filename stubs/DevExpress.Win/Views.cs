@@ -513,12 +513,8 @@ namespace DevExpress.XtraGrid.Views.Base {
             };
             grid.HandleCreated += (s, e) => { if (dirty) ResetData(); };
             grid.CurrentCellChanged += (s, e) => { if (!filling && grid.CurrentCell != null) SetFocused(grid.CurrentCell.RowIndex); };
-            grid.RowValidating += (s, e) => {
-                if (filling || BeforeLeaveRow == null) return;
-                var a = new RowAllowEventArgs(e.RowIndex, true);
-                BeforeLeaveRow(this, a);
-                e.Cancel = !a.Allow;
-            };
+            // Mono's grid raises RowLeave, not RowValidating, when the user moves to another row.
+            grid.RowLeave += (s, e) => { if (!filling && BeforeLeaveRow != null) BeforeLeaveRow(this, new RowAllowEventArgs(e.RowIndex, true)); };
             grid.CellFormatting += OnCellFormatting;
             grid.CellValueChanged += (s, e) => { if (!filling && e.RowIndex >= 0 && e.ColumnIndex >= 0) Push(e.RowIndex, e.ColumnIndex); };
             grid.CurrentCellDirtyStateChanged += (s, e) => {
