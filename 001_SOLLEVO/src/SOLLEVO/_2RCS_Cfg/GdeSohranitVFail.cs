@@ -1205,10 +1205,10 @@ namespace SOLLEVO._2RCS_Cfg
             }
 
             string str = Encoding.Default.GetString(buff_time);
-            data.asciiZ = Encoding.Default.GetString(buff_info_str);
+            data.asciiZ = Encoding.Default.GetString(buff_info_str).TrimEnd('\0');
             // If the first 19 bytes do not parse as a date, the whole block is taken as the
-            // description and the date is shown as "???". Parsing uses the current culture.
-            if (DateTime.TryParse(str, out dt)) data.dateTimeLastConfig = str.Replace(" ", " | ");
+            // description and the date is shown as "???". The format is the one ArraysToMap writes.
+            if (DateTime.TryParseExact(str, "dd.MM.yyyy HH:mm:ss", null, System.Globalization.DateTimeStyles.None, out dt)) data.dateTimeLastConfig = str.Replace(" ", " | ");
             else
             {
                 // The terminating 0x00 stays in the decoded text if it was part of the dump.

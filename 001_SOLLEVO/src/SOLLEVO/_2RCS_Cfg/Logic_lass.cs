@@ -418,7 +418,7 @@ namespace SOLLEVO._2RCS_Cfg
             progressNull();
             progressMax(2);
             writeClass.WriteToPort((byte)0xA2, new byte[] { 0x00 }, true, 1, true, true);
-            data.workModeRCC = 0;
+            if (data.codeError == 100) data.workModeRCC = 0;
             progressChangeValue(1);
         }
 

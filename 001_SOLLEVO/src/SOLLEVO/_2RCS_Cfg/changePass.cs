@@ -43,7 +43,7 @@ namespace SOLLEVO._2RCS_Cfg
             data.passNew = t_New.Text.ToUpper();
             readWriteMemory rw = new readWriteMemory(activity.changePassword, Text);
             rw.ShowDialog();
-            if (data.codeError != 0)
+            if (data.codeError != 100)
             {
                 MessageBox.Show(ProtocolRCC.InterpretationError(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
