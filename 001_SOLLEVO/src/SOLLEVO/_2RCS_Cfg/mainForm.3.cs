@@ -333,5 +333,10 @@ namespace SOLLEVO._2RCS_Cfg
         {
             tile_Mem_ItemClick(sender, null);
         }
+
+        private void базыДанныхToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new dataBase_form().ShowDialog();
+        }
     }
 }

@@ -147,6 +147,7 @@ namespace SOLLEVO._2RCS_Cfg
             this.памятьToolStripMenuItem.Name = "памятьToolStripMenuItem";
             this.памятьToolStripMenuItem.Text = "Память";
             this.памятьToolStripMenuItem.Click += new System.EventHandler(this.памятьToolStripMenuItem_Click);
+            this.сервисToolStripMenuItem.DropDownItems.Add("Базы данных", null, this.базыДанныхToolStripMenuItem_Click);
             this.m_Test.Name = "m_Test";
             this.m_Test.Text = "Тесты и статистика";
             this.m_Test.Click += new System.EventHandler(this.m_Test_Click);
