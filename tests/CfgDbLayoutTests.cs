@@ -20,6 +20,8 @@ namespace SOLLEVO.Tests
         static readonly object map = Cfg.GetType("SOLLEVO._2RCS_Cfg.Map").GetMethod("GetInstance").Invoke(null, null);
         static List<List<byte>> Dbs { get => F<List<List<byte>>>(map, "DataBases_List"); set => Set("DataBases_List", value); }
         static void Set(string name, List<List<byte>> value) => map.GetType().GetField(name).SetValue(map, value);
+        static readonly string[] Lists = { "physicalDevises_List", "logicalDevises_List", "DataBases_List" };
+        readonly object[] kept = Lists.Select(n => map.GetType().GetField(n).GetValue(map)).ToArray(); // the map is the program's one: given back
 
         /// <summary>devices.xml with one device (id 1) and its logical device (code 5) of one 2-byte UBIN parameter;
         /// the map holds that device on channel 0.</summary>
@@ -40,6 +42,7 @@ namespace SOLLEVO.Tests
         {
             File.Delete(Xml);
             if (saved != null) File.WriteAllBytes(Xml, saved);
+            for (int i = 0; i < Lists.Length; i++) map.GetType().GetField(Lists[i]).SetValue(map, kept[i]);
         }
 
         static T F<T>(object x, string name) => (T)x.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(x);
