@@ -64,6 +64,30 @@ namespace SOLLEVO.Tests
         }
 
         [Fact]
+        public void RegistrarIsAddedToTheVersionAndDeleted()
+        {
+            DBMClass dbc = MProTests.Db();
+            Proj_Versions v = MProTests.Project(dbc, 1, 31);
+            dbc._Vers_Id = (uint)v.Id;
+            var b = new F_RegBrowser(dbc);
+            Func<int> count = () => MProTests.Db().Get_Collection(typeof(Regs), "Id_ProjVers", v.Id.ToString()).Count;
+            Action<Form> yesOrOk = f => Ui.Click(Ui.All(f).OfType<Button>().Any(x => x.Text == "Yes") ? "Yes" : "OK")(f);
+            Ui.Run(() =>
+            {
+                b.Show();
+                Application.DoEvents();
+                Call(b, "m_Add_Click", null, EventArgs.Empty);
+                Assert.Equal(2, count());
+                Application.DoEvents();
+                var grid = Ui.All(b).OfType<DataGridView>().First();
+                grid.CurrentCell = grid[0, 1];
+                Call(b, "m_Del_Click", null, EventArgs.Empty);
+            }, yesOrOk, yesOrOk, yesOrOk, yesOrOk);
+            Assert.Equal(1, count());
+            Ui.Run(b.Close, yesOrOk, yesOrOk);
+        }
+
+        [Fact]
         public void ProgramOptionsAreSavedAndReadBack()
         {
             data.user = 2;

@@ -28,7 +28,8 @@ namespace SOLLEVO.Tests
             Port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             proc = Process.Start(new ProcessStartInfo("mono", "RegistrarStandIn.exe " + Port + (eeprom != null ? " \"" + eeprom + "\"" : ""))
-                { WorkingDirectory = Application.StartupPath, UseShellExecute = false });
+                { WorkingDirectory = Application.StartupPath, UseShellExecute = false, RedirectStandardOutput = true });
+            proc.BeginOutputReadLine(); // its log of the commands isn't wanted in the test output
             for (int i = 0; i < 100; i++, Thread.Sleep(100))
                 try { new TcpClient("127.0.0.1", Port).Close(); break; } catch (SocketException) { }
             data.channal = "eth";
