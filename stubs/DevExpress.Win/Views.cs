@@ -710,7 +710,8 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
-            if (e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex >= shown.Count) return;
+            // Not while the data waits for a refill: the view's handlers would refill the grid in the middle of its paint.
+            if (dirty || e.RowIndex < 0 || e.RowIndex >= rows.Count || e.ColumnIndex >= shown.Count) return;
             StyleRow(e.RowIndex, e.CellStyle);
             var dc = grid.Columns[e.ColumnIndex];
             if (dc is DataGridViewCheckBoxColumn) return;
@@ -731,3 +732,4 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
     }
 }
+
