@@ -90,5 +90,19 @@ namespace SOLLEVO.Tests
             seen.AddRange(Ui.Run(() => Click(f, "mb_FormatCurrentDB_Click"), Ui.Click("OK")));
             Assert.Contains("очистку", string.Join("|", seen));
         }
+
+        [Fact]
+        public void RegistrarId_ReadsTheSerialNumberFromTheDevice()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, BitConverter.GetBytes((ushort)12345));
+            Device.Start(file);
+            Nav(f, "navBarItem3_LinkClicked");
+            Click(f, "b_Read_SN_Click");
+            Assert.Equal(12345m, F<NumericUpDown>(f, "SerialNum").Value);
+        }
+
     }
 }

@@ -732,4 +732,3 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
     }
 }
-
