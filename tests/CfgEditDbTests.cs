@@ -104,5 +104,46 @@ namespace SOLLEVO.Tests
             Assert.Equal(12345m, F<NumericUpDown>(f, "SerialNum").Value);
         }
 
+        [Fact]
+        public void Iec104_AddsAGroupAndAnObject()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            Nav(f, "nav_MEK104_LinkClicked");
+            F<CheckBox>(f, "ch_P104").Checked = true;
+            f = new F_SetConfig(dbc, (ushort)F<Regs>(f, "DefRegRecord").Id, ""); // the editor lists the new header only when opened again
+            f.Show();
+            Nav(f, "nav_MEK104_LinkClicked");
+            Click(f, "b_Add104Group_Click");
+            Nav(f, "nav_MEK104_LinkClicked");
+            Click(f, "b_Add104OI_Click");
+            Assert.Equal(1, F<DevExpress.Xpo.XPCollection>(f, "T_P104_OInf").Count);
+        }
+
+        [Fact]
+        public void ModBus_AddsARegisterPickedInDbSelect()
+        {
+            DBMClass dbc;
+            dbc = MProTests.Db();
+            if (dbc.Get_Collection(typeof(ParamType)).Lookup(2) == null) // header fields' type, from the device descriptions' import
+                new ParamType(dbc._MainSession) { id_type = 2, EnName = "BCD" };
+            dbc.Commit();
+            F_SetConfig f = Open(out dbc);
+            Click(f, "b_BDAdd_Click");
+            Nav(f, "navBarItem9_LinkClicked");
+            TreeView mb = F<TreeView>(f, "MB_tree");
+            mb.SelectedNode = mb.Nodes["Root_Reg"];
+            Ui.Run(() => Click(f, "b_MBRegSelect_Click"), w =>
+            {
+                TreeView t = F<TreeView>(w, "SelectTree");
+                t.SelectedNode = t.Nodes.Find("ZF0", true)[0];
+                Ui.Click("Выбрать")(w);
+            });
+            Click(f, "b_Reg_OK_Click");
+            MB_Reg r = F<DevExpress.Xpo.XPCollection>(f, "T_MB_Reg").Cast<MB_Reg>().Single();
+            Assert.Equal(new[] { 0, 1 }, new[] { (int)r.ParOff, (int)r.BDLen });
+            Assert.StartsWith("Адр:", mb.Nodes["Root_Reg"].Nodes[0].Text);
+        }
+
     }
 }
