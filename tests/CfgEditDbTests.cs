@@ -145,5 +145,39 @@ namespace SOLLEVO.Tests
             Assert.StartsWith("Адр:", mb.Nodes["Root_Reg"].Nodes[0].Text);
         }
 
+        [Fact]
+        public void PollingTable_AddsATableAndItsRows()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            Nav(f, "navBarItem8_LinkClicked");
+            Ui.Run(() => Click(f, "b_AddTablTime_Click"), Ui.Click("OK"));
+            Ui.Run(() => Click(f, "b_AddTORow_Click"), w => { ((InputBox)w).RezultValue.Text = "2"; Ui.Click("Ok")(w); });
+            TimeTable t = F<DevExpress.Xpo.XPCollection>(f, "T_TimeTable").Cast<TimeTable>().Single();
+            Assert.Equal(new[] { 1, 2 }, F<DevExpress.Xpo.XPCollection>(f, "T_TT_Rows").Cast<TT_Rows>().Where(r => r.Id_TT == t).Select(r => r.Idx));
+        }
+
+        /// <summary>The auto-test description goes into the map at the address the main table gives, as its 7 bytes and their CRC8.</summary>
+        [Fact]
+        public void AutoTest_IsCompiledIntoTheMapWithItsCrc8()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            Nav(f, "nav_TAT_LinkClicked");
+            F<CheckBox>(f, "ch_tat_on").Checked = true;
+            F<ComboBox>(f, "c_tat_per").SelectedIndex = 1;
+            F<NumericUpDown>(f, "s_tat_num").Value = 3;
+            F<CheckBox>(f, "ch_tat_f2").Checked = true;
+            Click(f, "xPage_TAT_Leave");
+            byte[] map = Compile(f).CMap;
+            int adr = BitConverter.ToInt32(map, 0x83);
+            Assert.Equal(8, BitConverter.ToInt32(map, 0x87));
+            Assert.Equal(new byte[] { 1, 3, 2 }, map.Skip(adr).Take(3));
+            byte crc = 0; // CRC-8/Maxim (1-Wire): reflected polynomial 0x8C, start 0
+            foreach (byte b in map.Skip(adr).Take(7))
+                for (int i = 0, x = b; i < 8; i++, x >>= 1) crc = (byte)(((crc ^ x) & 1) != 0 ? crc >> 1 ^ 0x8C : crc >> 1);
+            Assert.Equal(crc, map[adr + 7]);
+        }
+
     }
 }
