@@ -179,5 +179,22 @@ namespace SOLLEVO.Tests
             Assert.Equal(crc, map[adr + 7]);
         }
 
+        [Fact]
+        public void Delivery_AddedOpenedInTheFrameEditorAndSaved()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            var seen = Ui.Run(() => Nav(f, "navBarItem11_LinkClicked"), w => w.BeginInvoke((Action)(() =>
+            {
+                F<Button>(w, "b_Add").PerformClick();
+                F<Button>(w, "b_Frames").PerformClick(); // the frame editor in delivery mode: closed as opened
+                F<Button>(w, "b_Save").PerformClick();
+                w.Close();
+            })));
+            Regs r = F<Regs>(f, "DefRegRecord");
+            Assert.Contains("Рассылки сохранены.", string.Join("|", seen));
+            Assert.Equal(0, MProTests.Db().Get_Collection(typeof(Delivery), "Reg_Id", r.Id.ToString()).Cast<Delivery>().Single().DB_Id.Idx); // the first base: the journal
+        }
+
     }
 }
