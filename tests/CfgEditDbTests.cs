@@ -20,11 +20,12 @@ namespace SOLLEVO.Tests
         static void Nav(F_SetConfig f, string handler) => Call(f, handler, null, null);
 
         /// <summary>A registrar with one route (as F_SetConfig needs), its configuration shown as the main window shows it.</summary>
-        static F_SetConfig Open(out DBMClass dbc)
+        static F_SetConfig Open(out DBMClass dbc, Action<DBMClass, Regs> before = null)
         {
             dbc = MProTests.Db();
             Regs r = MProTests.Project(dbc, 1, 77).RegsCollection.Cast<Regs>().Single();
             dbc.Create_Rout(r, 1, true).BString = "00010000000000ffffff"; // as "add route" makes it
+            before?.Invoke(dbc, r);
             dbc.Commit();
             var f = new F_SetConfig(dbc, (ushort)r.Id, "");
             f.Show();
@@ -215,6 +216,43 @@ namespace SOLLEVO.Tests
             a.GetType().GetProperty("CellValue").SetValue(a, o.BegAdr_Obj);
             Ui.Run(() => Call(f, "View_Obj_RowCellClick", null, a), w => { F<NumericUpDown>(w, "ENum").Value = 0x10; Ui.Click("ОК")(w); });
             Assert.Equal(new object[] { 0x10, false }, new object[] { o.BegAdr_Obj, o.IsRigth });
+        }
+
+        /// <summary>Current values of a logical device (one parameter) polled every few seconds: the stand-in has no field
+        /// device behind it, so the poll reports no link and the timer stops.</summary>
+        [Fact]
+        public void CurrentValues_PeriodicPollWithoutLinkStopsItsTimer()
+        {
+            DBMClass dbc;
+            L_Devices l = null;
+            F_SetConfig f = Open(out dbc, (d, r) =>
+            {
+                var s = d._MainSession;
+                int id = d.Get_MaxId(typeof(LDevices)) + 1;
+                var dev = new Devices(s) { Id = id, Name = "Dev" + id };
+                var ld = new LDevices(s) { Id = id, Id_Dev = dev, Name = "LD" };
+                var fd = new F_devices(s) { Id = d.Get_MaxId(typeof(F_devices)) + 1, Reg_Id = r, D_Id = dev, NChanel = 1, Idx = 1, FName = "F" };
+                l = new L_Devices(s) { Id = d.Get_MaxId(typeof(L_Devices)) + 1, Id_F = fd, L_Id = ld, Reg_Id = r, Idx = 1, Len = 3 };
+                var lp = new Lparams(s) { Id = d.Get_MaxId(typeof(Lparams)) + 1, Id_LD = ld, Id_Type = (ParamType)d.Get_Collection(typeof(ParamType)).Lookup(1), Len = 2, Name = "P" };
+                new L_Parameters(s) { Id = d.Get_MaxId(typeof(L_Parameters)) + 1, Id_L = l, ID_Par = lp, IsSelect = true };
+            });
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, BitConverter.GetBytes((ushort)77));
+            Device.Start(file);
+            data.workModeRCC = 1;
+            TreeView tree = F<TreeView>(f, "TreeMap");
+            tree.SelectedNode = tree.Nodes.Find("L_" + l.Id, true)[0];
+            Form cv = null;
+            Action<Form> runs = w => { }; // progress windows of the serial number read and of the poll
+            var seen = Ui.Run(() => Click(f, "pum_CurVal_Click"), runs, w => w.BeginInvoke((Action)(() =>
+            {
+                cv = w;
+                F<CheckBox>(w, "CB_Period").Checked = true;
+                F<Button>(w, "b_Start").PerformClick();
+                w.Close();
+            })), runs);
+            Assert.Contains("Нет связи с устройством", string.Join("|", seen));
+            Assert.False(F<Timer>(cv, "timer1").Enabled);
         }
 
     }

@@ -189,7 +189,6 @@ namespace SOLLEVO._2RCS_Cfg
             // 
             this.curValBindingSource.DataMember = "CurVal";
             this.curValBindingSource.DataSource = this.dS_map;
-            this.curValBindingSource.Sort = "Id";
             // 
             // dS_map
             // 
@@ -436,6 +435,8 @@ namespace SOLLEVO._2RCS_Cfg
             ((System.ComponentModel.ISupportInitialize)(this.G_CurVal)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.curValBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dS_map)).EndInit();
+            // Under Mono the sort can be set only once the data set has ended its initialisation.
+            this.curValBindingSource.Sort = "Id";
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel6.ResumeLayout(false);

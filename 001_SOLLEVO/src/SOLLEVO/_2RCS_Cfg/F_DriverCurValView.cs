@@ -34,7 +34,7 @@ namespace SOLLEVO._2RCS_Cfg
             Chanel = _Chanel;
             Log_Id = _LogId;
             RegId = _RegId;
-            F_SC = new F_SetConfig(dbc, 0, "");
+            F_SC = new F_SetConfig(dbc, (ushort)RegId, "");
         }
 
         //закрыть
