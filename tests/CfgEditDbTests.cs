@@ -197,7 +197,8 @@ namespace SOLLEVO.Tests
             Assert.Equal(0, MProTests.Db().Get_Collection(typeof(Delivery), "Reg_Id", r.Id.ToString()).Cast<Delivery>().Single().DB_Id.Idx); // the first base: the journal
         }
 
-        /// <summary>An address typed in the hex editor that overlaps another object marks the moved object wrong, so the compile refuses it.</summary>
+        /// <summary>The distribution lists each object's size; an address typed in the hex editor that overlaps another
+        /// object marks the moved object wrong, so the compile refuses it.</summary>
         [Fact]
         public void MemoryDistribution_HexEditedOverlapIsMarkedWrong()
         {
@@ -211,7 +212,7 @@ namespace SOLLEVO.Tests
             var v = F<DevExpress.XtraGrid.Views.Base.ColumnView>(f, "View_Obj");
             int h = Enumerable.Range(0, v.RowCount).First(x => (string)v.GetRowCellValue(x, "Name_Obj") == "Блок описания БД");
             ObjInMem o = (ObjInMem)F<DevExpress.Xpo.XPCollection>(f, "T_ObjInMem").Lookup(v.GetRowCellValue(h, "Id"));
-            Assert.True(o.IsRigth);
+            Assert.Equal(new[] { true.ToString(), o.Size_Obj.ToString("X") }, new[] { o.IsRigth.ToString(), v.GetRowCellDisplayText(h, "Size_Obj") });
             var a = new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), h, v.Columns["BegAdr_Obj"]);
             a.GetType().GetProperty("CellValue").SetValue(a, o.BegAdr_Obj);
             Ui.Run(() => Call(f, "View_Obj_RowCellClick", null, a), w => { F<NumericUpDown>(w, "ENum").Value = 0x10; Ui.Click("ОК")(w); });

@@ -298,7 +298,7 @@ namespace SOLLEVO._2RCS_Cfg {
             if (e.Column.VisibleIndex == 2) {
                 ObjInMem fObj = (ObjInMem)T_ObjInMem[e.ListSourceRowIndex];
                 if (fObj.Size_Obj != 0)
-                    e.DisplayText = (fObj.BegAdr_Obj + fObj.Size_Obj - 1).ToString("X");
+                    e.DisplayText = fObj.Size_Obj.ToString("X");
                 else
                     e.DisplayText = "0";
             }
