@@ -90,6 +90,8 @@ namespace SOLLEVO.Tests
             data.workModeRCC = 1;
             seen.AddRange(Ui.Run(() => Click(f, "mb_FormatCurrentDB_Click"), Ui.Click("OK")));
             Assert.Contains("очистку", string.Join("|", seen));
+            Ui.Run(() => Click(f, "b_DBView_Click"), w => { });
+            Assert.StartsWith("2000-00-00", F<Control>(f, "td_cr_rec").Text); // an empty record
         }
 
         [Fact]
@@ -153,9 +155,10 @@ namespace SOLLEVO.Tests
             F_SetConfig f = Open(out dbc);
             Nav(f, "navBarItem8_LinkClicked");
             Ui.Run(() => Click(f, "b_AddTablTime_Click"), Ui.Click("OK"));
-            Ui.Run(() => Click(f, "b_AddTORow_Click"), w => { ((InputBox)w).RezultValue.Text = "2"; Ui.Click("Ok")(w); });
+            foreach (string n in new[] { "2", "1" })
+                Ui.Run(() => Click(f, "b_AddTORow_Click"), w => { ((InputBox)w).RezultValue.Text = n; Ui.Click("Ok")(w); });
             TimeTable t = F<DevExpress.Xpo.XPCollection>(f, "T_TimeTable").Cast<TimeTable>().Single();
-            Assert.Equal(new[] { 1, 2 }, F<DevExpress.Xpo.XPCollection>(f, "T_TT_Rows").Cast<TT_Rows>().Where(r => r.Id_TT == t).Select(r => r.Idx));
+            Assert.Equal(new[] { 1, 2, 3 }, F<DevExpress.Xpo.XPCollection>(f, "T_TT_Rows").Cast<TT_Rows>().Where(r => r.Id_TT == t).Select(r => r.Idx));
         }
 
         /// <summary>The auto-test description goes into the map at the address the main table gives, as its 7 bytes and their CRC8.</summary>
@@ -181,20 +184,21 @@ namespace SOLLEVO.Tests
         }
 
         [Fact]
-        public void Delivery_AddedOpenedInTheFrameEditorAndSaved()
+        public void Delivery_TwoAddedOneOpenedInTheFrameEditorAndSaved()
         {
             DBMClass dbc;
             F_SetConfig f = Open(out dbc);
             var seen = Ui.Run(() => Nav(f, "navBarItem11_LinkClicked"), w => w.BeginInvoke((Action)(() =>
             {
                 F<Button>(w, "b_Add").PerformClick();
+                F<Button>(w, "b_Add").PerformClick();
                 F<Button>(w, "b_Frames").PerformClick(); // the frame editor in delivery mode: closed as opened
                 F<Button>(w, "b_Save").PerformClick();
                 w.Close();
             })));
             Regs r = F<Regs>(f, "DefRegRecord");
-            Assert.Contains("Рассылки сохранены.", string.Join("|", seen));
-            Assert.Equal(0, MProTests.Db().Get_Collection(typeof(Delivery), "Reg_Id", r.Id.ToString()).Cast<Delivery>().Single().DB_Id.Idx); // the first base: the journal
+            Assert.True(seen.Any(x => x.Contains("Рассылки сохранены.")), string.Join("|", seen));
+            Assert.Equal(new[] { 0, 0 }, MProTests.Db().Get_Collection(typeof(Delivery), "Reg_Id", r.Id.ToString()).Cast<Delivery>().Select(d => d.DB_Id.Idx)); // the first base: the journal
         }
 
         /// <summary>The distribution lists each object's size; an address typed in the hex editor that overlaps another
@@ -255,6 +259,5 @@ namespace SOLLEVO.Tests
             Assert.Contains("Нет связи с устройством", string.Join("|", seen));
             Assert.False(F<Timer>(cv, "timer1").Enabled);
         }
-
     }
 }

@@ -112,6 +112,7 @@ namespace SOLLEVO._2RCS_Cfg
         private Delivery AddDelivery(DBMClass dbmClass, int index, Regs reg)
         {
             Delivery newDelivery = new Delivery(dbmClass._MainSession);
+            newDelivery.Id = dbmClass.Get_MaxId(typeof(Delivery)) + 1;
 
             newDelivery.Idx = index;
             newDelivery.Reg_Id = reg;

@@ -259,7 +259,7 @@ namespace SOLLEVO._2RCS_Cfg {
             if (int.TryParse(strRow, out numInt)) {
                 object value = View_TO.GetRowCellValue(View_TO.FocusedRowHandle, View_TO.Columns["Id"]);
                 TimeTable crrLog = (TimeTable)T_TimeTable.Lookup(value);
-                TT_Rows newTR = new TT_Rows(dbc._MainSession);
+                TT_Rows newTR;
                 int Id = dbc.Get_MaxId(typeof(TT_Rows), "Id", false) + 1;
                 int idx = 0;
                 if (T_TT_Rows.Count > 0) {
