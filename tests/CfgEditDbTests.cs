@@ -124,28 +124,33 @@ namespace SOLLEVO.Tests
         }
 
         [Fact]
-        public void ModBus_AddsARegisterPickedInDbSelect()
+        public void ModBus_AddsACellAnInputAndARegisterPickedInDbSelect()
         {
-            DBMClass dbc;
-            dbc = MProTests.Db();
+            DBMClass dbc = MProTests.Db();
             if (dbc.Get_Collection(typeof(ParamType)).Lookup(2) == null) // header fields' type, from the device descriptions' import
                 new ParamType(dbc._MainSession) { id_type = 2, EnName = "BCD" };
             dbc.Commit();
             F_SetConfig f = Open(out dbc);
             Click(f, "b_BDAdd_Click");
+            int db = F<DevExpress.Xpo.XPCollection>(f, "T_DB").Cast<DB>().Last().Id;
             Nav(f, "navBarItem9_LinkClicked");
             TreeView mb = F<TreeView>(f, "MB_tree");
-            mb.SelectedNode = mb.Nodes["Root_Reg"];
-            Ui.Run(() => Click(f, "b_MBRegSelect_Click"), w =>
+            foreach (var job in new[] { new[] { "Root_Cell", "b_LogCellSelect_Click", "BD" + db, "b_Cell_OK_Click" },
+                new[] { "Root_DI", "b_DInp_Select_Click", "ZF0", "b_DI_OK_Click" }, new[] { "Root_Reg", "b_MBRegSelect_Click", "ZF0", "b_Reg_OK_Click" } })
             {
-                TreeView t = F<TreeView>(w, "SelectTree");
-                t.SelectedNode = t.Nodes.Find("ZF0", true)[0];
-                Ui.Click("Выбрать")(w);
-            });
-            Click(f, "b_Reg_OK_Click");
+                mb.SelectedNode = mb.Nodes[job[0]];
+                Ui.Run(() => Click(f, job[1]), w =>
+                {
+                    TreeView t = F<TreeView>(w, "SelectTree");
+                    t.SelectedNode = t.Nodes.Find(job[2], true)[0];
+                    Ui.Click("Выбрать")(w);
+                });
+                Click(f, job[3]);
+                Assert.Single(mb.Nodes[job[0]].Nodes);
+            }
             MB_Reg r = F<DevExpress.Xpo.XPCollection>(f, "T_MB_Reg").Cast<MB_Reg>().Single();
-            Assert.Equal(new[] { 0, 1 }, new[] { (int)r.ParOff, (int)r.BDLen });
-            Assert.StartsWith("Адр:", mb.Nodes["Root_Reg"].Nodes[0].Text);
+            Assert.Equal(new[] { db, 0, 1 }, new[] { (int)r.BDInd, (int)r.ParOff, (int)r.BDLen });
+            Assert.Equal(db.ToString(), F<DevExpress.Xpo.XPCollection>(f, "T_MB_DInp").Cast<MB_DInp>().Single().NDB.ToString());
         }
 
         [Fact]
