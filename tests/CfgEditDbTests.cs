@@ -1,0 +1,268 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SOLLEVO._2RCS_Cfg;
+using SOLLEVO._2RCS_DB;
+using Xunit;
+
+namespace SOLLEVO.Tests
+{
+    /// <summary>Jobs of 001's configuration editor F_SetConfig on the device databases, polling, ModBus, deliveries,
+    /// IEC-104, auto-test, memory, the compile and current values, run through its own handlers.</summary>
+    [Collection("db")]
+    public class CfgEditDbTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        static object Call(object o, string m, params object[] a) => o.GetType().GetMethod(m, Any).Invoke(o, a);
+        static void Click(F_SetConfig f, string handler) => Call(f, handler, null, EventArgs.Empty);
+        static void Nav(F_SetConfig f, string handler) => Call(f, handler, null, null);
+
+        /// <summary>A registrar with one route (as F_SetConfig needs), its configuration shown as the main window shows it.</summary>
+        static F_SetConfig Open(out DBMClass dbc, Action<DBMClass, Regs> before = null)
+        {
+            dbc = MProTests.Db();
+            Regs r = MProTests.Project(dbc, 1, 77).RegsCollection.Cast<Regs>().Single();
+            dbc.Create_Rout(r, 1, true).BString = "00010000000000ffffff"; // as "add route" makes it
+            before?.Invoke(dbc, r);
+            dbc.Commit();
+            var f = new F_SetConfig(dbc, (ushort)r.Id, "");
+            f.Show();
+            Application.DoEvents();
+            Nav(f, "navBarItem5_LinkClicked");
+            Click(f, "G_DBList_Click");
+            return f;
+        }
+
+        /// <summary>Memory banks read from the device, memory distributed anew, the project compiled (the form then closes).</summary>
+        static Regs Compile(F_SetConfig f)
+        {
+            Device.Start();
+            Nav(f, "navBarItem4_LinkClicked");
+            Click(f, "b_ReadMemSize_Click");
+            Nav(f, "navBarItem2_LinkClicked");
+            Ui.Run(() => Click(f, "b_ReCalc_Click"));
+            var seen = Ui.Run(() => Nav(f, "Nav_Compil_LinkClicked"), Ui.Click("Yes"));
+            Assert.True(F<Regs>(f, "DefRegRecord").IsActualMap, string.Join("|", seen));
+            return F<Regs>(f, "DefRegRecord");
+        }
+
+        [Fact]
+        public void Compile_StoresTheMapAndMarksItActual()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            Regs r = Compile(f);
+            Assert.False(f.Visible);
+            Assert.Equal(1, BitConverter.ToUInt16(r.CMap, 0x27)); // one database: the journal
+        }
+
+        [Fact]
+        public void DbPage_AddsAndDeletesADatabase()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            var dbs = F<DevExpress.Xpo.XPCollection>(f, "T_DB");
+            Click(f, "b_BDAdd_Click");
+            Assert.Equal("1(пер.)", dbs.Cast<DB>().Last().BName);
+            F<DevExpress.XtraGrid.Views.Base.ColumnView>(f, "G_DBList_View").FocusedRowHandle = 1;
+            Ui.Run(() => Click(f, "b_BDDel_Click"), Ui.Click("Yes"));
+            Assert.Single(dbs);
+        }
+
+        [Fact]
+        public void DeviceDb_NewRecordIsReadBackAndClearEmptiesIt()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, Compile(f).CMap);
+            Device.Start(file);
+            f = new F_SetConfig(dbc, (ushort)F<Regs>(f, "DefRegRecord").Id, "");
+            f.Show();
+            TreeView tree = F<TreeView>(f, "TreeMap");
+            tree.SelectedNode = tree.Nodes.Find("D_" + F<DevExpress.Xpo.XPCollection>(f, "T_DB").Cast<DB>().Single().Id, false)[0];
+            data.workModeRCC = 0;
+            var seen = Ui.Run(() => Click(f, "mb_CreateNewRecord_Click"));
+            seen.AddRange(Ui.Run(() => Click(f, "b_DBView_Click"), w => { })); // the read runs in its progress window
+            Assert.StartsWith(DateTime.Now.Year.ToString(), F<Control>(f, "td_cr_rec").Text + string.Join("|", seen));
+            data.workModeRCC = 1;
+            seen.AddRange(Ui.Run(() => Click(f, "mb_FormatCurrentDB_Click"), Ui.Click("OK")));
+            Assert.Contains("очистку", string.Join("|", seen));
+            Ui.Run(() => Click(f, "b_DBView_Click"), w => { });
+            Assert.StartsWith("2000-00-00", F<Control>(f, "td_cr_rec").Text); // an empty record
+        }
+
+        [Fact]
+        public void RegistrarId_ReadsTheSerialNumberFromTheDevice()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, BitConverter.GetBytes((ushort)12345));
+            Device.Start(file);
+            Nav(f, "navBarItem3_LinkClicked");
+            Click(f, "b_Read_SN_Click");
+            Assert.Equal(12345m, F<NumericUpDown>(f, "SerialNum").Value);
+        }
+
+        [Fact]
+        public void Iec104_AddsAGroupAndAnObject()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            Nav(f, "nav_MEK104_LinkClicked");
+            F<CheckBox>(f, "ch_P104").Checked = true;
+            f = new F_SetConfig(dbc, (ushort)F<Regs>(f, "DefRegRecord").Id, ""); // the editor lists the new header only when opened again
+            f.Show();
+            Nav(f, "nav_MEK104_LinkClicked");
+            Click(f, "b_Add104Group_Click");
+            Nav(f, "nav_MEK104_LinkClicked");
+            Click(f, "b_Add104OI_Click");
+            Assert.Equal(1, F<DevExpress.Xpo.XPCollection>(f, "T_P104_OInf").Count);
+        }
+
+        [Fact]
+        public void ModBus_AddsACellAnInputAndARegisterPickedInDbSelect()
+        {
+            DBMClass dbc = MProTests.Db();
+            if (dbc.Get_Collection(typeof(ParamType)).Lookup(2) == null) // header fields' type, from the device descriptions' import
+                new ParamType(dbc._MainSession) { id_type = 2, EnName = "BCD" };
+            dbc.Commit();
+            F_SetConfig f = Open(out dbc);
+            Click(f, "b_BDAdd_Click");
+            int db = F<DevExpress.Xpo.XPCollection>(f, "T_DB").Cast<DB>().Last().Id;
+            Nav(f, "navBarItem9_LinkClicked");
+            TreeView mb = F<TreeView>(f, "MB_tree");
+            foreach (var job in new[] { new[] { "Root_Cell", "b_LogCellSelect_Click", "BD" + db, "b_Cell_OK_Click" },
+                new[] { "Root_DI", "b_DInp_Select_Click", "ZF0", "b_DI_OK_Click" }, new[] { "Root_Reg", "b_MBRegSelect_Click", "ZF0", "b_Reg_OK_Click" } })
+            {
+                mb.SelectedNode = mb.Nodes[job[0]];
+                Ui.Run(() => Click(f, job[1]), w =>
+                {
+                    TreeView t = F<TreeView>(w, "SelectTree");
+                    t.SelectedNode = t.Nodes.Find(job[2], true)[0];
+                    Ui.Click("Выбрать")(w);
+                });
+                Click(f, job[3]);
+                Assert.Single(mb.Nodes[job[0]].Nodes);
+            }
+            MB_Reg r = F<DevExpress.Xpo.XPCollection>(f, "T_MB_Reg").Cast<MB_Reg>().Single();
+            Assert.Equal(new[] { db, 0, 1 }, new[] { (int)r.BDInd, (int)r.ParOff, (int)r.BDLen });
+            Assert.Equal(db.ToString(), F<DevExpress.Xpo.XPCollection>(f, "T_MB_DInp").Cast<MB_DInp>().Single().NDB.ToString());
+        }
+
+        [Fact]
+        public void PollingTable_AddsATableAndItsRows()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            Nav(f, "navBarItem8_LinkClicked");
+            Ui.Run(() => Click(f, "b_AddTablTime_Click"), Ui.Click("OK"));
+            foreach (string n in new[] { "2", "1" })
+                Ui.Run(() => Click(f, "b_AddTORow_Click"), w => { ((InputBox)w).RezultValue.Text = n; Ui.Click("Ok")(w); });
+            TimeTable t = F<DevExpress.Xpo.XPCollection>(f, "T_TimeTable").Cast<TimeTable>().Single();
+            Assert.Equal(new[] { 1, 2, 3 }, F<DevExpress.Xpo.XPCollection>(f, "T_TT_Rows").Cast<TT_Rows>().Where(r => r.Id_TT == t).Select(r => r.Idx));
+        }
+
+        /// <summary>The auto-test description goes into the map at the address the main table gives, as its 7 bytes and their CRC8.</summary>
+        [Fact]
+        public void AutoTest_IsCompiledIntoTheMapWithItsCrc8()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            Nav(f, "nav_TAT_LinkClicked");
+            F<CheckBox>(f, "ch_tat_on").Checked = true;
+            F<ComboBox>(f, "c_tat_per").SelectedIndex = 1;
+            F<NumericUpDown>(f, "s_tat_num").Value = 3;
+            F<CheckBox>(f, "ch_tat_f2").Checked = true;
+            Click(f, "xPage_TAT_Leave");
+            byte[] map = Compile(f).CMap;
+            int adr = BitConverter.ToInt32(map, 0x83);
+            Assert.Equal(8, BitConverter.ToInt32(map, 0x87));
+            Assert.Equal(new byte[] { 1, 3, 2 }, map.Skip(adr).Take(3));
+            byte crc = 0; // CRC-8/Maxim (1-Wire): reflected polynomial 0x8C, start 0
+            foreach (byte b in map.Skip(adr).Take(7))
+                for (int i = 0, x = b; i < 8; i++, x >>= 1) crc = (byte)(((crc ^ x) & 1) != 0 ? crc >> 1 ^ 0x8C : crc >> 1);
+            Assert.Equal(crc, map[adr + 7]);
+        }
+
+        [Fact]
+        public void Delivery_TwoAddedOneOpenedInTheFrameEditorAndSaved()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            var seen = Ui.Run(() => Nav(f, "navBarItem11_LinkClicked"), w => w.BeginInvoke((Action)(() =>
+            {
+                F<Button>(w, "b_Add").PerformClick();
+                F<Button>(w, "b_Add").PerformClick();
+                F<Button>(w, "b_Frames").PerformClick(); // the frame editor in delivery mode: closed as opened
+                F<Button>(w, "b_Save").PerformClick();
+                w.Close();
+            })));
+            Regs r = F<Regs>(f, "DefRegRecord");
+            Assert.True(seen.Any(x => x.Contains("Рассылки сохранены.")), string.Join("|", seen));
+            Assert.Equal(new[] { 0, 0 }, MProTests.Db().Get_Collection(typeof(Delivery), "Reg_Id", r.Id.ToString()).Cast<Delivery>().Select(d => d.DB_Id.Idx)); // the first base: the journal
+        }
+
+        /// <summary>The distribution lists each object's size; an address typed in the hex editor that overlaps another
+        /// object marks the moved object wrong, so the compile refuses it.</summary>
+        [Fact]
+        public void MemoryDistribution_HexEditedOverlapIsMarkedWrong()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            Device.Start();
+            Nav(f, "navBarItem4_LinkClicked");
+            Click(f, "b_ReadMemSize_Click");
+            Nav(f, "navBarItem2_LinkClicked");
+            Ui.Run(() => Click(f, "b_ReCalc_Click"));
+            var v = F<DevExpress.XtraGrid.Views.Base.ColumnView>(f, "View_Obj");
+            int h = Enumerable.Range(0, v.RowCount).First(x => (string)v.GetRowCellValue(x, "Name_Obj") == "Блок описания БД");
+            ObjInMem o = (ObjInMem)F<DevExpress.Xpo.XPCollection>(f, "T_ObjInMem").Lookup(v.GetRowCellValue(h, "Id"));
+            Assert.Equal(new[] { true.ToString(), o.Size_Obj.ToString("X") }, new[] { o.IsRigth.ToString(), v.GetRowCellDisplayText(h, "Size_Obj") });
+            var a = new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), h, v.Columns["BegAdr_Obj"]);
+            a.GetType().GetProperty("CellValue").SetValue(a, o.BegAdr_Obj);
+            Ui.Run(() => Call(f, "View_Obj_RowCellClick", null, a), w => { F<NumericUpDown>(w, "ENum").Value = 0x10; Ui.Click("ОК")(w); });
+            Assert.Equal(new object[] { 0x10, false }, new object[] { o.BegAdr_Obj, o.IsRigth });
+        }
+
+        /// <summary>Current values of a logical device (one parameter) polled every few seconds: the stand-in has no field
+        /// device behind it, so the poll reports no link and the timer stops.</summary>
+        [Fact]
+        public void CurrentValues_PeriodicPollWithoutLinkStopsItsTimer()
+        {
+            DBMClass dbc;
+            L_Devices l = null;
+            F_SetConfig f = Open(out dbc, (d, r) =>
+            {
+                var s = d._MainSession;
+                int id = d.Get_MaxId(typeof(LDevices)) + 1;
+                var dev = new Devices(s) { Id = id, Name = "Dev" + id };
+                var ld = new LDevices(s) { Id = id, Id_Dev = dev, Name = "LD" };
+                var fd = new F_devices(s) { Id = d.Get_MaxId(typeof(F_devices)) + 1, Reg_Id = r, D_Id = dev, NChanel = 1, Idx = 1, FName = "F" };
+                l = new L_Devices(s) { Id = d.Get_MaxId(typeof(L_Devices)) + 1, Id_F = fd, L_Id = ld, Reg_Id = r, Idx = 1, Len = 3 };
+                var lp = new Lparams(s) { Id = d.Get_MaxId(typeof(Lparams)) + 1, Id_LD = ld, Id_Type = (ParamType)d.Get_Collection(typeof(ParamType)).Lookup(1), Len = 2, Name = "P" };
+                new L_Parameters(s) { Id = d.Get_MaxId(typeof(L_Parameters)) + 1, Id_L = l, ID_Par = lp, IsSelect = true };
+            });
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, BitConverter.GetBytes((ushort)77));
+            Device.Start(file);
+            data.workModeRCC = 1;
+            TreeView tree = F<TreeView>(f, "TreeMap");
+            tree.SelectedNode = tree.Nodes.Find("L_" + l.Id, true)[0];
+            Form cv = null;
+            Action<Form> runs = w => { }; // progress windows of the serial number read and of the poll
+            var seen = Ui.Run(() => Click(f, "pum_CurVal_Click"), runs, w => w.BeginInvoke((Action)(() =>
+            {
+                cv = w;
+                F<CheckBox>(w, "CB_Period").Checked = true;
+                F<Button>(w, "b_Start").PerformClick();
+                w.Close();
+            })), runs);
+            Assert.Contains("Нет связи с устройством", string.Join("|", seen));
+            Assert.False(F<Timer>(cv, "timer1").Enabled);
+        }
+    }
+}
