@@ -123,7 +123,7 @@ namespace DevExpress.XtraTreeList {
         public object RootValue { get; set; }
         public object DataSource { get => dataSource; set { dataSource = value; if (IsHandleCreated) BuildFromData(); } }
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
-        public TreeListNode FocusedNode { get => SelectedNode as TreeListNode; set => SelectedNode = value; }
+        public TreeListNode FocusedNode { get => SelectedNode as TreeListNode ?? (base.Nodes.Count > 0 ? base.Nodes[0] as TreeListNode : null); set => SelectedNode = value; }
         public void SetFocusedNode(TreeListNode node) { FocusedNode = node; }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) {
             var n = new TreeListNode(nodeData as object[] ?? new[] { nodeData });

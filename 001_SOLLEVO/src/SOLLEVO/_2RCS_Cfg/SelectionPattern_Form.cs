@@ -26,6 +26,7 @@ namespace SOLLEVO._2RCS_Cfg
             InitializeComponent();
             Cansel = true;
             this.patternView = patternView;
+            patternView.SetDefaultValues();
             XtraTabControl.Dock = DockStyle.Fill;
             panel1.Controls.Add(XtraTabControl);
             foreach (string name in new PatternMain().GetNamesFrames(typePattern))
