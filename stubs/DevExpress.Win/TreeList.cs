@@ -65,7 +65,7 @@ namespace DevExpress.XtraTreeList.Nodes {
         public TreeListNode FirstNode => Count > 0 ? this[0] : null;
         public TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
         public void Clear() => nodes.Clear();
-        public void Remove(TreeListNode n) => nodes.Remove(n);
+        public void Remove(TreeListNode n) => n?.Remove(); // wherever it is, as the real collection does
         public void RemoveAt(int i) => nodes.RemoveAt(i);
         public int IndexOf(TreeListNode n) => nodes.IndexOf(n);
         public IEnumerator<TreeListNode> GetEnumerator() => nodes.Cast<TreeListNode>().GetEnumerator();
