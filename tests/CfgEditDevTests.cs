@@ -13,16 +13,16 @@ namespace SOLLEVO.Tests
     [Collection("db")]
     public class CfgEditDevTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a.Length > 0 ? a : new object[] { null, EventArgs.Empty });
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-        static Action<Form> Later(Action<Form> a) => f => f.BeginInvoke(a, f);
-        static Action<Form> Pick(Func<object, bool> which) => Later(d => { var l = Ui.All(d).OfType<ListBox>().First(c => c.Name.StartsWith("lb_D")); l.SelectedItem = l.Items.Cast<object>().First(which); d.DialogResult = DialogResult.OK; });
-        static DBMClass dbc;
-        static int dev;
+        internal const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        internal static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a.Length > 0 ? a : new object[] { null, EventArgs.Empty });
+        internal static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+        internal static Action<Form> Later(Action<Form> a) => f => f.BeginInvoke(a, f);
+        internal static Action<Form> Pick(Func<object, bool> which) => Later(d => { var l = Ui.All(d).OfType<ListBox>().First(c => c.Name.StartsWith("lb_D")); l.SelectedItem = l.Items.Cast<object>().First(which); d.DialogResult = DialogResult.OK; });
+        internal static DBMClass dbc;
+        internal static int dev;
 
         /// <summary>F_SetConfig of a new registrar with one route, as an administrator, with a device (id dev) imported as 004 does.</summary>
-        static F_SetConfig Open()
+        internal static F_SetConfig Open()
         {
             dbc = MProTests.Db();
             dbc._DefRole = "Администратор";
@@ -37,7 +37,7 @@ namespace SOLLEVO.Tests
             return f;
         }
 
-        static T Fresh<T>(object id) { var d = new DBMClass { _InitialCatalog = dbc._InitialCatalog }; d.Connect2DB(); return (T)d.Get_Collection(typeof(T)).Lookup(id); }
+        internal static T Fresh<T>(object id) { var d = new DBMClass { _InitialCatalog = dbc._InitialCatalog }; d.Connect2DB(); return (T)d.Get_Collection(typeof(T)).Lookup(id); }
 
         [Fact]
         public void DeviceAndDriverAreAddedSavedMarkedClonedMovedAndDeleted()

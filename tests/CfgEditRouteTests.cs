@@ -1,0 +1,80 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using SOLLEVO._2RCS_Cfg;
+using SOLLEVO._2RCS_DB;
+using Xunit;
+using static SOLLEVO.Tests.CfgEditDevTests;
+
+namespace SOLLEVO.Tests
+{
+    /// <summary>Route jobs of the configuration editor (001's F_SetConfig and what it opens), through their own handlers.</summary>
+    [Collection("db")]
+    public class CfgEditRouteTests
+    {
+        static readonly string[] EuAndMercury = { "Маршрут EU3 №4294967295 => 127.0.0.1:5000", "Концентратор Меркурий 225 PLC II № 3000h" };
+
+        static string[][] Shown(TreeList l) => l.Nodes.Select(v => new[] { (string)v.GetValue(0) }.Concat(v.Nodes.Select(n => (string)n.GetValue(0))).ToArray()).ToArray();
+
+        [Fact]
+        public void VariantsPatternsAndEncapsulationAreSavedAndReadBack()
+        {
+            F_SetConfig f = Open();
+            TreeView t = f.TreeMap;
+            TreeNode m = t.Nodes["C_1"].Nodes[0];
+            var l = F<TreeList>(f, "treeList_SomeRoute");
+            t.SelectedNode = m;
+            Ui.Run(() => Call(f, "AddPatternButton_Click"), Later(Ui.Click("ОК")));
+            Call(f, "AddVariantButton_Click");
+            l.SetFocusedNode(l.Nodes[0]);
+            Ui.Run(() => Call(f, "AddIncapsButton_Click"), Later(Ui.Click("ОК")));
+            // leaving the route saves it; coming back reads it from the DB, and saving what was read keeps the same bytes
+            t.SelectedNode = t.Nodes["C_2"];
+            string saved = Fresh<Routes>(int.Parse(m.Name.Substring(2))).BString;
+            t.SelectedNode = m;
+            Assert.Equal(new[] { new[] { "Вариант 1" }.Concat(EuAndMercury).ToArray(), new[] { "Вариант 2" } }, Shown(l));
+            t.SelectedNode = t.Nodes["C_2"];
+            Assert.Equal(saved, Fresh<Routes>(int.Parse(m.Name.Substring(2))).BString);
+            t.SelectedNode = m;
+            l.SetFocusedNode(l.Nodes[0].Nodes[1]);
+            Call(f, "RemoveIncapsButton_Click");
+            l.SetFocusedNode(l.Nodes[0].Nodes[0]);
+            Call(f, "RemovePatternButton_Click");
+            l.SetFocusedNode(l.Nodes[0]);
+            Call(f, "RemoveVariantButton_Click");
+            t.SelectedNode = t.Nodes["C_2"];
+            t.SelectedNode = m;
+            Assert.Equal(new[] { new[] { "Вариант 1" } }, Shown(l));
+            f.Close();
+        }
+
+        [Fact]
+        public void RouteIsOpenedAndClosedOnTheDevice()
+        {
+            F_SetConfig f = Open();
+            Device.Start();
+            f.TreeMap.SelectedNode = f.TreeMap.Nodes["C_1"].Nodes[0];
+            Assert.Contains("Результат открытия маршрута: Маршрут успешно открыт. Номер успешно выполненного варианта - 1", Ui.Run(() => Call(f, "OpenRouteButton_Click"), d => { }, Later(Ui.Click("OK"))));
+            Assert.Contains(": Маршрут успешно закрыт.", Ui.Run(() => Call(f, "CloseRouteButton_Click"), d => { }, Later(Ui.Click("OK"))));
+            f.Close();
+        }
+
+        [Fact]
+        public void DeviceDroppedOnARouteIsLinkedToIt()
+        {
+            F_SetConfig f = Open();
+            TreeView t = f.TreeMap;
+            t.SelectedNode = t.Nodes["C_1"];
+            Ui.Run(() => Call(f, "b_AddDev_Click"), Pick(d => ((Devices)d).Id == dev));
+            TreeNode d1 = t.SelectedNode, m = t.Nodes["C_1"].Nodes[0];
+            f.GetType().GetField("Old_Chanel", Any).SetValue(f, 1);
+            Point p = t.PointToScreen(new Point(m.Bounds.X + 2, m.Bounds.Y + 2));
+            Call(f, "TreeMap_DragDrop", t, new DragEventArgs(new DataObject(d1), 0, p.X, p.Y, DragDropEffects.All, DragDropEffects.Move));
+            Assert.Same(m, d1.Parent);
+            Assert.Equal(int.Parse(m.Name.Substring(2)), Fresh<F_devices>(int.Parse(d1.Name.Substring(2))).Rout_Id.Id);
+            f.Close();
+        }
+    }
+}
