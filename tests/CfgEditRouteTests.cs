@@ -76,5 +76,37 @@ namespace SOLLEVO.Tests
             Assert.Equal(int.Parse(m.Name.Substring(2)), Fresh<F_devices>(int.Parse(d1.Name.Substring(2))).Rout_Id.Id);
             f.Close();
         }
+        [Fact]
+        public void RouteFramesAreEditedAndOkSavesThem()
+        {
+            F_SetConfig f = Open();
+            TreeNode m = f.TreeMap.Nodes["C_1"].Nodes[0];
+            var l = F<TreeList>(f, "treeList_SomeRoute");
+            f.TreeMap.SelectedNode = m;
+            Ui.Run(() => Call(f, "AddPatternButton_Click"), Later(Ui.Click("ОК")));
+            Ui.Run(() => Call(f, "ShowFramesButton_Click"), Later(d =>
+            {
+                var v = F<ListView>(d, "dataTreeListView1");
+                Call(v, "StartCellEdit", v.Items[1], 3);
+                v.Controls[v.Controls.Count - 1].Text = "5000";
+                v.GetType().GetMethod("FinishCellEdit").Invoke(v, null);
+                F<CheckBox>(d, "hexASCII_checkBox").Checked = false;
+                F<CheckBox>(d, "hexASCII_checkBox").Checked = true;
+                F<RadioButton>(d, "mercury225_radioButton").Checked = true;
+                Call(d, "frameIncaps_button_Click");
+                Action<int> select = i => v.GetType().GetProperty("SelectedIndex").SetValue(v, i);
+                select(1);
+                Call(d, "добавитьToolStripMenuItem_Click");
+                select(2);
+                Call(d, "удалитьToolStripMenuItem_Click");
+                Call(d, "addVariant_button_Click");
+                Call(d, "patterns_button_Click");
+                Call(d, "ok_button_Click");
+            }), Later(Ui.Click("ОК")));
+            Assert.Equal(new[] { new[] { "Вариант 1" }.Concat(EuAndMercury).ToArray(), new[] { "Вариант 2", EuAndMercury[0] } }, Shown(l));
+            Assert.Equal("5000", ((PatternSave)l.Nodes[0].Nodes[0].Tag).frames[0][2]);
+            Assert.True(Fresh<Routes>(int.Parse(m.Name.Substring(2))).HasFrames);
+            f.Close();
+        }
     }
 }
