@@ -91,7 +91,6 @@ namespace SOLLEVO.Tests
                 v.Controls[v.Controls.Count - 1].Text = "5000";
                 v.GetType().GetMethod("FinishCellEdit").Invoke(v, null);
                 F<CheckBox>(d, "hexASCII_checkBox").Checked = false;
-                F<CheckBox>(d, "hexASCII_checkBox").Checked = true;
                 F<RadioButton>(d, "mercury225_radioButton").Checked = true;
                 Call(d, "frameIncaps_button_Click");
                 Action<int> select = i => v.GetType().GetProperty("SelectedIndex").SetValue(v, i);

@@ -113,6 +113,7 @@ namespace SOLLEVO._2RCS_Cfg
         #region Генерация фреймов
         public List<string[]> GetNewFrame(bool hex, Adapter adapter)
         {
+            adapter.ASCII = hex; // callers pass true when the frames are shown as text
             IPattern pattern = FactoryPattern(adapter.ID);
             List<string[]> frames = pattern.GetFramesFromAdapter(adapter);
             return frames;
