@@ -107,5 +107,30 @@ namespace SOLLEVO.Tests
             Assert.True(Fresh<Routes>(int.Parse(m.Name.Substring(2))).HasFrames);
             f.Close();
         }
+        [Fact]
+        public void InitFramesAreEditedAndSavedWithTheChannel()
+        {
+            F_SetConfig f = Open();
+            f.TreeMap.SelectedNode = f.TreeMap.Nodes["C_1"];
+            string info = null;
+            Ui.Run(() => Call(f, "b_IniChanel_Click"), Later(i =>
+            {
+                Ui.All(i).OfType<CheckBox>().First(c => c.Name == "UseInitCheckBox").Checked = true;
+                Call(i, "FramesButton_Click");
+                info = Ui.All(i).OfType<Label>().First(c => c.Name == "InfoFramesLabel").Text;
+                Call(i, "OkButton_Click");
+            }), Later(d =>
+            {
+                var v = F<ListView>(d, "dataTreeListView1");
+                Call(d, "добавитьToolStripMenuItem_Click");
+                Call(v, "StartCellEdit", v.Items[0], 10);
+                v.Controls[v.Controls.Count - 1].Text = "0102";
+                v.GetType().GetMethod("FinishCellEdit").Invoke(v, null);
+                Call(d, "ok_button_Click");
+            }));
+            Assert.Equal("(Вариантов - 1, фреймов -1)", info);
+            Assert.EndsWith("0102", Fresh<Regs>(F<Regs>(f, "DefRegRecord").Id).InitializationCommDevicesCollection.Single().BString);
+            f.Close();
+        }
     }
 }
