@@ -132,5 +132,34 @@ namespace SOLLEVO.Tests
             Assert.EndsWith("0102", Fresh<Regs>(F<Regs>(f, "DefRegRecord").Id).InitializationCommDevicesCollection.Single().BString);
             f.Close();
         }
+        [Fact]
+        public void DeliveryFramesAreEditedAndSaved()
+        {
+            F_SetConfig f = Open();
+            string sent = null;
+            Ui.Run(() => Call(f, "navBarItem11_LinkClicked", null, null), Later(r =>
+            {
+                Call(r, "b_Add_Click");
+                Call(r, "b_Frames_Click");
+                Call(r, "b_Frames_Click");
+                Call(r, "b_Save_Click");
+                r.Close();
+            }), Later(d =>
+            {
+                var v = F<ListView>(d, "dataTreeListView1");
+                Action<int> select = i => v.GetType().GetProperty("SelectedIndex").SetValue(v, i);
+                select(1);
+                Call(d, "добавитьToolStripMenuItem_Click");
+                select(2);
+                Call(d, "началоЦикла_ToolStripMenuItem_Click");
+                Call(v, "StartCellEdit", v.Items[2], 9);
+                v.Controls[v.Controls.Count - 1].Text = "0102";
+                v.GetType().GetMethod("FinishCellEdit").Invoke(v, null);
+                Call(d, "ok_button_Click");
+            }), Later(d => { sent = F<ListView>(d, "dataTreeListView1").Items[2].SubItems[9].Text; d.Close(); }), Later(Ui.Click("OK")));
+            Assert.Equal("0102", sent);
+            Assert.True(Fresh<Regs>(F<Regs>(f, "DefRegRecord").Id).Deliveries.Single().BString.Length > 44);
+            f.Close();
+        }
     }
 }
