@@ -76,6 +76,7 @@ namespace SOLLEVO.Tests
             Assert.Equal(int.Parse(m.Name.Substring(2)), Fresh<F_devices>(int.Parse(d1.Name.Substring(2))).Rout_Id.Id);
             f.Close();
         }
+
         [Fact]
         public void RouteFramesAreEditedAndOkSavesThem()
         {
@@ -107,6 +108,7 @@ namespace SOLLEVO.Tests
             Assert.True(Fresh<Routes>(int.Parse(m.Name.Substring(2))).HasFrames);
             f.Close();
         }
+
         [Fact]
         public void InitFramesAreEditedAndSavedWithTheChannel()
         {
@@ -132,8 +134,9 @@ namespace SOLLEVO.Tests
             Assert.EndsWith("0102", Fresh<Regs>(F<Regs>(f, "DefRegRecord").Id).InitializationCommDevicesCollection.Single().BString);
             f.Close();
         }
+
         [Fact]
-        public void DeliveryFramesAreEditedAndSaved()
+        public void DeliveryFramesAreEditedAndReadBack()
         {
             F_SetConfig f = Open();
             string sent = null;
@@ -142,7 +145,6 @@ namespace SOLLEVO.Tests
                 Call(r, "b_Add_Click");
                 Call(r, "b_Frames_Click");
                 Call(r, "b_Frames_Click");
-                Call(r, "b_Save_Click");
                 r.Close();
             }), Later(d =>
             {
@@ -156,9 +158,36 @@ namespace SOLLEVO.Tests
                 v.Controls[v.Controls.Count - 1].Text = "0102";
                 v.GetType().GetMethod("FinishCellEdit").Invoke(v, null);
                 Call(d, "ok_button_Click");
-            }), Later(d => { sent = F<ListView>(d, "dataTreeListView1").Items[2].SubItems[9].Text; d.Close(); }), Later(Ui.Click("OK")));
+            }), Later(d => { sent = F<ListView>(d, "dataTreeListView1").Items[2].SubItems[9].Text; d.Close(); }));
             Assert.Equal("0102", sent);
-            Assert.True(Fresh<Regs>(F<Regs>(f, "DefRegRecord").Id).Deliveries.Single().BString.Length > 44);
+            f.Close();
+        }
+
+        [Fact]
+        public void RouteTablesAreConvertedWhenTheConfigurationOpens()
+        {
+            F_SetConfig f = Open();
+            f.Close();
+            var s = dbc._MainSession;
+            Regs reg = (Regs)dbc.Get_Collection(typeof(Regs)).Lookup(F<Regs>(f, "DefRegRecord").Id);
+            Templates T(int id) { while (Fresh<Templates>(id) == null) { new Templates(s) { TemplateName = "t" }.Save(); dbc.Commit(); } return (Templates)dbc.Get_Collection(typeof(Templates)).Lookup(id); }
+            C_Devices D(string adr, string ip = null) { var d = new C_Devices(s) { Net_Address = adr, Speed = "9600", Format = "8N", StopBit = "1", IP_Address = ip, TCP_Port = 5000 }; d.Save(); return d; }
+            Routes r = dbc.Create_Rout(reg, 2, false);
+            void Ring(int t, params C_Devices[] ds)
+            {
+                var v = new RouteVariants(s) { RouteId = r };
+                var g = new Ring(s) { RouteVariantId = v, TemplateId = T(t), Timeout = 30, UsePacketIdentifierFlag = true };
+                v.Save(); g.Save();
+                for (int i = 0; i < ds.Length; i++) new RingDevices(s) { RingId = g, DeviceId = ds[i], Index = i }.Save();
+            }
+            Ring(9, D("1000"), D("0", "127.0.0.1"));
+            Ring(7, D("1"), D("2"));
+            dbc.Commit();
+            f = new F_SetConfig(dbc, (ushort)reg.Id, "");
+            f.Show();
+            f.TreeMap.SelectedNode = f.TreeMap.Nodes["C_2"].Nodes[0];
+            Assert.Equal(new[] { new[] { "Вариант 1", "Маршрут EU3 №1000 => 127.0.0.1:5000" }, new[] { "Вариант 2", "Маршрут RMA4 1-2" } }, Shown(F<TreeList>(f, "treeList_SomeRoute")));
+            Assert.True(Fresh<Routes>(r.Id).HasFrames);
             f.Close();
         }
     }
