@@ -65,7 +65,7 @@ namespace DevExpress.XtraTreeList.Nodes {
         public TreeListNode FirstNode => Count > 0 ? this[0] : null;
         public TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
         public void Clear() => nodes.Clear();
-        public void Remove(TreeListNode n) => nodes.Remove(n);
+        public void Remove(TreeListNode n) => n?.Remove(); // wherever it is, as the real collection does
         public void RemoveAt(int i) => nodes.RemoveAt(i);
         public int IndexOf(TreeListNode n) => nodes.IndexOf(n);
         public IEnumerator<TreeListNode> GetEnumerator() => nodes.Cast<TreeListNode>().GetEnumerator();
@@ -123,7 +123,7 @@ namespace DevExpress.XtraTreeList {
         public object RootValue { get; set; }
         public object DataSource { get => dataSource; set { dataSource = value; if (IsHandleCreated) BuildFromData(); } }
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
-        public TreeListNode FocusedNode { get => SelectedNode as TreeListNode; set => SelectedNode = value; }
+        public TreeListNode FocusedNode { get => SelectedNode as TreeListNode ?? (base.Nodes.Count > 0 ? base.Nodes[0] as TreeListNode : null); set => SelectedNode = value; }
         public void SetFocusedNode(TreeListNode node) { FocusedNode = node; }
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) {
             var n = new TreeListNode(nodeData as object[] ?? new[] { nodeData });
