@@ -14,6 +14,9 @@ namespace SOLLEVO.Tests
     [Collection("db")]
     public class CfgConfigTests
     {
+        /// <summary>Mono's file dialogs open on the desktop folder and stop on a message when it doesn't exist (as on a fresh machine).</summary>
+        static CfgConfigTests() { Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory)); }
+
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         static readonly Assembly Cfg = typeof(data).Assembly;
         static object Of(string type) { return Cfg.GetType("SOLLEVO._2RCS_Cfg." + type).GetMethod("GetInstance", Any | BindingFlags.IgnoreCase).Invoke(null, null); }
@@ -171,6 +174,31 @@ namespace SOLLEVO.Tests
             Assert.Contains(seen, t => t.EndsWith(": Пароль изменен."));
             Assert.Equal(new byte[] { 0x4D, 0x3C, 0x2B, 0x1A }, System.IO.File.ReadAllBytes(eeprom).Skip(155).Take(4));
             Assert.Equal("1A2B3C4D", data.passUser);
+        }
+
+        [Fact]
+        public void RegistrarList_ChangesTheDevicePasswordOfTheChosenRegistrar()
+        {
+            string eeprom = Save(Image(4328));
+            DBMClass dbc = MProTests.Db();
+            Proj_Versions v = MProTests.Project(dbc, 1, 4328);
+            dbc._Vers_Id = (uint)v.Id;
+            Device.Start(eeprom);
+            foreach (Regs r in v.RegsCollection) { r.E_IP = "127.0.0.1"; r.E_Port = Device.Port; }
+            dbc.Commit();
+            data.workModeRCC = 1;
+            var b = new F_RegBrowser(dbc);
+            b.Show();
+            Application.DoEvents();
+            List<string> seen = Do(b, "b_pu_change_Click", f =>
+            {
+                if (!(f is changePass)) return null;
+                foreach (string t in new[] { "t_New", "t_Confirm" }) ((Control)F(f, t)).Text = "1A2B3C4E";
+                return "ОК";
+            });
+            Assert.Contains(seen, t => t.EndsWith(": Пароль изменен."));
+            Assert.Equal("1A2B3C4E", ((Control)F(b, "t_PassUser")).Text);
+            Ui.Run(b.Close);
         }
 
         [Fact]
