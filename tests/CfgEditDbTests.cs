@@ -153,6 +153,33 @@ namespace SOLLEVO.Tests
             Assert.Equal(db.ToString(), F<DevExpress.Xpo.XPCollection>(f, "T_MB_DInp").Cast<MB_DInp>().Single().NDB.ToString());
         }
 
+        /// <summary>DB_Select in mode 11: a device buffer's address (hex in the selector's tag) for a ModBus cell.</summary>
+        [Fact]
+        public void DbSelect_BufferAddressForAModBusCell()
+        {
+            DBMClass dbc = MProTests.Db();
+            if (dbc.Get_Collection(typeof(ParamType)).Lookup(3) == null)
+                new ParamType(dbc._MainSession) { id_type = 3, EnName = "INT" };
+            dbc.Commit();
+            F_SetConfig f = Open(out dbc, (d, r) => // a device parameter with a buffer (its address in Val)
+            {
+                var dev = new Devices(d._MainSession) { Id = d.Get_MaxId(typeof(Devices)) + 1, Name = "Dev" };
+                new F_Parameters(d._MainSession) { Id = d.Get_MaxId(typeof(F_Parameters)) + 1, Val = "4660",
+                    Id_F = new F_devices(d._MainSession) { Id = d.Get_MaxId(typeof(F_devices)) + 1, Reg_Id = r, D_Id = dev, NChanel = 1, Idx = 1, FName = "F" },
+                    ID_Par = new Params(d._MainSession) { Id = d.Get_MaxId(typeof(Params)) + 1, Id_Dev = dev, Len = 4, Obj_Vol = 1, Name = "B", TypePar = (ParamType)d.Get_Collection(typeof(ParamType)).Lookup(3) } };
+            });
+            Click(f, "b_BDAdd_Click");
+            Nav(f, "navBarItem9_LinkClicked");
+            F<RadioButton>(f, "rb_MB_Cell_Adr").Checked = true;
+            Ui.Run(() => Click(f, "b_LogCellSelect_Click"), w =>
+            {
+                TreeView t = F<TreeView>(w, "SelectTree");
+                t.SelectedNode = t.Nodes.Cast<TreeNode>().First(x => (string)x.Tag == "1234");
+                Ui.Click("Выбрать")(w);
+            });
+            Assert.Equal("4660", F<Control>(f, "t_NBD_Cell").Tag);
+        }
+
         [Fact]
         public void PollingTable_AddsATableAndItsRows()
         {

@@ -239,23 +239,18 @@ namespace SOLLEVO._2RCS_Cfg
                     }
                     break;
                 case 11: //Буфера отдаваемые в ХМИ
-                    // The shared view filter is changed here and reset to empty afterwards;
-                    // leaving it set would filter the table for other users of this view.
-                    fs.dS_map.Tables["ObjInMem"].DefaultView.RowFilter = "Type_Obj='BDEV'";
-                    foreach (System.Data.DataRowView drv in fs.dS_map.Tables["ObjInMem"].DefaultView)
+                    foreach (ObjInMem dr in fs.dbc.Get_Collection(typeof(ObjInMem), "Type_Obj", "BDEV"))
                     {
-                        System.Data.DataRow dr = drv.Row;
                         Node = new TreeNode();
 
                         // n is still 0 here because this branch builds no databases, so buffer
                         // node names start at Buf0.
                         Node.Name = "Buf" + n.ToString();
-                        Node.Text = dr["Name_Obj"].ToString() + " (" + dr["BegAdr_Obj"].ToString() + ")";
-                        Node.Tag = dr["BegAdr_Obj"].ToString();
+                        Node.Text = dr.Name_Obj + " (" + dr.BegAdr_Obj.ToString() + ")";
+                        Node.Tag = dr.BegAdr_Obj.ToString("X");
                         SelectTree.Nodes.Add(Node);
                         n += 1;
                     }
-                    fs.dS_map.Tables["ObjInMem"].DefaultView.RowFilter = "";
                     break;
             }
             // Expanding first makes the preselected node visible before it is selected and given
