@@ -69,6 +69,9 @@ namespace SOLLEVO._2RCS_Cfg
                     Form = new DB_Select(this, Mode, Int32.Parse(OI_IndBD.Text.ToString()), Int32.Parse(OI_Offset.Text));
             }
 
+            // Mono clears a tree's selection when its dialog closes, so the chosen node is kept here.
+            TreeNode chosen = Form.SelectTree.SelectedNode;
+            Form.SelectTree.AfterSelect += (s, a) => chosen = a.Node;
             Form.ShowDialog();
             // Every separator must be present before parsing. A result that lacks one of them is
             // ignored silently and leaves the fields unchanged.
@@ -90,7 +93,7 @@ namespace SOLLEVO._2RCS_Cfg
                                 // An unknown type code aborts the whole selection, leaving every
                                 // field as it was.
                                 if (PRecord == null) return;
-                                string HeadPar = Form.SelectTree.SelectedNode.Name.Substring(0, 2);
+                                string HeadPar = chosen.Name.Substring(0, 2);
                                 OI_IndBD.Text = Get_DBIndx(Int32.Parse(BD)).ToString();
                                 OI_IndBD.Tag = BD;
                                 // Nodes whose name starts with "ZP" are fields. Their offset is
@@ -424,6 +427,9 @@ namespace SOLLEVO._2RCS_Cfg
                 // taken back from the result is stored unchanged.
                 Form = new DB_Select(this, Mode, Int32.Parse(t_IndBDT1.Text.ToString()), Int32.Parse(BDOff) + 1);
             }
+            // Mono clears a tree's selection when its dialog closes, so the chosen node is kept here.
+            TreeNode chosen = Form.SelectTree.SelectedNode;
+            Form.SelectTree.AfterSelect += (s, a) => chosen = a.Node;
             Form.ShowDialog();
             if (Form.DialogResult == DialogResult.OK)
                 if (ReturnSelect != String.Empty)
@@ -437,7 +443,7 @@ namespace SOLLEVO._2RCS_Cfg
                                 string type = ReturnSelect.Substring(ReturnSelect.IndexOf('_') + 1, ReturnSelect.Length - (BD.Length + Indx.Length + Len.Length + 3));
                                 ParamType PRecord = (ParamType)T_ParamType.Lookup(Int32.Parse(type));
                                 if (PRecord == null) return;
-                                string HeadPar = Form.SelectTree.SelectedNode.Name.Substring(0, 2);
+                                string HeadPar = chosen.Name.Substring(0, 2);
                                 t_IndBDT1.Text = Get_DBIndx(Int32.Parse(BD)).ToString();
                                 t_IndBDT1.Tag = BD;
                                 if ((sender as SimpleButton).Name == b_SelectT1.Name)
