@@ -265,9 +265,9 @@ namespace SOLLEVO.Tests
             F_SetConfig f = Open(out dbc, (d, r) =>
             {
                 var s = d._MainSession;
-                int id = d.Get_MaxId(typeof(LDevices)) + 1;
+                int id = d.Get_MaxId(typeof(Devices)) + 1;
                 var dev = new Devices(s) { Id = id, Name = "Dev" + id };
-                var ld = new LDevices(s) { Id = id, Id_Dev = dev, Name = "LD" };
+                var ld = new LDevices(s) { Id = d.Get_MaxId(typeof(LDevices)) + 1, Id_Dev = dev, Name = "LD" };
                 var fd = new F_devices(s) { Id = d.Get_MaxId(typeof(F_devices)) + 1, Reg_Id = r, D_Id = dev, NChanel = 1, Idx = 1, FName = "F" };
                 l = new L_Devices(s) { Id = d.Get_MaxId(typeof(L_Devices)) + 1, Id_F = fd, L_Id = ld, Reg_Id = r, Idx = 1, Len = 3 };
                 var lp = new Lparams(s) { Id = d.Get_MaxId(typeof(Lparams)) + 1, Id_LD = ld, Id_Type = (ParamType)d.Get_Collection(typeof(ParamType)).Lookup(1), Len = 2, Name = "P" };
