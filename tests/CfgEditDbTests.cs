@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -112,6 +113,7 @@ namespace SOLLEVO.Tests
         {
             DBMClass dbc;
             F_SetConfig f = Open(out dbc);
+            Click(f, "b_BDAdd_Click"); // a base whose header fields the object can take
             Nav(f, "nav_MEK104_LinkClicked");
             F<CheckBox>(f, "ch_P104").Checked = true;
             f = new F_SetConfig(dbc, (ushort)F<Regs>(f, "DefRegRecord").Id, ""); // the editor lists the new header only when opened again
@@ -121,6 +123,15 @@ namespace SOLLEVO.Tests
             Nav(f, "nav_MEK104_LinkClicked");
             Click(f, "b_Add104OI_Click");
             Assert.Equal(1, F<DevExpress.Xpo.XPCollection>(f, "T_P104_OInf").Count);
+            // the object's value picked in DB_Select (mode 104): a field of the base's header
+            IEnumerable<TreeNode> all(TreeNodeCollection n) => n.Cast<TreeNode>().SelectMany(x => new[] { x }.Concat(all(x.Nodes)));
+            Ui.Run(() => Click(f, "b_SelectBD_Click"), w =>
+            {
+                TreeView t = F<TreeView>(w, "SelectTree");
+                t.SelectedNode = all(t.Nodes).First(x => x.Name == "ZF3"); // the hour of the header
+                Ui.Click("Выбрать")(w);
+            });
+            Assert.Equal(new object[] { "Head", "3" }, new object[] { F<Control>(f, "OI_Offset").Tag, F<Control>(f, "OI_Offset").Text });
         }
 
         [Fact]
