@@ -297,7 +297,7 @@ namespace SOLLEVO.Tests
                 cv = w;
                 F<CheckBox>(w, "CB_Period").Checked = true;
                 F<Button>(w, "b_Start").PerformClick();
-                w.Close();
+                w.BeginInvoke((Action)w.Close);
             })), runs);
             Assert.Contains("Нет связи с устройством", string.Join("|", seen));
             Assert.False(F<Timer>(cv, "timer1").Enabled);

@@ -85,6 +85,7 @@ namespace SOLLEVO.Tests
             var l = F<TreeList>(f, "treeList_SomeRoute");
             f.TreeMap.SelectedNode = m;
             Ui.Run(() => Call(f, "AddPatternButton_Click"), Later(Ui.Click("ОК")));
+            f.TreeMap.SelectedNode = m; // Mono may drop the tree's selection while the pattern dialog closes
             Ui.Run(() => Call(f, "ShowFramesButton_Click"), Later(d =>
             {
                 var v = F<ListView>(d, "dataTreeListView1");
