@@ -23,6 +23,7 @@ namespace SOLLEVO.Tests
         /// <summary>A registrar with one route (as F_SetConfig needs), its configuration shown as the main window shows it.</summary>
         static F_SetConfig Open(out DBMClass dbc, Action<DBMClass, Regs> before = null)
         {
+            CfgEditDevTests.NewMap();
             dbc = MProTests.Db();
             Regs r = MProTests.Project(dbc, 1, 77).RegsCollection.Cast<Regs>().Single();
             dbc.Create_Rout(r, 1, true).BString = "00010000000000ffffff"; // as "add route" makes it
@@ -276,12 +277,13 @@ namespace SOLLEVO.Tests
             F_SetConfig f = Open(out dbc, (d, r) =>
             {
                 var s = d._MainSession;
+                var pt = (ParamType)d.Get_Collection(typeof(ParamType)).Lookup(1) ?? new ParamType(s) { id_type = 1, EnName = "UBIN" }; // from the descriptions' import
                 int id = d.Get_MaxId(typeof(Devices)) + 1;
                 var dev = new Devices(s) { Id = id, Name = "Dev" + id };
                 var ld = new LDevices(s) { Id = d.Get_MaxId(typeof(LDevices)) + 1, Id_Dev = dev, Name = "LD" };
                 var fd = new F_devices(s) { Id = d.Get_MaxId(typeof(F_devices)) + 1, Reg_Id = r, D_Id = dev, NChanel = 1, Idx = 1, FName = "F" };
                 l = new L_Devices(s) { Id = d.Get_MaxId(typeof(L_Devices)) + 1, Id_F = fd, L_Id = ld, Reg_Id = r, Idx = 1, Len = 3 };
-                var lp = new Lparams(s) { Id = d.Get_MaxId(typeof(Lparams)) + 1, Id_LD = ld, Id_Type = (ParamType)d.Get_Collection(typeof(ParamType)).Lookup(1), Len = 2, Name = "P" };
+                var lp = new Lparams(s) { Id = d.Get_MaxId(typeof(Lparams)) + 1, Id_LD = ld, Id_Type = pt, Len = 2, Name = "P" };
                 new L_Parameters(s) { Id = d.Get_MaxId(typeof(L_Parameters)) + 1, Id_L = l, ID_Par = lp, IsSelect = true };
             });
             string file = System.IO.Path.GetTempFileName();

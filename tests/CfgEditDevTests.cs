@@ -22,11 +22,16 @@ namespace SOLLEVO.Tests
         internal static int dev;
 
         /// <summary>F_SetConfig of a new registrar with one route, as an administrator, with a device (id dev) imported as 004 does.</summary>
-        internal static F_SetConfig Open()
+        /// <summary>The editor takes in what the program's Map holds (a configuration read or compiled before): a test starts from a new Map.</summary>
+        internal static void NewMap()
         {
-            // The editor takes in what the program's Map holds (a configuration read or compiled before): this one starts from a new Map.
             Type map = typeof(F_SetConfig).Assembly.GetType("SOLLEVO._2RCS_Cfg.Map");
             map.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(map, true));
+        }
+
+        internal static F_SetConfig Open()
+        {
+            NewMap();
             dbc = MProTests.Db();
             dbc._DefRole = "Администратор";
             dev = 40000 + (int)(DateTime.Now.Ticks / 10000 % 20000);
