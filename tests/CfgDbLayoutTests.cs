@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using RikTheVeggie;
 using SOLLEVO._2RCS_Cfg;
 using Xunit;
+using static SOLLEVO.Tests.Ui;
 
 namespace SOLLEVO.Tests
 {
@@ -45,7 +46,6 @@ namespace SOLLEVO.Tests
             for (int i = 0; i < Lists.Length; i++) map.GetType().GetField(Lists[i]).SetValue(map, kept[i]);
         }
 
-        static T F<T>(object x, string name) => (T)x.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(x);
         static byte Crc(byte[] b) => (byte)Cfg.GetType("SOLLEVO._2RCS_Cfg.mainForm").GetMethod("CRC8_dallas").Invoke(null, new object[] { b });
         static void Call(object x, string name) => x.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { null, EventArgs.Empty });
 

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using SOLLEVO._2RCS_Cfg;
 using SOLLEVO._2RCS_DB;
 using Xunit;
+using static SOLLEVO.Tests.Ui;
 
 namespace SOLLEVO.Tests
 {
@@ -15,7 +16,6 @@ namespace SOLLEVO.Tests
     public class CfgEditDbTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         static object Call(object o, string m, params object[] a) => o.GetType().GetMethod(m, Any).Invoke(o, a);
         static void Click(F_SetConfig f, string handler) => Call(f, handler, null, EventArgs.Empty);
         static void Nav(F_SetConfig f, string handler) => Call(f, handler, null, null);

@@ -6,6 +6,7 @@ using SOLLEVO._2RCC_MPro;
 using SOLLEVO._2RCS_Cfg;
 using SOLLEVO._2RCS_DB;
 using Xunit;
+using static SOLLEVO.Tests.Ui;
 
 namespace SOLLEVO.Tests
 {
@@ -15,7 +16,6 @@ namespace SOLLEVO.Tests
     {
         internal const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         internal static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a.Length > 0 ? a : new object[] { null, EventArgs.Empty });
-        internal static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         internal static Action<Form> Later(Action<Form> a) => f => f.BeginInvoke(a, f);
         internal static Action<Form> Pick(Func<object, bool> which) => Later(d => { var l = Ui.All(d).OfType<ListBox>().First(c => c.Name.StartsWith("lb_D")); l.SelectedItem = l.Items.Cast<object>().First(which); d.DialogResult = DialogResult.OK; });
         internal static DBMClass dbc;

@@ -7,6 +7,7 @@ using SOLLEVO._2RCS_Cfg;
 using SOLLEVO._2RCS_DB;
 using Xunit;
 using static SOLLEVO.Tests.CfgEditDevTests;
+using static SOLLEVO.Tests.Ui;
 
 namespace SOLLEVO.Tests
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using SOLLEVO._2RCS_Cfg;
 using SOLLEVO._2RCS_DB;
 using Xunit;
+using static SOLLEVO.Tests.Ui;
 
 namespace SOLLEVO.Tests
 {
@@ -14,7 +15,6 @@ namespace SOLLEVO.Tests
     public class CfgRegTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
 
         [Fact]

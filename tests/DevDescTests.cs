@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using SOLLEVO._2RCS_Cfg;
 using SOLLEVO._2RCS_DevDesc;
 using Xunit;
+using static SOLLEVO.Tests.Ui;
 
 namespace SOLLEVO.Tests
 {
@@ -34,7 +35,6 @@ namespace SOLLEVO.Tests
             if (saved != null) File.WriteAllBytes(Work, saved);
         }
 
-        static T F<T>(object x, string name) => (T)x.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(x);
         void Click(string item) { F<ToolStripItem>(f, item).PerformClick(); Application.DoEvents(); }
         DataTable T(string name) => f.DS_DescDRV.Tables[name];
         DataGridView G(string name) => F<DataGridView>(f, name);

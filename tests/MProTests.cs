@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.Base;
 using SOLLEVO._2RCC_MPro;
 using SOLLEVO._2RCS_DB;
 using Xunit;
+using static SOLLEVO.Tests.Ui;
 
 namespace SOLLEVO.Tests
 {
@@ -18,7 +19,6 @@ namespace SOLLEVO.Tests
     public class MProTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
         static void Menu(ProBrowser b, string item) => F<ToolStripMenuItem>(b, item).PerformClick();
         static Action<Form> Yes => Ui.Click("Yes");
         static Action<Form> Ok => Ui.Click("OK");

@@ -36,6 +36,9 @@ namespace SOLLEVO.Tests
             return seen;
         }
 
+        /// <summary>A field of a form or class, private ones included.</summary>
+        public static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
+
         /// <summary>Clicks the window's button whose text is given.</summary>
         public static Action<Form> Click(string text)
         {
