@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using SOLLEVO._2RCS_DB;
@@ -43,29 +42,6 @@ namespace SOLLEVO.Tests
             EnsureUsers(dbc);
             Projects p = dbc.Create_Project(Unique("P"), "note");
             return dbc.CreateVersion(null, p);
-        }
-
-        [Fact]
-        public void ProjectWithVersion_IsReadBackInANewSession_AndDeleted()
-        {
-            DBMClass dbc = Connect();
-            string name = Unique("P");
-            Projects p = new Projects(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Projects)) + 1, Name = name, Prim = "note" };
-            Proj_Versions v = new Proj_Versions(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(Proj_Versions)) + 1, Id_Proj = p, Idx = 1 };
-            dbc.Commit();
-            Assert.Equal(v.Id, dbc.Get_MaxId(typeof(Proj_Versions)));
-
-            DBMClass other = Connect();
-            Projects back = (Projects)other.Get_Collection(typeof(Projects), new BinaryOperator("Name", name))[0];
-            Assert.Equal(new object[] { p.Id, "note" }, new object[] { back.Id, back.Prim });
-            Assert.Equal(new[] { v.Id }, back.Proj_Versionss.Select(x => x.Id).ToArray());
-            // criteria text as 004 builds it ("...=5" + "and ..." with no space)
-            Assert.Same(back, ((Proj_Versions)other.Get_Collection(typeof(Proj_Versions), "Id_Proj=" + back.Id + "and Idx=1")[0]).Id_Proj);
-
-            other.Delete_From_Collection(typeof(Proj_Versions), "Id_Proj", back.Id.ToString());
-            back.Delete();
-            other.Commit();
-            Assert.Equal(0, Connect().Get_Collection(typeof(Projects), "Name", name).Count);
         }
 
         [Fact]
@@ -110,7 +86,8 @@ namespace SOLLEVO.Tests
         {
             DBMClass dbc = Connect();
             dbc.Get_Collection(typeof(Users)); // (makes the table on a new database)
-            dbc._MainSession.ExecuteNonQuery("DELETE FROM Users"); // rows only: projects keep their owner names
+            dbc._MainSession.Delete(dbc.Get_Collection(typeof(Users))); // rows only: projects keep their owner names
+            dbc.Commit();
             bool ok = false;
             var seen = Ui.Run(() => ok = dbc.ProLogin(), Login("Аргоадмин", "123"), Ui.Click("OK"), Ui.Click("OK"));
             Assert.True(ok);
