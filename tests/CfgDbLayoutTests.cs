@@ -46,7 +46,6 @@ namespace SOLLEVO.Tests
             for (int i = 0; i < Lists.Length; i++) map.GetType().GetField(Lists[i]).SetValue(map, kept[i]);
         }
 
-        static byte Crc(byte[] b) => (byte)Cfg.GetType("SOLLEVO._2RCS_Cfg.mainForm").GetMethod("CRC8_dallas").Invoke(null, new object[] { b });
         static void Call(object x, string name) => x.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(x, new object[] { null, EventArgs.Empty });
 
         [Fact]
@@ -68,30 +67,27 @@ namespace SOLLEVO.Tests
         }
 
         [Fact]
-        public void RecordsAreReadFromTheDeviceAndDecodedWithTheirTime()
+        public void RecordMadeByTheDeviceIsShownWithTheBasesState()
         {
             // Base 1: periodic, RAM, channel 0, from 0x1000, 11-byte records (6-byte time, status, mask, value, CRC), 3 of them.
             Dbs = new List<List<byte>> { new List<byte> { 3, 2, 0, 0, 0, 0, 8, 0, 1, 0, 6 },
                 new List<byte> { 1, 2, 0, 0x10, 0, 0, 11, 0, 3, 0, 6, 1, 3, 1, 0, 0, 0, 0, 0, 1 } };
-            byte[] desc = { 1, 2, 0, 0, 0x24, 0x05, 0x17, 0x10, 0x30, 0x00, 1, 0 }; // last active 17.05.2024, at record 2
-            byte[] rec = { 0x24, 0x05, 0x17, 0x10, 0x20, 0x05, 0, 1, 0x39, 0x30 };
-            Device.Start();
-            Write(13, desc.Concat(new[] { Crc(desc) }).ToArray());
-            Write(0x1000 + 11, rec.Concat(new[] { Crc(rec) }).ToArray());
-            using (var f = new dataBaseReadRecords_form(1))
+            string eeprom = Path.GetTempFileName();
+            File.WriteAllBytes(eeprom, (byte[])map.GetType().GetMethod("CreateConfig").Invoke(map, null)); // the configuration the device holds
+            Device.Start(eeprom);
+            dataBaseReadRecords_form f = null;
+            Assert.Empty(Ui.Run(() => // "create record" twice on base 1, then its records are shown
             {
-                Assert.Equal("10:20:05  17.05.2024", F<Label>(f, "label9").Text);
+                for (int i = 0; i < 2; i++) CfgDeviceTests.Send(0x62, new byte[] { 0, 0, 2 });
+                f = new dataBaseReadRecords_form(1);
+            }));
+            using (f)
+            {
+                Assert.Equal(new[] { "База №2 (Периодическая)", "3", "№2" }, new[] { "label2", "label3", "label7" }.Select(l => F<Label>(f, l).Text));
+                Assert.EndsWith(DateTime.Now.ToString("dd.MM.yyyy"), F<Label>(f, "label9").Text);
                 DataGridViewRow row = F<DataGridView>(f, "dataGridView1").Rows[0];
-                Assert.Equal("P", row.Cells[0].Value);
-                Assert.Equal("12345", row.Cells[1].Value);
+                Assert.Equal(new object[] { "P", "0" }, new[] { row.Cells[0].Value, row.Cells[1].Value }); // no field device behind the stand-in
             }
-        }
-
-        /// <summary>Puts bytes into the stand-in's RAM the way 001's memory editor writes.</summary>
-        static void Write(int address, byte[] bytes)
-        {
-            object m = Activator.CreateInstance(Cfg.GetType("SOLLEVO._2RCS_Cfg.Memory"));
-            m.GetType().GetMethod("Write").Invoke(m, new object[] { TypeMemory.RAM, address, bytes, true });
         }
     }
 }

@@ -32,7 +32,7 @@ namespace SOLLEVO.Tests
         }, 9).ToArray();
 
         /// <summary>One command through 001's WriteClass.</summary>
-        static void Send(byte cmd, byte[] d)
+        internal static void Send(byte cmd, byte[] d)
         {
             object w = Activator.CreateInstance(typeof(data).Assembly.GetType("SOLLEVO._2RCS_Cfg.WriteClass"), true);
             w.GetType().GetMethod("WriteToPort", new[] { typeof(byte), typeof(byte[]), typeof(bool), typeof(int), typeof(bool), typeof(bool) })
@@ -99,9 +99,8 @@ namespace SOLLEVO.Tests
             Get<MaskedTextBox>(g, "TelNumberTextBox").Text = "89000000001";
             Ui.Run(() => Call(g, "CallButton_Click"), Ok);
             Assert.True(GSM_Form.StatusConnect);
-            bool ended = false;
-            Ui.Run(() => ended = g.EndCall(), Ok);
-            Assert.True(ended);
+            object main = typeof(data).Assembly.GetType("SOLLEVO._2RCS_Cfg.mainForm").GetMethod("getInstance").Invoke(null, null);
+            Ui.Run(() => Call(main, "tb_GSM_Click"), Ok); // the toolbar's GSM button hangs up while connected
             Assert.False(GSM_Form.StatusConnect);
         }
 

@@ -44,7 +44,11 @@ namespace SOLLEVO.Tests
             Nav(f, "navBarItem4_LinkClicked");
             Click(f, "b_ReadMemSize_Click");
             Nav(f, "navBarItem2_LinkClicked");
-            Ui.Run(() => Click(f, "b_ReCalc_Click"));
+            foreach (int m in new[] { 1, 3 }) // FRAM (the bases, past their states) and EEPROM, each shown and distributed
+            {
+                F<ComboBox>(f, "C_MemType").SelectedIndex = m;
+                Ui.Run(() => Click(f, "b_ReCalc_Click"));
+            }
             var seen = Ui.Run(() => Nav(f, "Nav_Compil_LinkClicked"), Ui.Click("Yes"));
             Assert.True(F<Regs>(f, "DefRegRecord").IsActualMap, string.Join("|", seen));
             return F<Regs>(f, "DefRegRecord");
@@ -133,6 +137,8 @@ namespace SOLLEVO.Tests
                 Ui.Click("Выбрать")(w);
             });
             Assert.Equal(new object[] { "Head", "3" }, new object[] { F<Control>(f, "OI_Offset").Tag, F<Control>(f, "OI_Offset").Text });
+            Nav(f, "navBarItem9_LinkClicked"); // the ModBus page counts the header's memory before any compile
+            Assert.Equal("", F<DevExpress.Xpo.XPCollection>(f, "T_P104Head").Cast<P104Head>().Single().BString);
         }
 
         [Fact]
@@ -163,6 +169,13 @@ namespace SOLLEVO.Tests
             MB_Reg r = F<DevExpress.Xpo.XPCollection>(f, "T_MB_Reg").Cast<MB_Reg>().Single();
             Assert.Equal(new[] { db, 0, 1 }, new[] { (int)r.BDInd, (int)r.ParOff, (int)r.BDLen });
             Assert.Equal(db.ToString(), F<DevExpress.Xpo.XPCollection>(f, "T_MB_DInp").Cast<MB_DInp>().Single().NDB.ToString());
+            // the base deleted: memory distribution passes over the cell whose base is gone, the compile removes it and says so
+            Nav(f, "navBarItem5_LinkClicked");
+            F<DevExpress.XtraGrid.Views.Base.ColumnView>(f, "G_DBList_View").FocusedRowHandle = 1;
+            Ui.Run(() => Click(f, "b_BDDel_Click"), Ui.Click("Yes"));
+            Ui.Run(() => Nav(f, "navBarItem2_LinkClicked"));
+            var seen = Ui.Run(() => Nav(f, "Nav_Compil_LinkClicked"), Ui.Click("Yes"), Ui.Click("OK"));
+            Assert.Contains("Удалено 3 таких регистров", string.Join("|", seen));
         }
 
         /// <summary>DB_Select in mode 11: a device buffer's address (hex in the selector's tag) for a ModBus cell.</summary>

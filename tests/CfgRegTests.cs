@@ -17,22 +17,29 @@ namespace SOLLEVO.Tests
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
         static object Call(object o, string name, params object[] a) => o.GetType().GetMethod(name, Any).Invoke(o, a);
 
+        static readonly Type MainForm = typeof(data).Assembly.GetType("SOLLEVO._2RCS_Cfg.mainForm");
+
+        /// <summary>A new start of the main window (its constructor reads the saved settings).</summary>
+        static object NewStart() => Activator.CreateInstance(MainForm, true);
+
         [Fact]
-        public void ConnectionSettingsAreWrittenAndReadBack()
+        public void ConnectionSettingsAreWrittenAndReadAtTheNextStart()
         {
             string path = Path.Combine(Application.StartupPath, "settings.xml");
             File.Delete(path);
-            object main = typeof(data).Assembly.GetType("SOLLEVO._2RCS_Cfg.mainForm").GetMethod("getInstance").Invoke(null, null);
-            Ui.Run(() => Call(main, "showSettings"), f =>
+            object main = NewStart();
+            Assert.Equal(57600, data.portBaudrate); // the defaults written when there was no file
+            data.ip = "10.0.0.2"; // a registrar's address chosen since the start: the dialog shows it
+            Ui.Run(() => F<DevExpress.XtraEditors.TileItem>(main, "tile_ParamsConnect").PerformItemClick(), f =>
             {
                 var t = Ui.All(f).OfType<TextBox>().ToList();
+                Assert.Equal("10.0.0.2", t[5].Text);
                 t[1].Text = "19200"; t[3].Text = "3"; t[4].Text = "7"; t[5].Text = "127.0.0.1"; t[6].Text = "5063";
                 Ui.Click("OK")(f);
             });
             data.portBaudrate = 0; data.ip = ""; data.ethernetPort = ""; data.abonent = 0;
-            Ui.Run(() => Call(main, "showSettings"));
+            NewStart();
             Assert.Equal(new object[] { 19200, 3, (byte)7, "127.0.0.1", "5063" }, new object[] { data.portBaudrate, data.portTimeout, data.abonent, data.ip, data.ethernetPort });
-            Assert.Contains("<eth_baudrate>5063</eth_baudrate>", File.ReadAllText(path));
         }
 
         [Fact]
@@ -96,6 +103,7 @@ namespace SOLLEVO.Tests
             for (int i = 0; i < 9; i++) Application.DoEvents();
             F<CheckBox>(p, "autoTech_checkBox").Checked = true;
             F<CheckBox>(p, "autoRest_checkBox").Checked = false;
+            F<CheckBox>(p, "checkBox1").Checked = false; // grouped commands
             F<Button>(p, "button1").PerformClick();
             var w = new writingForm();
             w.Show();
@@ -109,6 +117,14 @@ namespace SOLLEVO.Tests
             Application.DoEvents();
             Assert.Equal(new[] { false, true }, new[] { F<CheckBox>(p, "autoTech_checkBox").Checked, F<CheckBox>(p, "autoRest_checkBox").Checked });
             p.Close();
+            data.packetCommand = data.autoTech = true; data.autoRestart = false;
+            NewStart();
+            Assert.Equal(new[] { false, false, true }, new[] { data.packetCommand, data.autoTech, data.autoRestart });
+            p = new programmSettings(); // grouped commands again, as the other tests expect
+            p.Show();
+            Application.DoEvents();
+            F<CheckBox>(p, "checkBox1").Checked = true;
+            F<Button>(p, "button1").PerformClick();
         }
     }
 }

@@ -196,8 +196,10 @@ namespace SOLLEVO.Tests
             gl.ClearSelection(); gl.Rows[1].Selected = true;
             Ui.Run(() => Click("b_CopySelectedLogParams"), Ui.Click("OK"));
             Assert.Equal("P1 P2 P3 P1 P2 P3 P2", string.Join(" ", T("LParams").Select("Id_LD=1", "Idx").Select(r => r["Name"])));
+            T("DopParams").Rows[0]["TypePar"] = DBNull.Value; // a specific parameter with no type chosen
             Ui.Run(() => Click("b_CopyLogDev_In"), Ui.Click("OK"));
             Assert.Equal("_копия Текущие", T("LDevices").Rows[1]["Name"]);
+            Assert.Equal(DBNull.Value, T("DopParams").Rows[1]["TypePar"]);
             Assert.Equal(7, T("LParams").Select("Id_LD=2").Length);
             Assert.Equal(new[] { 2, 2, 2 }, new[] { "DopParams", "DopSubParams", "DopSubValue" }.Select(t => T(t).Rows.Count));
             Ui.Run(() => Click("m_copyPhisDev"), Ui.Click("OK"));

@@ -23,6 +23,8 @@ namespace SOLLEVO.Tests
         public static void Start(string eeprom = null)
         {
             Stop();
+            // the main window's start reads settings.xml into data.*: it runs first, as in the program
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(data).Assembly.GetType("SOLLEVO._2RCS_Cfg.mainForm").TypeHandle);
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             Port = ((IPEndPoint)l.LocalEndpoint).Port;

@@ -870,9 +870,9 @@ namespace SOLLEVO._2RCS_DevDesc
                 newdp["Id"] = id_dop_par;
                 newdp["Id_LD"] = ID_NEW.ToString();
                 newdp["Name"] = LogDopParam["Name"].ToString();
-                newdp["TypePar"] = LogDopParam["TypePar"].ToString();
-                newdp["Offset"] = LogDopParam["Offset"].ToString();
-                newdp["Len"] = LogDopParam["Len"].ToString();
+                newdp["TypePar"] = LogDopParam["TypePar"];
+                newdp["Offset"] = LogDopParam["Offset"];
+                newdp["Len"] = LogDopParam["Len"];
                 DS_DescDRV.Tables["DopParams"].Rows.Add(newdp);
                 DS_DescDRV.Tables["DopParams"].AcceptChanges();
 

@@ -34,7 +34,9 @@ namespace SOLLEVO._2RCS_DevDesc
 
         private void b_VDMinus_Click(object sender, EventArgs e)
         {
-            Del_Click(v_VD.GetFocusedDataRow());
+            int curInd = v_VD.GetDataSourceRowIndex(v_VD.FocusedRowHandle);
+
+            Del_Click("Vid_dev", curInd);
         }
 
         private void b_ATPlus_Click(object sender, EventArgs e)
@@ -44,7 +46,10 @@ namespace SOLLEVO._2RCS_DevDesc
 
         private void b_ATMinus_Click(object sender, EventArgs e)
         {
-            Del_Click(v_AT.GetFocusedDataRow());
+
+            int curInd = v_AT.GetDataSourceRowIndex(v_AT.FocusedRowHandle);
+
+            Del_Click("AttrType", curInd);
         }
 
         private void b_VidConf_Add_Click(object sender, EventArgs e)
@@ -70,11 +75,20 @@ namespace SOLLEVO._2RCS_DevDesc
 
         private void b_VidConf_Del_Click(object sender, EventArgs e)
         {
-            Del_Click(v_VDConf.GetFocusedDataRow());
+            int curInd = v_VDConf.GetDataSourceRowIndex(v_VDConf.FocusedRowHandle);
+
+            Del_Click("Vid_dev_Conf", curInd);
         }
 
-        private void Del_Click(DataRow curRow)
+        private void Del_Click(string TableName, int RowInd)
         {
+            // A negative index means no row has focus. Both bounds are checked before indexing
+            // Rows.
+            if (RowInd < 0 || RowInd >= mf.DS_DescDRV.Tables[TableName].Rows.Count)
+                return;
+
+            DataRow curRow = mf.DS_DescDRV.Tables[TableName].DefaultView[RowInd].Row;
+
             if (curRow != null)
             {
                 if (MessageBox.Show("Удалить из справочника значение <" + curRow["Name"].ToString() + ">? Это приведет к удалению ВСЕХ записей с данными, имеющими этот тип!!!", "Удаление записи", MessageBoxButtons.YesNo, MessageBoxIcon.Error) == DialogResult.Yes)

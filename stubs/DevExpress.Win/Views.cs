@@ -352,7 +352,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
-        public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         public int GetDataSourceRowIndex(int rowHandle) {
             var r = GetRow(rowHandle);
             if (r == null) return -1;

@@ -2,9 +2,9 @@
 // Listens on a localhost TCP port and answers what 001 sends: frames as ProtocolRCC builds and
 // checks them (1B 01/02 … CRC16 … 1B 00, unencrypted) and the modem's AT command lines, all
 // computed from its own state: memories (EEPROM optionally kept in a file), clock, mode, databases,
-// open routes, firmware loader and modem call. The text line "FAULT CRC", "FAULT MUTE", "FAULT ERR n"
+// open routes and firmware loader. The text line "FAULT CRC", "FAULT MUTE", "FAULT ERR n"
 // or "FAULT OFF" sets how the frames that follow are answered (to see 001 report a fault).
-// Usage: mono RegistrarStandIn.exe <port> [eeprom-file]
+// Usage: mono RegistrarStandIn.exe <port> [eeprom-file] [device:code ...] (installed field device drivers)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,9 +30,7 @@ static class Registrar
     static readonly List<byte[]> drivers = new List<byte[]> { new byte[] { 0xFF, 0xFF, 0x00 } }; // the registrar's own driver
     static readonly List<byte[]> debug = new List<byte[]>();
     static readonly HashSet<int> routes = new HashSet<int>();
-    static readonly Dictionary<int, int> dbCur = new Dictionary<int, int>();
-    static readonly Dictionary<int, byte[]> dbRecs = new Dictionary<int, byte[]>();
-    static string call, fault; // fault: null, "CRC" (answers with a wrong CRC16), "MUTE" (no answers), "ERR n" (error n)
+    static string fault; // fault: null, "CRC" (answers with a wrong CRC16), "MUTE" (no answers), "ERR n" (error n)
 
     static int Units(int from, int n) { int s = 0; for (int i = from; i < from + n; i++) s += Vol[i]; return s * 8192; }
     static DateTime Now { get { return DateTime.Now + clockShift; } }
@@ -44,7 +42,13 @@ static class Registrar
 
     static void Main(string[] a)
     {
-        file = a.Length > 1 ? a[1] : null;
+        foreach (string x in a.Skip(1))
+        {
+            string[] p = x.Split(':');
+            ushort dev; byte code;
+            if (p.Length == 2 && ushort.TryParse(p[0], out dev) && byte.TryParse(p[1], out code)) drivers.Add(BitConverter.GetBytes(dev).Concat(new[] { code }).ToArray());
+            else file = x;
+        }
         if (file != null && File.Exists(file)) { byte[] b = File.ReadAllBytes(file); Array.Copy(b, eeprom, Math.Min(b.Length, eeprom.Length)); }
         TcpListener l = new TcpListener(IPAddress.Loopback, int.Parse(a[0]));
         l.Start();
@@ -95,8 +99,8 @@ static class Registrar
         if (t == "AT+CREG?") return "+CREG: 0,1\r\nOK";
         if (t == "AT+CSQ") return "+CSQ: 21,0\r\nOK";
         if (t == "AT+CSPN?") return "+CSPN: \"Stand-in\", 0\r\nOK";
-        if (t.StartsWith("ATD")) { call = t.Substring(3); return "CONNECT 9600"; }
-        if (t == "ATH0") { call = null; return "OK"; }
+        if (t.StartsWith("ATD")) return "CONNECT 9600";
+        if (t == "ATH0") return "OK";
         if (t.StartsWith("FAULT ")) { fault = t == "FAULT OFF" ? null : t.Substring(6); return "OK"; } // fault of the frames that follow
         return "ERROR";
     }
@@ -175,12 +179,26 @@ static class Registrar
         switch (c) { case 0x21: case 0x24: return eeprom; case 0x22: case 0x3D: return ram; case 0x23: case 0x3E: return flash; default: return intram; }
     }
 
-    /// <summary>Database idx of the configuration in EEPROM: {record length, record count, header length}.</summary>
+    /// <summary>Database idx of the configuration in EEPROM: {record length, record count, header length, its description's address}.</summary>
     static int[] Db(int idx)
     {
         if (idx >= U16(eeprom, 0x27)) throw new Err(2);
         int e = U32(eeprom, U32(eeprom, 0x3B) + 4 * idx);
-        return new[] { U16(eeprom, e + 6), U16(eeprom, e + 8), eeprom[e + 10] };
+        return new[] { U16(eeprom, e + 6), U16(eeprom, e + 8), eeprom[e + 10], e };
+    }
+
+    /// <summary>The memory that holds a database's records (memory type in the low half of its description's byte 1) and where they start.</summary>
+    static byte[] Records(int[] db, out int at)
+    {
+        at = U32(eeprom, db[3] + 2);
+        return Mem(new byte[] { 0, 0x3C, 0x22, 0x23, 0x21 }[eeprom[db[3] + 1] & 15]);
+    }
+
+    /// <summary>The state of database idx, 13 bytes at 13 * idx in RAM: type, UART/memory, 2 reserved, BCD time of the last record, current record, CRC8.</summary>
+    static void Describe(int idx, int[] db, byte[] time, int cur)
+    {
+        byte[] x = new byte[] { eeprom[db[3]], eeprom[db[3] + 1], 0, 0 }.Concat(time).Concat(BitConverter.GetBytes((ushort)cur)).ToArray();
+        Array.Copy(x.Concat(new[] { Crc8(x, 12) }).ToArray(), 0, ram, 13 * idx, 13);
     }
 
     /// <summary>The answers to one command, one array per answer frame (null: an answer without data).</summary>
@@ -212,21 +230,23 @@ static class Registrar
                 r.Add(null);
                 break;
             case 0x25: r.Add(BitConverter.GetBytes(intram.Length)); break; // free CPU RAM
-            case 0x60: { byte[] x; r.Add(dbRecs.TryGetValue(U16(d, 0) << 16 | U16(d, 2), out x) ? x : new byte[U16(d, 6)]); break; }
-            case 0x61: { int x; dbCur.TryGetValue(U16(d, 0), out x); r.Add(BitConverter.GetBytes((ushort)x).Concat(BitConverter.GetBytes((ushort)Db(U16(d, 0))[1])).ToArray()); break; }
+            case 0x60: { int at; int[] db = Db(U16(d, 0)); r.Add(Records(db, out at).Skip(at + db[0] * U16(d, 2)).Take(U16(d, 6)).ToArray()); break; }
+            case 0x61: r.Add(ram.Skip(13 * U16(d, 0) + 10).Take(2).Concat(BitConverter.GetBytes((ushort)Db(U16(d, 0))[1])).ToArray()); break;
             case 0x62: case 0x64: // new record / clear, for the databases whose bits are set (byte offset, bit mask)
                 for (int bit = 0; bit < 8; bit++)
                 {
                     if ((d[2] >> bit & 1) == 0) continue;
-                    int idx = U16(d, 0) * 8 + bit;
+                    int idx = U16(d, 0) * 8 + bit, at;
                     int[] db = Db(idx);
-                    if (c == 0x64) { dbCur.Remove(idx); foreach (int k in dbRecs.Keys.Where(k => k >> 16 == idx).ToList()) dbRecs.Remove(k); continue; }
-                    int cur = dbCur.ContainsKey(idx) ? (dbCur[idx] + 1) % db[1] : 0;
-                    byte[] rec = new byte[db[0]];
-                    Array.Copy(Time(Now), rec, Math.Min(6, Math.Min(db[2], rec.Length - 1)));
+                    byte[] m = Records(db, out at);
+                    if (c == 0x64) { Array.Clear(m, at, db[0] * db[1]); Describe(idx, db, new byte[6], 0); continue; }
+                    bool any = ram.Skip(13 * idx + 4).Take(6).Any(b => b != 0); // a record was made since the base was cleared
+                    int cur = any ? (U16(ram, 13 * idx + 10) + 1) % db[1] : 0;
+                    byte[] rec = new byte[db[0]], time = Time(Now);
+                    Array.Copy(time, rec, Math.Min(6, Math.Min(db[2], rec.Length - 1)));
                     rec[rec.Length - 1] = Crc8(rec, rec.Length - 1);
-                    dbCur[idx] = cur;
-                    dbRecs[idx << 16 | cur] = rec;
+                    Array.Copy(rec, 0, m, at + db[0] * cur, db[0]);
+                    Describe(idx, db, time, cur);
                 }
                 r.Add(null);
                 break;

@@ -387,9 +387,8 @@ namespace SOLLEVO._2RCS_Cfg
             //Перекомпиляция Описаний первичных параметров ModBus
             foreach(MB_Cell xxx_Cell in T_MB_Cell)
             {
-                // This lookup is not null-checked. With PreCompil the orphan check above has not
-                // run, so a missing base throws here.
                 DB xxx_DB =  (DB)T_DB.Lookup(Int32.Parse(xxx_Cell.Atr1));
+                if (xxx_DB == null) continue;
                 UInt32 Dot_and_Idx = (UInt32)xxx_DB.Idx;
                 if (xxx_Cell.CType == 1)
                     Dot_and_Idx += 2147483648;

@@ -595,6 +595,7 @@ namespace SOLLEVO._2RCS_Cfg
                     p.P4 = 1;
                     p.P5 = 1;
                     p.P6 = 1;
+                    p.BString = "";
                     T_P104Head.Add(p);
                     T_P104Groups.CriteriaString = "Id_P104=" + i.ToString();
                 }

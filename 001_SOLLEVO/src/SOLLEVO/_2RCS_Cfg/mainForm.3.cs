@@ -250,7 +250,7 @@ namespace SOLLEVO._2RCS_Cfg
             {
                 bool found = false;
                 for (int i = 0; i + 2 < d.Length && !found; i += 3)
-                    found = BitConverter.ToInt16(d, i) == ld.L_Id.Id_Dev.Id && d[i + 2] == ld.L_Id.Cod;
+                    found = BitConverter.ToUInt16(d, i) == ld.L_Id.Id_Dev.Id && d[i + 2] == ld.L_Id.Cod;
                 if (!found) return false;
             }
             return true;
@@ -263,8 +263,6 @@ namespace SOLLEVO._2RCS_Cfg
         {
             string path = Application.StartupPath + "\\settings.xml";
             xml x = new xml();
-            if (!System.IO.File.Exists(path)) x.CreateSettings(path);
-            x.ReadSettings(path, new XmlDocument());
 
             Form f = new Form { Text = "Параметры связи", FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, Size = new Size(330, 330) };
             TableLayoutPanel t = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
@@ -306,7 +304,8 @@ namespace SOLLEVO._2RCS_Cfg
 
         private void tb_GSM_Click(object sender, EventArgs e)
         {
-            if (!Is_a_Form("GSM_Form")) new GSM_Form().ShowDialog();
+            if (GSM_Form.StatusConnect) new GSM_Form().EndCall();
+            else if (!Is_a_Form("GSM_Form")) new GSM_Form().ShowDialog();
         }
 
         private void обновлениеПОToolStripMenuItem_Click(object sender, EventArgs e)

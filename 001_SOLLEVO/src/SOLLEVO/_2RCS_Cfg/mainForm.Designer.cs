@@ -7,6 +7,14 @@ namespace SOLLEVO._2RCS_Cfg
         private mainForm()
         {
             InitializeComponent();
+            // Параметры связи по умолчанию (settings.xml рядом с программой) и настройки программы
+            string path = System.Windows.Forms.Application.StartupPath + "\\settings.xml";
+            xml x = new xml();
+            if (!System.IO.File.Exists(path)) x.CreateSettings(path);
+            x.ReadSettings(path, new System.Xml.XmlDocument());
+            data.packetCommand = Properties.Settings.Default.packetCommand;
+            data.autoRestart = Properties.Settings.Default.ar;
+            data.autoTech = Properties.Settings.Default.at;
         }
 
         protected override void Dispose(bool disposing)

@@ -19,7 +19,7 @@ namespace SOLLEVO._2RCS_Cfg.Properties
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool at { get { return (bool)this["at"]; } set { this["at"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("False")]
+        [UserScopedSetting, DefaultSettingValue("True")]
         public bool packetCommand { get { return (bool)this["packetCommand"]; } set { this["packetCommand"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("")]
