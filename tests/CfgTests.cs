@@ -62,7 +62,12 @@ namespace SOLLEVO.Tests
             Process p = Start("PVersId=" + v.Id + " UserName=Никто");
             try
             {
-                Assert.False(Shown(v.Id_Proj.Name, 20));
+                // the refusal "Ошибка в аутенификации." is a message box whose text Mono draws itself: found by its OK button
+                Assert.True(Shown("^OK$"));
+                Assert.False(Shown(v.Id_Proj.Name, 1));
+                Process.Start(new ProcessStartInfo("xdotool", "search --name ^OK$ mousemove --window %1 5 5 click 1") { UseShellExecute = false }).WaitForExit();
+                Assert.True(p.WaitForExit(20000));
+                Assert.Equal(0, p.ExitCode); // closed after the message, not ended by a fault
             }
             finally { if (!p.HasExited) p.Kill(); }
         }
