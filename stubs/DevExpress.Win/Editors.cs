@@ -14,9 +14,9 @@ using DevExpress.XtraGrid;
 
 namespace DevExpress.XtraEditors {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
-    public enum TileItemContentAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, Manual }
-    public enum TileItemImageScaleMode { Default, NoScale, Squeeze, Stretch, ZoomInside, ZoomOutside, StretchHorizontal, StretchVertical }
+    public enum ImageLocation { Default, MiddleCenter }
+    public enum TileItemContentAlignment { Default, TopCenter, BottomCenter }
+    public enum TileItemImageScaleMode { Default, ZoomOutside }
     public enum SplitFixedPanel { None, Panel1, Panel2 }
 
     interface IEdit {
@@ -106,7 +106,6 @@ namespace DevExpress.XtraEditors {
     public class MemoEdit : TextEdit {
         public MemoEdit() { Multiline = true; ScrollBars = ScrollBars.Vertical; AcceptsReturn = true; }
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemMemoEdit();
-        public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
     }
 
     public class ButtonEdit : TextEdit {
@@ -114,8 +113,6 @@ namespace DevExpress.XtraEditors {
         public ButtonEdit() { ApplyProperties(); }
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
-        public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
-        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
         public void PerformClick(EditorButton b) { Properties.RaiseButton(this, b); }
         protected override void ApplyProperties() {
             base.ApplyProperties();
@@ -133,7 +130,6 @@ namespace DevExpress.XtraEditors {
         }
         public RepositoryItemSpinEdit Properties => props;
         public IDXMenuManager MenuManager { get; set; }
-        public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
         /// <summary>Out-of-range values are clamped instead of throwing, as the DevExpress editor does.</summary>
         public new decimal Value { get => base.Value; set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value)); }
@@ -194,7 +190,6 @@ namespace DevExpress.XtraEditors {
         public IDXMenuManager MenuManager { get; set; }
         public string ToolTip { get; set; }
         public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
-        public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
         public object EditValue {
             get => SelectedItem ?? (DropDownStyle == ComboBoxStyle.DropDownList ? editValue : Text);
@@ -253,7 +248,6 @@ namespace DevExpress.XtraEditors {
         public IDXMenuManager MenuManager { get; set; }
         public string ToolTip { get; set; }
         public bool ReadOnly { get => props.ReadOnly; set => props.ReadOnly = value; }
-        public bool EnterMoveNextControl { get; set; }
         public event EventHandler EditValueChanged;
         public object EditValue {
             get => SelectedItem is Item it ? it.Value : editValue;
@@ -261,7 +255,6 @@ namespace DevExpress.XtraEditors {
         }
         public int ItemIndex { get => SelectedIndex; set => SelectedIndex = value; }
         public object GetSelectedDataRow() => (SelectedItem as Item)?.Row;
-        public object GetColumnValue(string fieldName) => SelectedItem is Item it ? DataHelper.GetValue(it.Row, fieldName) : null;
         void Select(object value) {
             int idx = -1;
             for (int i = 0; i < Items.Count && value != null; i++)
@@ -376,12 +369,7 @@ namespace DevExpress.XtraEditors {
         public int Count => list.Count;
         public CheckedListBoxItem this[int i] => list[i];
         public int Add(CheckedListBoxItem item) { item.Owner = owner; list.Add(item); return owner.BaseItems.Add(item, item.CheckState); }
-        public int Add(object value) => Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
-        public int Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
-        public int Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
-        public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
         public void Clear() { list.Clear(); owner.BaseItems.Clear(); }
-        public void RemoveAt(int i) { list.RemoveAt(i); owner.BaseItems.RemoveAt(i); }
         public int IndexOf(CheckedListBoxItem item) => list.IndexOf(item);
         public IEnumerator GetEnumerator() => list.GetEnumerator();
     }
@@ -394,7 +382,6 @@ namespace DevExpress.XtraEditors {
         public new List<CheckedListBoxItem> CheckedItems => Items.list.Where(i => i.CheckState == CheckState.Checked).ToList();
         public new event Controls.ItemCheckEventHandler ItemCheck;
         public new SelectionMode SelectionMode { get => base.SelectionMode; set { if (value == SelectionMode.One || value == SelectionMode.None) base.SelectionMode = SelectionMode.One; } }
-        public IDXMenuManager MenuManager { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice) {
@@ -410,11 +397,6 @@ namespace DevExpress.XtraEditors {
         public LabelControl() { AutoSize = true; Appearance.Changed += (s, e) => ApplyAppearance(); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get => mode; set { mode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; } }
-        public BorderStyles BorderStyle { get; set; }
-        public ImageLocation ImageAlignToText { get; set; }
-        public bool AllowHtmlString { get; set; }
-        public object LineLocation { get; set; }
-        public bool LineVisible { get; set; }
         void ApplyAppearance() {
             if (Appearance.Font != null) Font = Appearance.Font;
             if (!Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor;
@@ -425,10 +407,7 @@ namespace DevExpress.XtraEditors {
     public class SimpleButton : Button {
         public SimpleButton() { Appearance.Changed += (s, e) => { if (Appearance.Font != null) Font = Appearance.Font; if (!Appearance.ForeColor.IsEmpty) ForeColor = Appearance.ForeColor; if (!Appearance.BackColor.IsEmpty) BackColor = Appearance.BackColor; }; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public ImageLocation ImageLocation { get => imageLocation; set { imageLocation = value; if (value == ImageLocation.MiddleCenter) ImageAlign = ContentAlignment.MiddleCenter; else if (value == ImageLocation.MiddleLeft) { ImageAlign = ContentAlignment.MiddleLeft; TextImageRelation = TextImageRelation.ImageBeforeText; } } }
-        ImageLocation imageLocation;
         public BorderStyles ButtonStyle { get; set; }
-        public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         public string ToolTip { get; set; }
     }
 
@@ -447,16 +426,11 @@ namespace DevExpress.XtraEditors {
         BorderStyles border = BorderStyles.Default;
         public PanelControl() { base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle; }
         public new BorderStyles BorderStyle { get => border; set { border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { }
     }
 
     public class GroupControl : GroupBox, ISupportInitialize {
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool ShowCaption { get; set; } = true;
-        public BorderStyles BorderStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -493,17 +467,10 @@ namespace DevExpress.XtraEditors {
         public new SplitGroupPanel Panel1 { get; }
         public new SplitGroupPanel Panel2 { get; }
         public bool Horizontal { get => Orientation == Orientation.Vertical; set => Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
-        public new SplitFixedPanel FixedPanel { get => fixedPanel; set { fixedPanel = value; base.FixedPanel = (System.Windows.Forms.FixedPanel)(int)value; } }
         public int SplitterPosition {
             get => SplitterDistance;
             set { position = value; TryApply(); }
         }
-        public SplitPanelVisibility PanelVisibility {
-            get => Panel1Collapsed ? XtraEditors.SplitPanelVisibility.Panel2 : Panel2Collapsed ? XtraEditors.SplitPanelVisibility.Panel1 : XtraEditors.SplitPanelVisibility.Both;
-            set { Panel1Collapsed = value == XtraEditors.SplitPanelVisibility.Panel2; Panel2Collapsed = value == XtraEditors.SplitPanelVisibility.Panel1; }
-        }
-        public bool IsSplitterFixed2 { get; set; }
-        public bool ShowCaption { get; set; }
         void TryApply() {
             if (position < 0) return;
             int size = Orientation == Orientation.Vertical ? Width : Height;
@@ -512,11 +479,6 @@ namespace DevExpress.XtraEditors {
         }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (!Created) TryApply(); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); TryApply(); }
-    }
-    public enum SplitPanelVisibility { Both, Panel1, Panel2 }
-
-    public class XtraForm : Form {
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
 
     public class TileItemElement {
@@ -531,11 +493,9 @@ namespace DevExpress.XtraEditors {
         internal TileControl Owner;
         public List<TileItemElement> Elements { get; } = new List<TileItemElement>();
         public string Text { get => text ?? (Elements.Count > 0 ? Elements[0].Text : ""); set { text = value; Owner?.Rebuild(); } }
-        public object Tag { get; set; }
         public string Name { get; set; }
         public bool Enabled { get => enabled; set { enabled = value; Owner?.Rebuild(); } }
         public bool Visible { get => visible; set { visible = value; Owner?.Rebuild(); } }
-        public AppearanceObject AppearanceItem { get; } = new AppearanceObject();
         public event TileItemClickEventHandler ItemClick;
         public void PerformItemClick() { var e = new TileItemEventArgs(this); ItemClick?.Invoke(this, e); Owner?.RaiseItemClick(e); }
     }
@@ -549,7 +509,6 @@ namespace DevExpress.XtraEditors {
         internal TileControl Owner;
         public TileGroup() { Items.Changed += (s, e) => Owner?.Rebuild(); }
         public string Name { get; set; }
-        public string Text { get; set; }
         public NotifyCollection<TileItem> Items { get; } = new NotifyCollection<TileItem>();
     }
 
@@ -557,7 +516,6 @@ namespace DevExpress.XtraEditors {
     public class TileControl : FlowLayoutPanel {
         public TileControl() { AutoScroll = true; Groups.Changed += (s, e) => Rebuild(); }
         public NotifyCollection<TileGroup> Groups { get; } = new NotifyCollection<TileGroup>();
-        public int MaxId { get; set; }
         public event TileItemClickEventHandler ItemClick;
         internal void RaiseItemClick(TileItemEventArgs e) { ItemClick?.Invoke(this, e); }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }

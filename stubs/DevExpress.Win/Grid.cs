@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid {
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+    public enum ColumnSortMode { Default, Value }
 
     public class GridLevelNode {
         public GridLevelNode() { Nodes = new GridLevelNodeCollection(); }
@@ -32,14 +32,12 @@ namespace DevExpress.XtraGrid {
     }
 
     public class GridSummaryItem {
-        public GridSummaryItem() { }
         public GridSummaryItem(SummaryItemType type, string fieldName, string displayFormat) { SummaryType = type; FieldName = fieldName; DisplayFormat = displayFormat; }
         public SummaryItemType SummaryType { get; set; }
         public string FieldName { get; set; }
         public string DisplayFormat { get; set; }
     }
     public class GridGroupSummaryItem : GridSummaryItem {
-        public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat) : base(type, fieldName, displayFormat) { ShowInGroupColumnFooter = showInColumn; }
         public GridColumn ShowInGroupColumnFooter { get; set; }
     }
@@ -50,8 +48,6 @@ namespace DevExpress.XtraGrid {
     /// <summary>Shows MainView (and, for a master GridView, the detail of the focused row below it).</summary>
     public class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
-        public const int AutoFilterRowHandle = int.MinValue + 2;
         object dataSource;
         string dataMember;
         BaseView mainView;
@@ -65,8 +61,6 @@ namespace DevExpress.XtraGrid {
         public Repository.ViewRepositoryCollection ViewCollection { get; }
         public GridLevelTree LevelTree { get; } = new GridLevelTree();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
         public object DataSource { get => dataSource; set { dataSource = value; mainView?.ResetData(); } }
         public string DataMember { get => dataMember; set { dataMember = value; mainView?.ResetData(); } }
         public BaseView MainView {
@@ -82,14 +76,8 @@ namespace DevExpress.XtraGrid {
             }
         }
         public BaseView DefaultView => mainView;
-        public BaseView FocusedView { get => shownDetail != null && shownDetail.Grid.ContainsFocus ? shownDetail : mainView; set { } }
-        public BaseView[] Views => ViewCollection.ToArray();
         public void BeginInit() { }
         public void EndInit() { }
-        public void BeginUpdate() { }
-        public void EndUpdate() { RefreshDataSource(); }
-        public void ForceInitialize() { (mainView as ColumnView)?.EnsureData(); }
-        public void RefreshDataSource() { mainView?.ResetData(); }
         internal IList GetSourceList() => DataHelper.GetList(dataSource, dataMember);
 
         /// <summary>Puts the detail view (or nothing) under the main view.</summary>
@@ -151,22 +139,11 @@ namespace DevExpress.XtraGrid.Columns {
         public bool ReadOnly { get => readOnly; set { readOnly = value; Changed?.Invoke(); } }
         public bool AllowFocus { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public DefaultBoolean AllowSortDefault { get; set; }
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowGroup { get; set; }
-        public bool FixedWidth { get; set; }
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowInCustomizationForm { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; }
-        public bool AllowIncrementalSearch { get; set; } = true;
     }
     public class OptionsColumnEditForm {
         public DefaultBoolean Visible { get; set; }
-    }
-    public class OptionsColumnFilter {
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
     }
 
     /// <summary>A field of the view's rows; Visible/VisibleIndex place it in the shown grid.</summary>
@@ -194,28 +171,17 @@ namespace DevExpress.XtraGrid.Columns {
         }
         public int VisibleIndex { get => visibleIndex; set { visibleIndex = value; visible = value >= 0; Changed(); } }
         public int Width { get => width; set { width = value; Changed(); } }
-        public int MinWidth { get; set; }
-        public int MaxWidth { get; set; }
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
         public RepositoryItem ColumnEdit { get => columnEdit; set { columnEdit = value; Changed(); } }
         public ColumnSortOrder SortOrder { get => sortOrder; set { sortOrder = value; View?.ResetData(); } }
         public int SortIndex { get; set; } = -1;
         public ColumnSortMode SortMode { get; set; }
         public int GroupIndex { get; set; } = -1;
         public UnboundColumnType UnboundType { get; set; }
-        public string UnboundExpression { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public OptionsColumnEditForm OptionsEditForm { get; } = new OptionsColumnEditForm();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
-        public bool ShowButtonMode { get; set; }
-        public GridSummaryItem SummaryItem { get; } = new GridSummaryItem();
-        public string CustomizationCaption { get; set; }
-        public void BestFit() { }
         public override string ToString() => Caption;
     }
 
@@ -224,10 +190,7 @@ namespace DevExpress.XtraGrid.Columns {
         internal GridColumnCollection(ColumnView v) { view = v; }
         public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName) ?? this.FirstOrDefault(c => c.Name == fieldName);
         public void AddRange(GridColumn[] cols) { foreach (var c in cols) Add(c); }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
-        public GridColumn AddVisible(string fieldName, string caption = null) { var c = AddField(fieldName); c.Caption = caption ?? fieldName; c.Visible = true; return c; }
         public GridColumn ColumnByFieldName(string fieldName) => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public GridColumn ColumnByName(string name) => this.FirstOrDefault(c => c.Name == name);
         protected override void InsertItem(int index, GridColumn item) { base.InsertItem(index, item); item.View = view; view.ColumnsChanged(); }
         protected override void RemoveItem(int index) { this[index].View = null; base.RemoveItem(index); view.ColumnsChanged(); }
         protected override void ClearItems() { foreach (var c in this) c.View = null; base.ClearItems(); view.ColumnsChanged(); }
@@ -242,7 +205,6 @@ namespace DevExpress.XtraGrid.Columns {
         readonly ColumnView view;
         internal GridColumnSortInfoCollection(ColumnView v) { view = v; }
         public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) Add(i); }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { Clear(); AddRange(infos); }
         protected override void InsertItem(int index, GridColumnSortInfo item) { base.InsertItem(index, item); item.Column.SortOrder = item.SortOrder; }
     }
 

@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Grid {
-    public enum GridEditingMode { Default, Inplace, EditForm, EditFormInplace, EditFormInplaceHideCurrentRow }
-    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum GridEditingMode { Default, EditFormInplaceHideCurrentRow }
 
     public class RowStyleEventArgs : EventArgs {
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
@@ -23,7 +21,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
     public class RowClickEventArgs : MouseEventArgs {
         public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public bool Handled { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 
@@ -41,7 +38,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
     /// <summary>Table view; as a master it shows the detail rows of the focused row (LevelTree) below the grid.</summary>
     public class GridView : ColumnView {
         public GridView() { }
-        public GridView(GridControl grid) { GridControl = grid; }
         public event RowStyleEventHandler RowStyle;
         public event RowCellClickEventHandler RowCellClick;
         public event RowClickEventHandler RowClick;
@@ -50,10 +46,6 @@ namespace DevExpress.XtraGrid.Views.Grid {
         public int ColumnPanelRowHeight { get; set; }
         public int FixedLineWidth { get; set; }
         public int GroupRowHeight { get; set; }
-        public int RowHeight { get; set; }
-        public int IndicatorWidth { get; set; }
-        public string GroupFormat { get; set; }
-        public string NewItemRowText { get; set; }
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
 
@@ -96,33 +88,11 @@ namespace DevExpress.XtraGrid.Views.Grid {
             var node = DetailNode(GetRow(rowHandle), relationIndex);
             return node?.LevelTemplate is ColumnView v && v.Grid != null && v.Grid.Parent == GridControl ? v : null;
         }
-        public bool GetMasterRowExpanded(int rowHandle) => GetDetailView(rowHandle, DefaultRelationIndex) != null;
-        public void SetMasterRowExpanded(int rowHandle, bool expanded) { if (expanded) FocusedRowHandle = rowHandle; }
-        public void ExpandMasterRow(int rowHandle) { SetMasterRowExpanded(rowHandle, true); }
-        public void CollapseMasterRow(int rowHandle) { }
-
-        public GridHitInfo CalcHitInfo(Point p) {
-            HitTest(p, out int h, out GridColumn c, out DataGridViewHitTestType t);
-            var ht = t == DataGridViewHitTestType.Cell ? GridHitTest.RowCell : t == DataGridViewHitTestType.ColumnHeader ? GridHitTest.Column
-                : t == DataGridViewHitTestType.RowHeader ? GridHitTest.RowIndicator : GridHitTest.EmptyRow;
-            return new GridHitInfo { HitTest = ht, RowHandle = h, Column = c };
-        }
-        public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo {
-    public enum GridHitTest { None, RowCell, Row, RowIndicator, Column, ColumnButton, EmptyRow, GroupPanel }
-    public class GridHitInfo {
-        public GridHitTest HitTest { get; internal set; }
-        public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-        public GridColumn Column { get; internal set; }
-        public bool InRow => RowHandle >= 0;
-        public bool InRowCell => HitTest == GridHitTest.RowCell;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InDataRow => RowHandle >= 0;
-        public bool IsValid => true;
-    }
+    public class GridHitInfo { }
 }
 
 namespace DevExpress.XtraGrid.Views.Card {
@@ -130,9 +100,6 @@ namespace DevExpress.XtraGrid.Views.Card {
     public class CardView : ColumnView {
         public string CardCaptionFormat { get; set; }
         public int FocusedCardTopFieldIndex { get; set; }
-        public int CardWidth { get; set; }
-        public int MaximumCardColumns { get; set; }
-        public int MaximumCardRows { get; set; }
         public ViewInfo.CardHitInfo CalcHitInfo(Point p) {
             HitTest(p, out int h, out GridColumn c, out DataGridViewHitTestType t);
             return new ViewInfo.CardHitInfo { HitTest = h >= 0 ? ViewInfo.CardHitTest.Card : ViewInfo.CardHitTest.None, RowHandle = h, Column = c };
@@ -141,20 +108,17 @@ namespace DevExpress.XtraGrid.Views.Card {
 }
 
 namespace DevExpress.XtraGrid.Views.Card.ViewInfo {
-    public enum CardHitTest { None, Card, CardCaption, Field, FieldCaption, FieldValue, EmptySpace }
+    public enum CardHitTest { None, Card, EmptySpace }
     public class CardHitInfo {
         public CardHitTest HitTest { get; internal set; }
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
         public GridColumn Column { get; internal set; }
         public bool InCard => HitTest != CardHitTest.None && HitTest != CardHitTest.EmptySpace;
-        public bool InCardCaption => HitTest == CardHitTest.CardCaption;
     }
 }
 
 namespace DevExpress.XtraGrid.Views.Layout {
-    public class LayoutView : ColumnView {
-        public string CardCaptionFormat { get; set; }
-    }
+    public class LayoutView : ColumnView { }
 }
 
 namespace DevExpress.XtraGrid.Views.Tile {
@@ -168,9 +132,6 @@ namespace DevExpress.XtraGrid.Views.Tile {
     }
     public class TileItemAppearances {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Selected { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
     }
     public class TileViewItem {
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();

@@ -10,9 +10,8 @@ using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraNavBar {
-    public enum LinkSelectionModeType { None, OneInGroup, OneInControl }
-    public enum NavBarViewKind { Default, ExplorerBar, NavigationPane, SideBar }
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
+    public enum LinkSelectionModeType { None, OneInGroup }
+    public enum NavBarViewKind { Default, ExplorerBar }
 
     public class NavBarLinkEventArgs : EventArgs {
         public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; }
@@ -25,7 +24,6 @@ namespace DevExpress.XtraNavBar {
         bool visible = true, enabled = true;
         internal NavBarControl Owner;
         public NavBarItem() { }
-        public NavBarItem(string caption) { this.caption = caption; }
         public string Name { get; set; }
         public string Caption { get => caption; set { caption = value; Owner?.Rebuild(); } }
         public bool Visible { get => visible; set { visible = value; Owner?.Rebuild(); } }
@@ -33,8 +31,6 @@ namespace DevExpress.XtraNavBar {
         public string Hint { get; set; }
         public Image SmallImage { get; set; }
         public Image LargeImage { get; set; }
-        public object Tag { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event NavBarLinkEventHandler LinkClicked, LinkPressed;
         internal void RaiseClicked(NavBarItemLink link) {
             var e = new NavBarLinkEventArgs(link);
@@ -47,14 +43,12 @@ namespace DevExpress.XtraNavBar {
         public NavBarItemLink(NavBarItem item) { Item = item; }
         public NavBarItem Item { get; }
         public NavBarGroup Group { get; internal set; }
-        public string Caption => Item.Caption;
     }
 
     public class NavBarItemLinkCollection : NotifyCollection<NavBarItemLink> {
         readonly NavBarGroup group;
         internal NavBarItemLinkCollection(NavBarGroup g) { group = g; }
         public void AddRange(NavBarItemLink[] links) { base.AddRange(links); }
-        public NavBarItemLink Add(NavBarItem item) { var l = new NavBarItemLink(item); Add(l); return l; }
         protected override void InsertItem(int index, NavBarItemLink item) { item.Group = group; base.InsertItem(index, item); }
     }
 
@@ -63,7 +57,6 @@ namespace DevExpress.XtraNavBar {
         bool expanded = true, visible = true;
         internal NavBarControl Owner;
         public NavBarGroup() { ItemLinks = new NavBarItemLinkCollection(this); ItemLinks.Changed += (s, e) => Owner?.Rebuild(); }
-        public NavBarGroup(string caption) : this() { this.caption = caption; }
         public string Name { get; set; }
         public string Caption { get => caption; set { caption = value; Owner?.Rebuild(); } }
         public bool Expanded { get => expanded; set { expanded = value; Owner?.Rebuild(); } }
@@ -73,25 +66,13 @@ namespace DevExpress.XtraNavBar {
             get => Owner?.SelectedLink?.Group == this ? ItemLinks.IndexOf(Owner.SelectedLink) : -1;
             set { if (Owner != null && value >= 0 && value < ItemLinks.Count) Owner.SelectedLink = ItemLinks[value]; }
         }
-        public NavBarGroupStyle GroupStyle { get; set; }
-        public Image SmallImage { get; set; }
-        public Image LargeImage { get; set; }
-        public string Hint { get; set; }
-        public object Tag { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceBackground { get; } = new AppearanceObject();
     }
 
     public class NavBarAppearances {
         public AppearanceObject Background { get; } = new AppearanceObject();
-        public AppearanceObject GroupHeader { get; } = new AppearanceObject();
-        public AppearanceObject Item { get; } = new AppearanceObject();
-        public AppearanceObject ItemHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject ItemPressed { get; } = new AppearanceObject();
     }
     public class NavPaneOptions {
         public int ExpandedWidth { get; set; }
-        public bool ShowExpandButton { get; set; } = true;
     }
 
     /// <summary>Group captions (click to fold) with a link per visible item; a click raises the item's LinkClicked and the control's LinkClicked.</summary>
@@ -117,8 +98,6 @@ namespace DevExpress.XtraNavBar {
         public event NavBarLinkEventHandler LinkClicked;
         public void BeginInit() { initializing = true; }
         public void EndInit() { initializing = false; Rebuild(); }
-        public void BeginUpdate() { initializing = true; }
-        public void EndUpdate() { initializing = false; Rebuild(); }
 
         internal void Rebuild() {
             if (initializing) return;
@@ -160,22 +139,8 @@ namespace DevExpress.XtraNavBar.ViewInfo {
 }
 
 namespace DevExpress.XtraBars {
-    public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    public enum BarCanDockStyle { Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
-
-    public class ItemClickEventArgs : EventArgs {
-        public ItemClickEventArgs(BarItem item) { Item = item; }
-        public BarItem Item { get; }
-    }
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
-
-    public class BarItem : Component {
-        public string Caption { get; set; }
-        public string Name { get; set; }
-        public int Id { get; set; }
-        public event ItemClickEventHandler ItemClick;
-        public void PerformClick() { ItemClick?.Invoke(this, new ItemClickEventArgs(this)); }
-    }
+    public enum BarDockStyle { None, Top, Bottom }
+    public enum BarCanDockStyle { Bottom = 16, All = 63 }
 
     public class BarOptions {
         public bool MultiLine { get; set; }
@@ -198,15 +163,12 @@ namespace DevExpress.XtraBars {
 
     public class BarDockControl : Control {
         public BarDockControl() { Size = Size.Empty; }
-        public BarManager Manager { get; set; }
     }
 
     public class BarManager : Component, IDXMenuManager, ISupportInitialize {
-        public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public List<Bar> Bars { get; } = new List<Bar>();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
-        public List<BarItem> Items { get; } = new List<BarItem>();
         public Control Form { get; set; }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
@@ -219,13 +181,9 @@ namespace DevExpress.XtraBars {
     public class PopupControlContainer : Panel {
         public BarManager Manager { get; set; }
         public new BorderStyles BorderStyle { get; set; }
-        public void ShowPopup(Point p) { Visible = true; BringToFront(); }
-        public void HidePopup() { Visible = false; }
     }
 }
 
 namespace DevExpress.XtraBars.Localization {
-    public class BarLocalizer {
-        public static BarLocalizer Active { get; set; } = new BarLocalizer();
-    }
+    public class BarLocalizer { }
 }

@@ -10,31 +10,24 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors.Mask {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, RegEx }
 
     public class MaskProperties {
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool ShowPlaceHolders { get; set; } = true;
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
-        public bool SaveLiteral { get; set; } = true;
-        public bool BeepOnError { get; set; }
     }
 }
 
 namespace DevExpress.XtraEditors.Controls {
-    public enum ButtonPredefines { Ellipsis, Glyph, Close, Right, Left, Up, Down, OK, Plus, Minus, Redo, Undo, Delete, Combo, DropDown, Search, Clear, SpinUp, SpinDown, SpinLeft, SpinRight }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum ButtonPredefines { Ellipsis, Close, Right, Left, Up, Down, OK, Plus, Minus, Undo, Delete, Combo, DropDown, Search }
+    public enum TextEditStyles { Standard, DisableTextEditor }
+    public enum BorderStyles { Default, NoBorder, Flat }
 
     /// <summary>A list that tells its owner when it changes.</summary>
     public class NotifyCollection<T> : Collection<T> {
         public event EventHandler Changed;
         public void AddRange(IEnumerable<T> items) { foreach (var i in items) Items.Add(i); OnChanged(); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { OnChanged(); }
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
         protected override void InsertItem(int index, T item) { base.InsertItem(index, item); OnChanged(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); OnChanged(); }
@@ -93,23 +86,15 @@ namespace DevExpress.XtraEditors.Controls {
     }
 
     public class LookUpColumnInfo {
-        public LookUpColumnInfo() { }
-        public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
-        public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
-        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment)
-            : this(fieldName, caption, width) { Visible = visible; }
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public int Width { get; set; }
-        public bool Visible { get; set; } = true;
     }
     public class LookUpColumnInfoCollection : NotifyCollection<LookUpColumnInfo> {
         public void AddRange(LookUpColumnInfo[] items) { base.AddRange(items); }
     }
 
     public class RadioGroupItem {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public object Value { get; set; }
         public string Description { get; set; }
@@ -120,12 +105,8 @@ namespace DevExpress.XtraEditors.Controls {
     }
 
     public class CheckedListBoxItem {
-        public CheckedListBoxItem() { }
-        public CheckedListBoxItem(object value) { Value = value; }
-        public CheckedListBoxItem(object value, bool isChecked) { Value = value; CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
         public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
         public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description) { CheckState = checkState; }
-        public CheckedListBoxItem(object value, string description, CheckState checkState, bool enabled) : this(value, description, checkState) { Enabled = enabled; }
         public object Value { get; set; }
         public string Description { get; set; }
         CheckState state;
@@ -140,7 +121,6 @@ namespace DevExpress.XtraEditors.Controls {
             }
         }
         internal void SetState(CheckState s) { state = s; }
-        public bool Enabled { get; set; } = true;
         public override string ToString() => Description ?? Convert.ToString(Value);
     }
 
@@ -169,21 +149,14 @@ namespace DevExpress.XtraEditors.Repository {
         public string Name { get; set; }
         public bool AutoHeight { get; set; } = true;
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnChanged(); } }
-        public object Tag { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
-        public string NullText { get; set; } = "";
         /// <summary>The control that shows these settings, if any.</summary>
         public Control OwnerEdit { get; internal set; }
         public void BeginInit() { }
         public void EndInit() { OnChanged(); }
-        public void BeginUpdate() { }
-        public void EndUpdate() { OnChanged(); }
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
         internal void RaiseEditValueChanged(object sender) { EditValueChanged?.Invoke(sender, EventArgs.Empty); }
         /// <summary>Text shown for a value (grid cells use it).</summary>
@@ -197,13 +170,9 @@ namespace DevExpress.XtraEditors.Repository {
         public char PasswordChar { get => pwdChar; set { pwdChar = value; OnChanged(); } }
         public int MaxLength { get => maxLength; set { maxLength = value; OnChanged(); } }
         public CharacterCasing CharacterCasing { get; set; }
-        public HorzAlignment HAlignment { get; set; }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit {
-        public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
-        public bool WordWrap { get; set; } = true;
-    }
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit {
         TextEditStyles style;
@@ -224,15 +193,12 @@ namespace DevExpress.XtraEditors.Repository {
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit {
         public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
-        public bool PopupSizeable { get; set; }
-        public bool ShowPopupCloseButton { get; set; }
         public int DropDownRows { get; set; } = 7;
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase {
         public RepositoryItemComboBox() { Items.Changed += (s, e) => OnChanged(); }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public bool Sorted { get; set; }
     }
 
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase {
@@ -240,7 +206,6 @@ namespace DevExpress.XtraEditors.Repository {
         public object DataSource { get => dataSource; set { dataSource = value; OnChanged(); } }
         public string DisplayMember { get => displayMember; set { displayMember = value ?? ""; OnChanged(); } }
         public string ValueMember { get => valueMember; set { valueMember = value ?? ""; OnChanged(); } }
-        public int PopupWidth { get; set; }
         public event GetNotInListValueEventHandler GetNotInListValue;
 
         /// <summary>The rows of DataSource as a list.</summary>
@@ -269,9 +234,6 @@ namespace DevExpress.XtraEditors.Repository {
     public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase {
         public RepositoryItemLookUpEdit() { Columns.Changed += (s, e) => OnChanged(); }
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public bool ShowHeader { get; set; } = true;
-        public bool ShowFooter { get; set; } = true;
-        public int AutoSearchColumnIndex { get; set; }
     }
 
     public class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase {
@@ -292,14 +254,11 @@ namespace DevExpress.XtraEditors.Repository {
         string caption = "";
         public string Caption { get => caption; set { caption = value ?? ""; OnChanged(); } }
         public bool AutoWidth { get; set; }
-        public HorzAlignment GlyphAlignment { get; set; }
     }
 
     public class RepositoryItemCheckEdit : BaseRepositoryItemCheckEdit {
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
     }
 
     public class RepositoryItemRadioGroup : RepositoryItem {

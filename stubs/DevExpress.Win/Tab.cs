@@ -10,14 +10,10 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraTab {
     public class XtraTabPage : TabPage {
-        bool visible = true, enabled = true;
+        bool visible = true;
         internal XtraTabControl Owner;
         public XtraTabPage() { UseVisualStyleBackColor = true; }
         public bool PageVisible { get => visible; set { visible = value; Owner?.SyncPages(); } }
-        public bool PageEnabled { get => enabled; set { enabled = value; Enabled = value; } }
-        public Image Image { get; set; }
-        public bool ShowCloseButton { get; set; }
-        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }
 
     /// <summary>All pages, shown or hidden (only PageVisible ones are in the WinForms tab control).</summary>
@@ -27,15 +23,7 @@ namespace DevExpress.XtraTab {
         internal XtraTabPageCollection(XtraTabControl o) { owner = o; }
         public int Count => list.Count;
         public XtraTabPage this[int i] => list[i];
-        public XtraTabPage Add() => Add("");
-        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
-        public void Add(XtraTabPage p) { Insert(list.Count, p); }
-        public void Insert(int index, XtraTabPage p) { p.Owner = owner; list.Insert(index, p); owner.SyncPages(); }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) { p.Owner = owner; list.Add(p); } owner.SyncPages(); }
-        public void Remove(XtraTabPage p) { if (list.Remove(p)) { p.Owner = null; owner.SyncPages(); } }
-        public void RemoveAt(int i) => Remove(list[i]);
-        public void Clear() { foreach (var p in list) p.Owner = null; list.Clear(); owner.SyncPages(); }
-        public bool Contains(XtraTabPage p) => list.Contains(p);
         public int IndexOf(XtraTabPage p) => list.IndexOf(p);
         public IEnumerator<XtraTabPage> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => list.GetEnumerator();
@@ -55,8 +43,6 @@ namespace DevExpress.XtraTab {
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
         public new XtraTabPageCollection TabPages { get; }
         public event TabPageChangedEventHandler SelectedPageChanged;
-        public event TabPageChangedEventHandler SelectedPageChanging;
-        public DevExpress.Utils.AppearanceObject AppearancePage { get; } = new DevExpress.Utils.AppearanceObject();
         public new DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public string PaintStyleName { get; set; }
         public XtraTabPage SelectedTabPage {

@@ -21,11 +21,8 @@ namespace DevExpress.XtraTreeList.Columns {
         public int Width { get; set; }
         public int MinWidth { get; set; }
         public int AbsoluteIndex { get; internal set; }
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
     }
     public class TreeListColumnCollection : Collection<TreeListColumn> {
-        public TreeListColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName || c.Name == fieldName);
         public void AddRange(TreeListColumn[] cols) { foreach (var c in cols) Add(c); }
         protected override void InsertItem(int index, TreeListColumn item) { base.InsertItem(index, item); for (int i = 0; i < Count; i++) this[i].AbsoluteIndex = i; }
     }
@@ -37,23 +34,12 @@ namespace DevExpress.XtraTreeList.Nodes {
         internal TreeListNode(object[] data) { if (data != null) values.AddRange(data); Text = Convert.ToString(values.FirstOrDefault()); }
         public new TreeListNodes Nodes => new TreeListNodes(base.Nodes);
         public TreeListNode ParentNode => Parent as TreeListNode;
-        public int Id => Index;
-        public bool HasChildren => base.Nodes.Count > 0;
-        public bool Expanded { get => IsExpanded; set { if (value) Expand(); else Collapse(); } }
-        public TreeList TreeList => TreeView as TreeList;
         public object GetValue(int columnIndex) => columnIndex >= 0 && columnIndex < values.Count ? values[columnIndex] : null;
-        public object GetValue(TreeListColumn column) => GetValue(column?.AbsoluteIndex ?? -1);
-        public object GetValue(string fieldName) => GetValue(TreeList?.Columns[fieldName]);
         public string GetDisplayText(int columnIndex) => Convert.ToString(GetValue(columnIndex));
         public void SetValue(int columnIndex, object value) {
             while (values.Count <= columnIndex) values.Add(null);
             values[columnIndex] = value;
             if (columnIndex == 0) Text = Convert.ToString(value);
-        }
-        public void SetValue(TreeListColumn column, object value) => SetValue(column.AbsoluteIndex, value);
-        public object this[object column] {
-            get => column is int i ? GetValue(i) : column is TreeListColumn c ? GetValue(c) : GetValue(Convert.ToString(column));
-            set { if (column is int i) SetValue(i, value); else if (column is TreeListColumn c) SetValue(c, value); }
         }
     }
 
@@ -62,12 +48,8 @@ namespace DevExpress.XtraTreeList.Nodes {
         internal TreeListNodes(TreeNodeCollection n) { nodes = n; }
         public int Count => nodes.Count;
         public TreeListNode this[int i] => (TreeListNode)nodes[i];
-        public TreeListNode FirstNode => Count > 0 ? this[0] : null;
-        public TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
-        public void Clear() => nodes.Clear();
         public void Remove(TreeListNode n) => n?.Remove(); // wherever it is, as the real collection does
         public void RemoveAt(int i) => nodes.RemoveAt(i);
-        public int IndexOf(TreeListNode n) => nodes.IndexOf(n);
         public IEnumerator<TreeListNode> GetEnumerator() => nodes.Cast<TreeListNode>().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -86,25 +68,13 @@ namespace DevExpress.XtraTreeList {
         public bool EnableFiltering { get; set; }
         public bool SmartMouseHover { get; set; }
         public bool ShowIndentAsRowStyle { get; set; }
-        public bool ShowColumns { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
-        public bool ShowRoot { get; set; } = true;
-        public bool AutoWidth { get; set; } = true;
-        public bool ShowFocusedFrame { get; set; } = true;
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
     public class TreeListAppearances {
-        public AppearanceObject FocusedNode { get; } = new AppearanceObject();
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
-        public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
     }
 
     /// <summary>Tree of TreeListNodes; nodes come from AppendNode or from DataSource (KeyFieldName/ParentFieldName).</summary>
@@ -116,7 +86,6 @@ namespace DevExpress.XtraTreeList {
         public new TreeListNodes Nodes => new TreeListNodes(base.Nodes);
         public TreeListOptions OptionsBehavior { get; } = new TreeListOptions();
         public TreeListOptions OptionsView { get; } = new TreeListOptions();
-        public TreeListOptions OptionsSelection { get; } = new TreeListOptions();
         public TreeListAppearances Appearance { get; } = new TreeListAppearances();
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
@@ -132,13 +101,10 @@ namespace DevExpress.XtraTreeList {
         }
         public TreeListNode AppendNode(object nodeData, int parentNodeId) => AppendNode(nodeData, parentNodeId >= 0 && parentNodeId < base.Nodes.Count ? Nodes[parentNodeId] : null);
         public void ClearNodes() { base.Nodes.Clear(); }
-        public void DeleteNode(TreeListNode node) { node?.Remove(); }
         public void BeginUnboundLoad() { BeginUpdate(); }
         public void EndUnboundLoad() { EndUpdate(); }
         public void BeginInit() { }
         public void EndInit() { }
-        public void RefreshDataSource() { BuildFromData(); }
-        public object GetDataRecordByNode(TreeListNode node) => node?.Tag;
 
         void BuildFromData() {
             var rows = DataHelper.GetList(dataSource, null);

@@ -5,10 +5,10 @@ using System.Drawing;
 
 namespace DevExpress.Utils {
     public enum DefaultBoolean { True, False, Default }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum HorzAlignment { Default, Center, Far }
+    public enum VertAlignment { Default, Center }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric, DateTime }
 
     public class FormatInfo {
         public string FormatString { get; set; } = "";
@@ -27,7 +27,6 @@ namespace DevExpress.Utils {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
-        public StringTrimming Trimming { get; set; }
     }
 
     public class AppearanceOptions {
@@ -36,7 +35,6 @@ namespace DevExpress.Utils {
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     /// <summary>Colours and font the code sets; controls read them when they draw.</summary>
@@ -51,21 +49,13 @@ namespace DevExpress.Utils {
         public Color BackColor { get => backColor; set { backColor = value; Options.UseBackColor = !value.IsEmpty; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
-        public Image Image { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
-        public void Reset() { font = null; foreColor = backColor = Color.Empty; }
-        public void Assign(AppearanceObject a) { font = a.font; foreColor = a.foreColor; backColor = a.backColor; }
     }
 
     public class SerializableAppearanceObject : AppearanceObject { }
 
-    public class SuperToolTip {
-        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
-    }
-    public class ToolTipItemCollection : System.Collections.Generic.List<object> { }
+    public class SuperToolTip { }
 
     public class KeyShortcut {
-        public static readonly KeyShortcut Empty = new KeyShortcut(System.Windows.Forms.Keys.None);
         public KeyShortcut(System.Windows.Forms.Keys key) { Key = key; }
         public System.Windows.Forms.Keys Key { get; }
     }
@@ -77,21 +67,17 @@ namespace DevExpress.Utils.Menu {
 
 namespace DevExpress.Data {
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum UnboundColumnType { Bound, Integer }
+    public enum SummaryItemType { Sum, None }
 }
 
 namespace DevExpress.LookAndFeel {
     public class UserLookAndFeel {
         public Color SkinMaskColor { get; set; }
         public Color SkinMaskColor2 { get; set; }
-        public string SkinName { get; set; } = "";
-        public bool UseDefaultLookAndFeel { get; set; } = true;
     }
 }
 
 namespace DevExpress.Skins {
-    public static class SkinManager {
-        public static void EnableFormSkins() { }
-    }
+    public static class SkinManager { }
 }

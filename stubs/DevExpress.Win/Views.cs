@@ -14,9 +14,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid.Views.Base {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
-    public enum ScrollVisibility { Never, Always, Auto }
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+    public enum ShowFilterPanelMode { Default, Never }
+    public enum ScrollVisibility { Never, Auto }
+    public enum ShowButtonModeEnum { Default, ShowOnlyInEditor }
 
     public class FocusedRowChangedEventArgs : EventArgs {
         public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
@@ -31,7 +31,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         public object Value { get; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
-        public bool IsForGroupRow => false;
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -65,10 +64,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         public bool AutoSelectAllInEditor { get; set; } = true;
         public bool FocusLeaveOnTab { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
-        public bool ImmediateUpdateRowPosition { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
-        public bool AutoExpandAllGroups { get; set; }
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
         public GridEditingMode EditingMode { get; set; }
         public DefaultBoolean AllowFixedGroups { get; set; }
     }
@@ -87,20 +82,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         public bool ShowDetailButtons { get; set; } = true;
         public bool ShowGroupExpandCollapseButtons { get; set; } = true;
         public bool AllowCellMerge { get; set; }
-        public bool ShowFooter { get; set; }
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
-        public bool ShowGroupedColumns { get; set; }
         public bool ShowQuickCustomizeButton { get; set; } = true;
-        public bool ShowCardCaption { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
-        public bool ShowFieldCaptions { get; set; } = true;
-        public bool ShowEmptyFields { get; set; } = true;
-        public bool ShowPreview { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
     }
 
     public class ViewOptionsDetail : ViewOptions {
@@ -108,8 +90,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         public bool EnableMasterViewMode { get => master; set => Set(ref master, value); }
         public bool ShowDetailTabs { get; set; } = true;
         public bool SmartDetailExpand { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
-        public bool AllowExpandEmptyDetails { get; set; }
         public bool EnableDetailToolTip { get; set; }
     }
 
@@ -126,9 +106,6 @@ namespace DevExpress.XtraGrid.Views.Base {
     public class ViewOptionsSelection : ViewOptions {
         bool multiSelect;
         public bool MultiSelect { get => multiSelect; set => Set(ref multiSelect, value); }
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
     }
 
     public class ViewOptionsMisc {
@@ -141,39 +118,15 @@ namespace DevExpress.XtraGrid.Views.Base {
         public bool ShowClearButton { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowFindButton { get; set; } = true;
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool AutoFocusNewRow { get; set; }
-        public bool EnterMoveNextColumn { get; set; }
         public Size ItemSize { get; set; }
         public Orientation Orientation { get; set; }
-        public int RowCount { get; set; }
-        public int ColumnCount { get; set; }
     }
 
     /// <summary>Named appearances of a view (rows, headers, cards...).</summary>
     public class ViewAppearances {
         public AppearanceObject Row { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
-        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject Empty { get; } = new AppearanceObject();
-        public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject CardCaption { get; } = new AppearanceObject();
-        public AppearanceObject FocusedCardCaption { get; } = new AppearanceObject();
-        public AppearanceObject FieldCaption { get; } = new AppearanceObject();
-        public AppearanceObject FieldValue { get; } = new AppearanceObject();
-        public AppearanceObject Card { get; } = new AppearanceObject();
-        public AppearanceObject EmptySpace { get; } = new AppearanceObject();
     }
 
     public abstract class BaseView : Component, ISupportInitialize {
@@ -182,18 +135,12 @@ namespace DevExpress.XtraGrid.Views.Base {
         public string Name { get; set; }
         public string ViewCaption { get; set; }
         public object Tag { get; set; }
-        public bool IsDetailView => GridControl != null && GridControl.MainView != this;
         public event EventHandler Click, DoubleClick, GotFocus, LostFocus;
         public event MouseEventHandler MouseDown, MouseUp, MouseMove;
         public event KeyEventHandler KeyDown, KeyUp;
         public event KeyPressEventHandler KeyPress;
         public void BeginInit() { }
         public void EndInit() { }
-        public virtual void BeginUpdate() { }
-        public virtual void EndUpdate() { }
-        public void BeginDataUpdate() { }
-        public void EndDataUpdate() { ResetData(); }
-        public void LayoutChanged() { }
         public virtual void RefreshData() { ResetData(); }
         public virtual int RowCount => 0;
         internal virtual void ResetData() { }
@@ -243,30 +190,23 @@ namespace DevExpress.XtraGrid.Views.Base {
         public ViewOptionsSelection OptionsSelection { get; } = new ViewOptionsSelection();
         public ViewOptionsCustomization OptionsCustomization { get; } = new ViewOptionsCustomization();
         public ViewOptionsMisc OptionsFind { get; } = new ViewOptionsMisc();
-        public ViewOptionsMisc OptionsMenu { get; } = new ViewOptionsMisc();
-        public ViewOptionsMisc OptionsNavigation { get; } = new ViewOptionsMisc();
-        public ViewOptionsMisc OptionsPrint { get; } = new ViewOptionsMisc();
         public ViewOptionsMisc OptionsFilter { get; } = new ViewOptionsMisc();
         public ViewAppearances Appearance { get; } = new ViewAppearances();
-        public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
         public bool ActiveFilterEnabled { get; set; } = true;
-        public string ActiveFilterString { get; set; } = "";
         public int GroupCount { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
-        public ScrollVisibility HorzScrollVisibility { get; set; }
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event CellValueChangedEventHandler CellValueChanged;
         public event CellValueChangedEventHandler CellValueChanging;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event RowAllowEventHandler BeforeLeaveRow;
-        public event EventHandler ColumnFilterChanged, DataSourceChanged;
+        public event EventHandler DataSourceChanged;
 
         // ---- data ----
         internal DataGridView Grid => grid;
         internal object DetailSource { get => detailSource; set { detailSource = value; ResetData(); } }
         IList SourceList() => GridControl != null && GridControl.MainView == this ? GridControl.GetSourceList() : DataHelper.GetList(detailSource, null);
-        public object DataSource => GridControl != null && GridControl.MainView == this ? GridControl.DataSource : detailSource;
 
         internal override void ResetData() {
             dirty = true;
@@ -277,7 +217,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
         internal void ColumnsChanged() { columnsDirty = true; ResetData(); }
         public override void RefreshData() { dirty = true; EnsureData(); }
-        public void RefreshRow(int rowHandle) { RefreshData(); }
 
         internal void EnsureData() {
             if (!dirty) return;
@@ -309,7 +248,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
         static bool SameRow(object a, object b) => ReferenceEquals(a, b) || (a is DataRowView x && b is DataRowView y && x.Row == y.Row);
 
-        public void PopulateColumns() { PopulateColumns(SourceList()); }
         void PopulateColumns(IList l) {
             int i = 0;
             foreach (var f in DataHelper.GetFieldNames(l)) Columns.Add(new GridColumn { FieldName = f, Caption = f, Name = "col" + f, VisibleIndex = i++ });
@@ -350,7 +288,6 @@ namespace DevExpress.XtraGrid.Views.Base {
         public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int h) { EnsureData(); return h >= 0 && h < rows.Count; }
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
-        public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         public int GetDataSourceRowIndex(int rowHandle) {
@@ -359,30 +296,14 @@ namespace DevExpress.XtraGrid.Views.Base {
             for (int i = 0; i < source.Count; i++) if (SameRow(source[i], r)) return i;
             return -1;
         }
-        public int GetRowHandle(int dataSourceIndex) {
-            EnsureData();
-            if (dataSourceIndex < 0 || dataSourceIndex >= source.Count) return GridControl.InvalidRowHandle;
-            int h = rows.FindIndex(r => SameRow(r, source[dataSourceIndex]));
-            return h >= 0 ? h : GridControl.InvalidRowHandle;
-        }
-        public int GetVisibleIndex(int rowHandle) => rowHandle;
-        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex;
-        public int LocateByValue(string fieldName, object value) {
-            EnsureData();
-            int h = rows.FindIndex(r => DataHelper.SameValue(DataHelper.GetValue(r, fieldName), value));
-            return h >= 0 ? h : GridControl.InvalidRowHandle;
-        }
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRow(rowHandle) is object r ? CellRaw(r, column) : null;
         public object GetRowCellValue(int rowHandle, string fieldName) {
             var c = Columns[fieldName];
             return c != null ? GetRowCellValue(rowHandle, c) : DataHelper.GetValue(GetRow(rowHandle), fieldName);
         }
-        public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
-        public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => DisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => Columns[fieldName] is GridColumn c ? GetRowCellDisplayText(rowHandle, c) : Convert.ToString(GetRowCellValue(rowHandle, fieldName));
-        public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) {
             var r = GetRow(rowHandle);
@@ -400,35 +321,11 @@ namespace DevExpress.XtraGrid.Views.Base {
             RefreshCells(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
-        public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns[fieldName], value);
-        public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
-        public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
-        public void SetFocusedValue(object value) { if (FocusedColumn != null) SetFocusedRowCellValue(FocusedColumn, value); }
-
-        public void DeleteRow(int rowHandle) {
-            var r = GetRow(rowHandle);
-            if (r == null) return;
-            if (r is DataRowView drv) drv.Delete();
-            else if (source != null && !source.IsReadOnly && !source.IsFixedSize) source.Remove(r);
-            RefreshData();
-        }
-        public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
-        public void AddNewRow() {
-            EnsureData();
-            if (source is IBindingList bl && bl.AllowNew) bl.AddNew();
-            RefreshData();
-            FocusedRowHandle = rows.Count - 1;
-        }
 
         // ---- focus and selection ----
         public int FocusedRowHandle {
             get { EnsureData(); return focused; }
             set { EnsureData(); SetFocused(value); }
-        }
-        public int TopRowIndex { get => grid?.FirstDisplayedScrollingRowIndex ?? 0; set { if (grid != null && value >= 0 && value < grid.RowCount) grid.FirstDisplayedScrollingRowIndex = value; } }
-        public GridColumn FocusedColumn {
-            get => grid?.CurrentCell != null && grid.CurrentCell.ColumnIndex < shown.Count ? shown[grid.CurrentCell.ColumnIndex] : shown.FirstOrDefault();
-            set { int i = shown.IndexOf(value); if (grid != null && i >= 0 && focused >= 0 && focused < grid.RowCount) grid.CurrentCell = grid[i, focused]; }
         }
         void SetFocused(int h) {
             if (rows.Count == 0) h = GridControl.InvalidRowHandle;
@@ -455,37 +352,9 @@ namespace DevExpress.XtraGrid.Views.Base {
                 }
             } catch (InvalidOperationException) { } finally { filling = false; }
         }
-        public void MoveFirst() { FocusedRowHandle = 0; }
-        public void MoveLast() { FocusedRowHandle = RowCount - 1; }
-        public void MoveNext() { FocusedRowHandle = focused + 1; }
-        public void MovePrev() { FocusedRowHandle = Math.Max(0, focused - 1); }
-        public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, focused + delta); }
-        public int[] GetSelectedRows() {
-            if (grid == null || grid.SelectedRows.Count == 0) return focused >= 0 ? new[] { focused } : new int[0];
-            return grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
-        }
-        public int SelectedRowsCount => GetSelectedRows().Length;
-        public void SelectRow(int rowHandle) { if (grid != null && rowHandle >= 0 && rowHandle < grid.RowCount) grid.Rows[rowHandle].Selected = true; }
-        public void UnselectRow(int rowHandle) { if (grid != null && rowHandle >= 0 && rowHandle < grid.RowCount) grid.Rows[rowHandle].Selected = false; }
-        public void SelectAll() { grid?.SelectAll(); }
-        public void ClearSelection() { grid?.ClearSelection(); }
-        public bool PostEditor() { ClosePopup(true); grid?.EndEdit(); return true; }
         public void CloseEditor() { ClosePopup(true); grid?.EndEdit(); }
-        public void HideEditor() { ClosePopup(false); grid?.CancelEdit(); }
-        public void ShowEditor() {
-            var cell = grid?.CurrentCell;
-            if (cell != null && cell.ColumnIndex < shown.Count && IsPopup(shown[cell.ColumnIndex]) && CanEdit(shown[cell.ColumnIndex])) ShowPopup(cell.RowIndex, cell.ColumnIndex);
-            else grid?.BeginEdit(true);
-        }
-        public bool UpdateCurrentRow() { ClosePopup(true); grid?.EndEdit(); return true; }
-        public void BestFitColumns() { grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void ClearSorting() { foreach (var c in Columns) c.SortOrder = ColumnSortOrder.None; }
-        public void ClearColumnsFilter() { }
         public void Focus() { grid?.Focus(); }
-        public void Invalidate() { grid?.Invalidate(); }
-        public bool IsEditing => grid?.IsCurrentCellInEditMode ?? false;
 
         // ---- display ----
         internal bool CanEdit(GridColumn c) => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && c.OptionsColumn.AllowEdit && !c.OptionsColumn.ReadOnly && !(c.ColumnEdit?.ReadOnly ?? false);

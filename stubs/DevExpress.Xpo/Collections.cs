@@ -15,23 +15,14 @@ namespace DevExpress.Xpo
     {
         public CriteriaOperator Property { get; set; }
         public SortingDirection Direction { get; set; }
-        public SortProperty() { }
         public SortProperty(string propertyName, SortingDirection direction) : this(new OperandProperty(propertyName), direction) { }
         public SortProperty(CriteriaOperator property, SortingDirection direction) { Property = property; Direction = direction; }
-        public string PropertyName
-        {
-            get { return (Property as OperandProperty)?.PropertyName ?? Property?.ToString(); }
-            set { Property = new OperandProperty(value); }
-        }
     }
 
     public class SortingCollection : CollectionBase
     {
         internal XPBaseCollection owner;
         public SortingCollection() { }
-        public SortingCollection(params SortProperty[] sortProperties) { AddRange(sortProperties); }
-        public SortingCollection(object owner, params SortProperty[] sortProperties) : this(sortProperties) { }
-        public SortProperty this[int index] { get { return (SortProperty)List[index]; } set { List[index] = value; } }
         public int Add(SortProperty sortProperty) { return List.Add(sortProperty); }
         public void AddRange(SortProperty[] sortProperties) { foreach (var s in sortProperties) Add(s); }
         protected override void OnClearComplete() { owner?.Invalidate(); }
@@ -66,12 +57,9 @@ namespace DevExpress.Xpo
             set { sorting = value ?? new SortingCollection(); sorting.owner = this; Invalidate(); }
         }
         public int TopReturnedObjects { get; set; }
-        public int SkipReturnedObjects { get; set; }
         public bool DeleteObjectOnRemove { get; set; }
         public string DisplayableProperties { get; set; }
         public bool LoadingEnabled { get; set; } = true;
-        public bool CaseSensitive { get; set; }
-        public bool IsLoaded { get { return items != null; } }
         public event ListChangedEventHandler ListChanged;
 
         void Reset()
@@ -237,9 +225,7 @@ namespace DevExpress.Xpo
         public XPCollection() { }
         public XPCollection(IContainer container) : base(container) { }
         public XPCollection(Type objType) { ObjectType = objType; }
-        public XPCollection(Type objType, CriteriaOperator theCriteria, params SortProperty[] sortProperties) : this(XpoDefault.Session, objType, theCriteria, sortProperties) { }
         public XPCollection(Session session, Type objType) { Session = session; ObjectType = objType; }
-        public XPCollection(Session session, Type objType, bool loadingEnabled) : this(session, objType) { LoadingEnabled = loadingEnabled; }
         public XPCollection(Session session, Type objType, CriteriaOperator theCriteria, params SortProperty[] sortProperties)
         {
             Session = session; ObjectType = objType; Criteria = theCriteria;
@@ -249,27 +235,16 @@ namespace DevExpress.Xpo
 
     public class XPCollection<T> : XPBaseCollection, IList<T> where T : class
     {
-        public XPCollection() { ObjectType = typeof(T); }
-        public XPCollection(IContainer container) : base(container) { ObjectType = typeof(T); }
         public XPCollection(Session session) { Session = session; ObjectType = typeof(T); }
-        public XPCollection(Session session, bool loadingEnabled) : this(session) { LoadingEnabled = loadingEnabled; }
-        public XPCollection(Session session, CriteriaOperator theCriteria, params SortProperty[] sortProperties) : this(session)
-        {
-            Criteria = theCriteria;
-            if (sortProperties != null && sortProperties.Length > 0) Sorting.AddRange(sortProperties);
-        }
-        public XPCollection(CriteriaOperator theCriteria, params SortProperty[] sortProperties) : this(XpoDefault.Session, theCriteria, sortProperties) { }
         public override Type ObjectType { get { return typeof(T); } set { base.ObjectType = typeof(T); } }
 
         public new T this[int index] { get { return (T)base[index]; } set { throw new NotSupportedException(); } }
         public void Add(T newObject) { base.Add(newObject); }
-        public void AddRange(IEnumerable<T> objects) { foreach (var o in objects) Add(o); }
         public bool Remove(T theObject) { bool had = Contains(theObject); base.Remove(theObject); return had; }
         public bool Contains(T item) { return base.Contains(item); }
         public int IndexOf(T item) { return base.IndexOf(item); }
         public void Insert(int index, T item) { Add(item); }
         public void CopyTo(T[] array, int arrayIndex) { foreach (var o in this) array[arrayIndex++] = o; }
-        public new T Lookup(object key) { return (T)base.Lookup(key); }
         public new IEnumerator<T> GetEnumerator() { var e = base.GetEnumerator(); while (e.MoveNext()) yield return (T)e.Current; }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
         bool ICollection<T>.IsReadOnly { get { return false; } }
@@ -281,8 +256,6 @@ namespace DevExpress.Xpo
         readonly Session session;
         readonly IQueryable<T> inner;
         public XPQuery(Session session) { this.session = session; inner = new EnumerableQuery<T>(All()); }
-        public XPQuery(IDataLayer dataLayer) : this(new Session(dataLayer)) { }
-        public Session Session { get { return session; } }
         IEnumerable<T> All() { foreach (var o in session.LoadObjects(XPClassInfo.Get(typeof(T)), null, null, 0)) yield return (T)(object)o; }
         public Type ElementType { get { return typeof(T); } }
         public Expression Expression { get { return inner.Expression; } }
@@ -295,8 +268,5 @@ namespace DevExpress.Xpo
     public class XPView : XPBaseCollection
     {
         public XPView() { }
-        public XPView(IContainer container) : base(container) { }
-        public XPView(Session session, Type objType) { Session = session; ObjectType = objType; }
-        public XPView(Session session, Type objType, string properties, CriteriaOperator criteria) : this(session, objType) { Criteria = criteria; DisplayableProperties = properties; }
     }
 }

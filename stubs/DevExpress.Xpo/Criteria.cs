@@ -1,6 +1,5 @@
 // Stand-in for DevExpress.Data.Filtering (XPO criteria): criteria tree, string parser, SQL with parameters and in-memory evaluation.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -10,9 +9,9 @@ using DevExpress.Xpo.Metadata;
 
 namespace DevExpress.Data.Filtering
 {
-    public enum BinaryOperatorType { Equal, NotEqual, Greater, Less, LessOrEqual, GreaterOrEqual, Like, Plus, Minus, Multiply, Divide, Modulo, BitwiseAnd, BitwiseOr, BitwiseXor }
+    public enum BinaryOperatorType { Equal, NotEqual, Greater, Less, LessOrEqual, GreaterOrEqual, Like, Plus, Minus, Multiply, Divide, Modulo, BitwiseAnd, BitwiseOr }
     public enum GroupOperatorType { And, Or }
-    public enum UnaryOperatorType { Not, IsNull, Minus, Plus, BitwiseNot }
+    public enum UnaryOperatorType { Not, IsNull, Minus, BitwiseNot }
 
     public abstract class CriteriaOperator
     {
@@ -21,9 +20,6 @@ namespace DevExpress.Data.Filtering
             if (string.IsNullOrWhiteSpace(criteria)) return null;
             return new CriteriaParser(criteria, parameters).ParseAll();
         }
-        public static CriteriaOperator And(params CriteriaOperator[] operands) { return GroupOperator.Combine(GroupOperatorType.And, operands); }
-        public static CriteriaOperator Or(params CriteriaOperator[] operands) { return GroupOperator.Combine(GroupOperatorType.Or, operands); }
-        public static string ToString(CriteriaOperator op) { return ReferenceEquals(op, null) ? "" : op.ToString(); }
         internal abstract string ToSql(SqlContext c);
         internal abstract object Eval(object obj);
         internal static bool IsTrue(object v) { return v is bool b && b; }
@@ -32,7 +28,6 @@ namespace DevExpress.Data.Filtering
     public class OperandProperty : CriteriaOperator
     {
         public string PropertyName;
-        public OperandProperty() { }
         public OperandProperty(string propertyName) { PropertyName = (propertyName ?? "").Trim('[', ']'); }
         internal override string ToSql(SqlContext c) { return c.PropertySql(PropertyName); }
         internal override object Eval(object obj) { return XPClassInfo.EvalPath(obj, PropertyName); }
@@ -42,7 +37,6 @@ namespace DevExpress.Data.Filtering
     public class OperandValue : CriteriaOperator
     {
         public object Value;
-        public OperandValue() { }
         public OperandValue(object value) { Value = value; }
         internal override string ToSql(SqlContext c) { return Value == null ? "NULL" : c.AddParam(Value); }
         internal override object Eval(object obj) { return Value; }
@@ -55,21 +49,14 @@ namespace DevExpress.Data.Filtering
         }
     }
 
-    public class ConstantValue : OperandValue
-    {
-        public ConstantValue() { }
-        public ConstantValue(object value) : base(value) { }
-    }
-
     public class BinaryOperator : CriteriaOperator
     {
         public CriteriaOperator LeftOperand, RightOperand;
         public BinaryOperatorType OperatorType;
-        public BinaryOperator() { }
         public BinaryOperator(CriteriaOperator left, CriteriaOperator right, BinaryOperatorType type) { LeftOperand = left; RightOperand = right; OperatorType = type; }
         public BinaryOperator(string propertyName, object value, BinaryOperatorType type = BinaryOperatorType.Equal)
             : this(new OperandProperty(propertyName), value as CriteriaOperator ?? new OperandValue(value), type) { }
-        static readonly string[] Ops = { "=", "<>", ">", "<", "<=", ">=", "LIKE", "+", "-", "*", "/", "%", "&", "|", "^" };
+        static readonly string[] Ops = { "=", "<>", ">", "<", "<=", ">=", "LIKE", "+", "-", "*", "/", "%", "&", "|" };
 
         internal override string ToSql(SqlContext c)
         {
@@ -147,8 +134,6 @@ namespace DevExpress.Data.Filtering
     {
         public GroupOperatorType OperatorType;
         public List<CriteriaOperator> Operands = new List<CriteriaOperator>();
-        public GroupOperator() { }
-        public GroupOperator(params CriteriaOperator[] operands) : this(GroupOperatorType.And, operands) { }
         public GroupOperator(GroupOperatorType type, params CriteriaOperator[] operands) : this(type, (IEnumerable<CriteriaOperator>)operands) { }
         public GroupOperator(GroupOperatorType type, IEnumerable<CriteriaOperator> operands)
         {
@@ -177,9 +162,7 @@ namespace DevExpress.Data.Filtering
     {
         public UnaryOperatorType OperatorType;
         public CriteriaOperator Operand;
-        public UnaryOperator() { }
         public UnaryOperator(UnaryOperatorType type, CriteriaOperator operand) { OperatorType = type; Operand = operand; }
-        public UnaryOperator(UnaryOperatorType type, string propertyName) : this(type, new OperandProperty(propertyName)) { }
         internal override string ToSql(SqlContext c)
         {
             string o = Operand.ToSql(c);
@@ -211,9 +194,7 @@ namespace DevExpress.Data.Filtering
     {
         public CriteriaOperator LeftOperand;
         public List<CriteriaOperator> Operands = new List<CriteriaOperator>();
-        public InOperator() { }
         public InOperator(CriteriaOperator left, IEnumerable<CriteriaOperator> operands) { LeftOperand = left; Operands.AddRange(operands); }
-        public InOperator(string propertyName, IEnumerable values) : this(new OperandProperty(propertyName), values.Cast<object>().Select(v => v as CriteriaOperator ?? new OperandValue(v))) { }
         internal override string ToSql(SqlContext c)
         {
             if (Operands.Count == 0) return "(1=0)";

@@ -12,10 +12,7 @@ namespace DevExpress.Xpo.DB
     public enum AutoCreateOption { DatabaseAndSchema, SchemaOnly, None, SchemaAlreadyExists }
     public enum SortingDirection { Ascending, Descending }
 
-    public interface IDataStore
-    {
-        AutoCreateOption AutoCreateOption { get; }
-    }
+    public interface IDataStore { }
 
     // MySQL/MariaDB (backtick quoting, LIMIT, LAST_INSERT_ID) or MS SQL/Access ([ ] quoting, TOP, identity)
     public class ConnectionProviderSql : IDataStore, IDisposable

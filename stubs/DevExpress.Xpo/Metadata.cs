@@ -33,7 +33,6 @@ namespace DevExpress.Xpo
     {
         public string Name { get; }
         public Type ElementType { get; }
-        public AssociationAttribute() { }
         public AssociationAttribute(string name) { Name = name; }
         public AssociationAttribute(string name, Type elementType) { Name = name; ElementType = elementType; }
     }
@@ -42,7 +41,6 @@ namespace DevExpress.Xpo
     public sealed class IndexedAttribute : Attribute
     {
         public string Name { get; set; }
-        public bool Unique { get; set; }
         public IndexedAttribute() { }
     }
 
@@ -64,7 +62,6 @@ namespace DevExpress.Xpo
     public sealed class DeferredDeletionAttribute : Attribute
     {
         public bool Enabled { get; }
-        public DeferredDeletionAttribute() : this(true) { }
         public DeferredDeletionAttribute(bool enabled) { Enabled = enabled; }
     }
 

@@ -22,7 +22,6 @@ namespace DevExpress.Xpo
         public XPClassInfo ClassInfo { get; }
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected PersistentBase() : this(XpoDefault.Session) { }
         protected PersistentBase(Session session)
         {
             Session = session ?? XpoDefault.Session;
@@ -32,9 +31,6 @@ namespace DevExpress.Xpo
             AfterConstruction();
         }
         public virtual void AfterConstruction() { }
-        public bool IsDeleted { get { return isDeleted; } }
-        public bool IsLoading { get { return loading; } }
-        public object This { get { return this; } }
 
         protected bool SetPropertyValue<T>(string propertyName, ref T propertyValueHolder, T newValue)
         {
@@ -43,14 +39,6 @@ namespace DevExpress.Xpo
             propertyValueHolder = newValue;
             if (loading) return true;
             OnChanged(propertyName, old, newValue);
-            return true;
-        }
-        protected bool SetPropertyValue(string propertyName, object newValue)
-        {
-            var m = ClassInfo.GetMember(propertyName);
-            object old = m.GetValue(this);
-            if (Equals(old, newValue)) return false;
-            m.SetValue(this, newValue);
             return true;
         }
         protected virtual void OnChanged(string propertyName, object oldValue, object newValue)
@@ -86,8 +74,6 @@ namespace DevExpress.Xpo
             return collections.Values.FirstOrDefault(c => c.associationName == assoc);
         }
 
-        public object GetMemberValue(string propertyName) { return ClassInfo.GetMember(propertyName).GetValue(this); }
-        public void SetMemberValue(string propertyName, object value) { ClassInfo.GetMember(propertyName).SetValue(this, value); }
         public virtual void Save() { Session.Save(this); }
         public virtual void Delete() { Session.Delete(this); }
         public virtual void Reload() { Session.Reload(this); }
@@ -95,13 +81,11 @@ namespace DevExpress.Xpo
 
     public class XPBaseObject : PersistentBase
     {
-        public XPBaseObject() { }
         public XPBaseObject(Session session) : base(session) { }
     }
 
     public class XPLiteObject : XPBaseObject
     {
-        public XPLiteObject() { }
         public XPLiteObject(Session session) : base(session) { }
     }
 
@@ -117,26 +101,19 @@ namespace DevExpress.Xpo
         public Session() { }
         public Session(IContainer container) { container?.Add(this); }
         public Session(IDataLayer layer) { dataLayer = layer; }
-        public Session(IDataLayer layer, params IDisposable[] disposeOnDisconnect) { dataLayer = layer; }
 
         public IDataLayer DataLayer
         {
             get { return dataLayer ?? XpoDefault.DataLayer ?? throw new InvalidOperationException("No data layer: connect first (XpoDefault.DataLayer is not set)."); }
             set { dataLayer = value; }
         }
-        public IDataLayer DefaultDataLayer { get { return DataLayer; } }
         public AutoCreateOption AutoCreateOption { get; set; } = AutoCreateOption.SchemaOnly;
         public bool? IsObjectModifiedOnNonPersistentPropertyChange { get; set; }
         public bool TrackPropertiesModifications { get; set; }
-        public string ConnectionString { get; set; }
-        public IDbConnection Connection { get { return Store.Connection; } }
         internal ConnectionProviderSql Store
         {
             get { return (DataLayer as SimpleDataLayer)?.Provider ?? throw new InvalidOperationException("The data layer has no SQL connection provider."); }
         }
-        public bool IsConnected { get { return (dataLayer ?? XpoDefault.DataLayer) != null; } }
-        public void Connect() { }
-        public void Disconnect() { }
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -150,8 +127,6 @@ namespace DevExpress.Xpo
         internal void MapRemove(PersistentBase o) { if (o.savedKey != null) MapOf(o.ClassInfo).Remove(o.savedKey); }
         public void DropIdentityMap() { map.Clear(); }
 
-        public object GetObjectByKey(Type classType, object key) { return GetObjectByKey(XPClassInfo.Get(classType), key, false); }
-        public T GetObjectByKey<T>(object key) { return (T)GetObjectByKey(typeof(T), key); }
         internal PersistentBase GetObjectByKey(XPClassInfo ci, object key, bool includeDeleted)
         {
             if (key == null || key is DBNull) return null;
@@ -160,7 +135,6 @@ namespace DevExpress.Xpo
             var c = new SqlContext(Store, ci);
             return Store.Select(this, ci, c.KeyWhere(key), null, 0, includeDeleted, c).FirstOrDefault();
         }
-        public T FindObject<T>(CriteriaOperator criteria) { return (T)(object)LoadObjects(XPClassInfo.Get(typeof(T)), criteria, null, 1).FirstOrDefault(); }
         public XPQuery<T> Query<T>() { return new XPQuery<T>(this); }
 
         internal List<PersistentBase> LoadObjects(XPClassInfo ci, CriteriaOperator criteria, SortingCollection sorting, int top)
@@ -239,7 +213,6 @@ namespace DevExpress.Xpo
             Store.EnsureSchema(ClassesOf(new[] { o }));
             Guarded(new[] { o }, () => SaveNow(o, new HashSet<PersistentBase>()));
         }
-        public void Save(ICollection objects) { foreach (var o in objects.Cast<object>().ToList()) Save(o); }
 
         // runs the writes in a transaction; on failure the objects get back the state they had before
         internal void Guarded(IEnumerable<PersistentBase> objs, Action work)
@@ -307,7 +280,6 @@ namespace DevExpress.Xpo
             if (objects is XPBaseCollection xc) xc.Load();
             foreach (var o in objects.Cast<object>().ToList()) Delete(o);
         }
-        public void Delete<T>(IEnumerable<T> objects) { foreach (var o in objects.ToList()) Delete(o); }
 
         // children of a deleted object lose their reference to it (aggregated ones are deleted with it);
         // it also leaves the association collections of the objects it references
@@ -341,8 +313,6 @@ namespace DevExpress.Xpo
 
         public virtual void DropChanges() { }
         public object ExecuteScalar(string sql) { return Store.Scalar(sql); }
-        public int ExecuteNonQuery(string sql) { return Store.NonQuery(sql); }
-        public bool IsNewObject(object obj) { return ((PersistentBase)obj).isNew; }
     }
 
     public class UnitOfWork : Session
@@ -350,7 +320,6 @@ namespace DevExpress.Xpo
         public UnitOfWork() { }
         public UnitOfWork(IContainer container) : base(container) { }
         public UnitOfWork(IDataLayer layer) : base(layer) { }
-        public UnitOfWork(IDataLayer layer, params IDisposable[] disposeOnDisconnect) : base(layer) { }
 
         internal override void RegisterNew(PersistentBase o) { if (!toSave.Contains(o)) toSave.Add(o); }
         internal override void MarkModified(PersistentBase o) { if (!toSave.Contains(o)) toSave.Add(o); }
@@ -386,8 +355,6 @@ namespace DevExpress.Xpo
             toSave.Clear();
             toDelete.Clear();
         }
-        public void CommitTransaction() { CommitChanges(); }
-        public void RollbackTransaction() { DropChanges(); }
 
         // forgets pending work: new objects are dropped, changed and deleted ones are read again from the database
         public override void DropChanges()
@@ -415,7 +382,6 @@ namespace DevExpress.Xpo
             get { return session ?? (session = new Session()); }
             set { session = value; }
         }
-        public static string ConnectionString { get; set; }
 
         // opens the connection (a failure to open leaves it closed for the caller to notice)
         public static IDataStore GetConnectionProvider(IDbConnection connection, AutoCreateOption autoCreateOption)
@@ -441,17 +407,9 @@ namespace DevExpress.Xpo
         {
             return new SimpleDataLayer(GetConnectionProvider(connectionString, autoCreateOption));
         }
-        public static IDataLayer GetDataLayer(IDbConnection connection, AutoCreateOption autoCreateOption)
-        {
-            return new SimpleDataLayer(GetConnectionProvider(connection, autoCreateOption));
-        }
     }
 
-    public interface IDataLayer : IDisposable
-    {
-        AutoCreateOption AutoCreateOption { get; }
-        IDbConnection Connection { get; }
-    }
+    public interface IDataLayer : IDisposable { }
 
     public class SimpleDataLayer : IDataLayer
     {
@@ -460,17 +418,8 @@ namespace DevExpress.Xpo
         {
             Provider = provider as ConnectionProviderSql ?? throw new ArgumentException("Unsupported data store.");
         }
-        public SimpleDataLayer(XPDictionary dictionary, IDataStore provider) : this(provider) { }
-        public AutoCreateOption AutoCreateOption { get { return Provider.AutoCreateOption; } }
-        public IDbConnection Connection { get { return Provider.Connection; } }
-        public IDataStore ConnectionProvider { get { return Provider; } }
         public void Dispose() { }
     }
-}
-
-namespace DevExpress.Xpo.Metadata
-{
-    public class XPDictionary { }
 }
 
 namespace DevExpress.Xpo.DB.Exceptions

@@ -19,7 +19,6 @@ namespace BrightIdeasSoftware
     /// <summary>A column that reads its cell from the row model: AspectGetter, else the property or field named AspectName.</summary>
     public class OLVColumn : ColumnHeader
     {
-        public OLVColumn() { }
         public OLVColumn(string title, string aspectName) { Text = title; AspectName = aspectName; }
 
         public string AspectName { get; set; }
@@ -122,7 +121,7 @@ namespace BrightIdeasSoftware
 
     public class ObjectListView : ListView, ISupportInitialize
     {
-        public enum CellEditActivateMode { None, SingleClick, DoubleClick, F2Only }
+        public enum CellEditActivateMode { None, SingleClick, DoubleClick }
 
         protected readonly List<object> roots = new List<object>();
         protected readonly HashSet<object> expanded = new HashSet<object>();
@@ -176,7 +175,6 @@ namespace BrightIdeasSoftware
             BuildList();
         }
 
-        public virtual void AddObject(object model) { roots.Add(model); BuildList(); }
         public virtual void ClearObjects() { roots.Clear(); expanded.Clear(); BuildList(); }
         public virtual void RefreshObject(object model) { if (IndexOf(model) >= 0) BuildList(); }
 
@@ -205,12 +203,6 @@ namespace BrightIdeasSoftware
                 Items[value].Selected = Items[value].Focused = true;
                 Items[value].EnsureVisible();
             }
-        }
-
-        public object SelectedObject
-        {
-            get => SelectedIndex < 0 ? null : ((OLVListItem)Items[SelectedIndex]).RowObject;
-            set => SelectedIndex = IndexOf(value);
         }
 
         public IList SelectedObjects
@@ -458,7 +450,6 @@ namespace BrightIdeasSoftware
 
         public void FinishCellEdit() => EndEdit(false);
         public void CancelCellEdit() => EndEdit(true);
-        public bool IsCellEditing => editor != null;
 
         void EditorLostFocus(object sender, EventArgs e)
         {

@@ -21,11 +21,6 @@ namespace BrightIdeasSoftware
             CanExpandGetter != null ? CanExpandGetter(model) : ChildrenGetter?.Invoke(model)?.Cast<object>().Any() == true;
         protected override IEnumerable GetChildren(object model) => ChildrenGetter?.Invoke(model);
 
-        public bool IsExpanded(object model) => expanded.Contains(model);
-        public void Expand(object model) { if (!IsExpanded(model)) ToggleExpansion(model); }
-        public void Collapse(object model) { if (IsExpanded(model)) ToggleExpansion(model); }
-        public void CollapseAll() { expanded.Clear(); BuildList(); }
-
         public void ExpandAll()
         {
             var seen = new HashSet<object>();

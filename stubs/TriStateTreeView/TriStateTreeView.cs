@@ -6,7 +6,7 @@ namespace RikTheVeggie
 {
     public class TriStateTreeView : TreeView
     {
-        public enum TriStateStyles { Standard, Installer }
+        public enum TriStateStyles { Standard }
 
         const int Unchecked = 0, Checked = 1, Mixed = 2;   // StateImageIndex of a node
         bool quiet;                                        // set while the control itself changes Checked
