@@ -119,7 +119,12 @@ namespace SOLLEVO.Tests
             string eeprom = Save(Image(4324));
             Regs reg;
             object m = WithRegistrar(4324, cmap, out reg);
-            Device.Start(eeprom);
+            DBMClass dbc = (DBMClass)F(m, "dbc"); // a logical device whose driver (of a device id past 32767) the stand-in has installed
+            var dev = (Devices)dbc.Get_Collection(typeof(Devices)).Lookup(40000) ?? new Devices(dbc._MainSession) { Id = 40000, Name = "Dev40000" };
+            var ld = new LDevices(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(LDevices)) + 1, Id_Dev = dev, Cod = 5, Name = "LD" };
+            new L_Devices(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(L_Devices)) + 1, L_Id = ld, Reg_Id = reg, Idx = 1, Len = 3 };
+            dbc.Commit();
+            Device.Start(eeprom, "40000:5");
             List<string> seen = Do(m, "writeToRCC", f => f.Text == "?" ? "Yes" : f.Text == "Запись конфигурации" ? "OK" : null);
             Assert.Equal(cmap, System.IO.File.ReadAllBytes(eeprom).Take(cmap.Length));
         }

@@ -19,8 +19,8 @@ namespace SOLLEVO.Tests
 
         static Device() { AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop(); }
 
-        /// <summary>Starts a new stand-in (an empty EEPROM, or the given image file) in place of the last one.</summary>
-        public static void Start(string eeprom = null)
+        /// <summary>Starts a new stand-in (an empty EEPROM, or the given image file; drivers as "device:code") in place of the last one.</summary>
+        public static void Start(string eeprom = null, string drivers = "")
         {
             Stop();
             // the main window's start reads settings.xml into data.*: it runs first, as in the program
@@ -29,7 +29,7 @@ namespace SOLLEVO.Tests
             l.Start();
             Port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            proc = Process.Start(new ProcessStartInfo("mono", "RegistrarStandIn.exe " + Port + (eeprom != null ? " \"" + eeprom + "\"" : ""))
+            proc = Process.Start(new ProcessStartInfo("mono", "RegistrarStandIn.exe " + Port + (eeprom != null ? " \"" + eeprom + "\" " : " ") + drivers)
                 { WorkingDirectory = Application.StartupPath, UseShellExecute = false, RedirectStandardOutput = true });
             proc.BeginOutputReadLine(); // its log of the commands isn't wanted in the test output
             for (int i = 0; i < 100; i++, Thread.Sleep(100))

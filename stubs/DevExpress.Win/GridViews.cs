@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraGrid GridView (master-detail, row style, hit info), CardView, LayoutView and TileView.
+// Stand-in for DevExpress.XtraGrid GridView (master-detail, row style), CardView, LayoutView and TileView.
 using System;
 using System.Drawing;
 using System.Linq;

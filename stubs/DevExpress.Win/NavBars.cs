@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraNavBar (groups of clickable links) and DevExpress.XtraBars (bar manager: inert containers, items raise ItemClick).
+// Stand-in for DevExpress.XtraNavBar (groups of clickable links) and DevExpress.XtraBars (bar manager: inert containers).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
