@@ -271,9 +271,9 @@ namespace SOLLEVO.Tests
             Nav(f, "navBarItem2_LinkClicked");
             Ui.Run(() => Click(f, "b_ReCalc_Click"));
             var v = F<DevExpress.XtraGrid.Views.Base.ColumnView>(f, "View_Obj");
-            int h = Enumerable.Range(0, v.RowCount).First(x => (string)v.GetRowCellValue(x, "Name_Obj") == "Блок описания БД");
-            ObjInMem o = (ObjInMem)F<DevExpress.Xpo.XPCollection>(f, "T_ObjInMem").Lookup(v.GetRowCellValue(h, "Id"));
-            Assert.Equal(new[] { true.ToString(), o.Size_Obj.ToString("X") }, new[] { o.IsRigth.ToString(), v.GetRowCellDisplayText(h, "Size_Obj") });
+            int h = Enumerable.Range(0, v.RowCount).First(x => (string)v.GetRowCellValue(x, v.Columns["Name_Obj"]) == "Блок описания БД");
+            ObjInMem o = (ObjInMem)F<DevExpress.Xpo.XPCollection>(f, "T_ObjInMem").Lookup(v.GetRowCellValue(h, v.Columns["Id"]));
+            Assert.Equal(new[] { true.ToString(), o.Size_Obj.ToString("X") }, new[] { o.IsRigth.ToString(), v.GetRowCellDisplayText(h, v.Columns["Size_Obj"]) });
             var a = new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), h, v.Columns["BegAdr_Obj"]);
             a.GetType().GetProperty("CellValue").SetValue(a, o.BegAdr_Obj);
             Ui.Run(() => Call(f, "View_Obj_RowCellClick", null, a), w => { F<NumericUpDown>(w, "ENum").Value = 0x10; Ui.Click("ОК")(w); });

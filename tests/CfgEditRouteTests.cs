@@ -92,7 +92,7 @@ namespace SOLLEVO.Tests
                 var v = F<ListView>(d, "dataTreeListView1");
                 Call(v, "StartCellEdit", v.Items[1], 3);
                 v.Controls[v.Controls.Count - 1].Text = "5000";
-                v.GetType().GetMethod("FinishCellEdit").Invoke(v, null);
+                Call(v, "ProcessCmdKey", new Message(), Keys.Enter); // Enter ends the edit
                 F<CheckBox>(d, "hexASCII_checkBox").Checked = false;
                 F<RadioButton>(d, "mercury225_radioButton").Checked = true;
                 Call(d, "frameIncaps_button_Click");
@@ -129,7 +129,7 @@ namespace SOLLEVO.Tests
                 Call(d, "добавитьToolStripMenuItem_Click");
                 Call(v, "StartCellEdit", v.Items[0], 10);
                 v.Controls[v.Controls.Count - 1].Text = "0102";
-                v.GetType().GetMethod("FinishCellEdit").Invoke(v, null);
+                Call(v, "ProcessCmdKey", new Message(), Keys.Enter); // Enter ends the edit
                 Call(d, "ok_button_Click");
             }));
             Assert.Equal("(Вариантов - 1, фреймов -1)", info);
@@ -158,7 +158,7 @@ namespace SOLLEVO.Tests
                 Call(d, "началоЦикла_ToolStripMenuItem_Click");
                 Call(v, "StartCellEdit", v.Items[2], 9);
                 v.Controls[v.Controls.Count - 1].Text = "0102";
-                v.GetType().GetMethod("FinishCellEdit").Invoke(v, null);
+                Call(v, "ProcessCmdKey", new Message(), Keys.Enter); // Enter ends the edit
                 Call(d, "ok_button_Click");
             }), Later(d => { sent = F<ListView>(d, "dataTreeListView1").Items[2].SubItems[9].Text; d.Close(); }));
             Assert.Equal("0102", sent);

@@ -120,12 +120,12 @@ namespace SOLLEVO.Tests
                 GridControl g = Ui.All(f).OfType<GridControl>().First();
                 GridView pv = (GridView)g.MainView;
                 Ui.All(f).OfType<DevExpress.XtraEditors.CheckEdit>().First().Checked = onlyWork;
-                pv.FocusedRowHandle = Enumerable.Range(0, pv.RowCount).First(i => (int)pv.GetRowCellValue(i, "Id") == v1.Id_Proj.Id);
+                pv.FocusedRowHandle = Enumerable.Range(0, pv.RowCount).First(i => (int)pv.GetRowCellValue(i, pv.Columns["Id"]) == v1.Id_Proj.Id);
                 if (!onlyWork)
                 {
                     GridView vv = (GridView)pv.GetDetailView(pv.FocusedRowHandle, 1);
-                    Assert.Equal(new[] { 1, 2 }, Enumerable.Range(0, vv.RowCount).Select(i => (int)vv.GetRowCellValue(i, "Idx")).OrderBy(i => i));
-                    vv.FocusedRowHandle = Enumerable.Range(0, vv.RowCount).First(i => (int)vv.GetRowCellValue(i, "Idx") == 1);
+                    Assert.Equal(new[] { 1, 2 }, Enumerable.Range(0, vv.RowCount).Select(i => (int)vv.GetRowCellValue(i, vv.Columns["Idx"])).OrderBy(i => i));
+                    vv.FocusedRowHandle = Enumerable.Range(0, vv.RowCount).First(i => (int)vv.GetRowCellValue(i, vv.Columns["Idx"]) == 1);
                 }
                 Ui.Click("Выбрать")(f);
             };

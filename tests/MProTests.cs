@@ -60,7 +60,7 @@ namespace SOLLEVO.Tests
 
         static void Focus(ColumnView v, object id, string key = "Id")
         {
-            v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).First(h => Equals(v.GetRowCellValue(h, key), id));
+            v.FocusedRowHandle = Enumerable.Range(0, v.RowCount).First(h => Equals(v.GetRowCellValue(h, v.Columns[key]), id));
         }
 
         /// <summary>What dbc reads now from the database, in a fresh session.</summary>
@@ -74,8 +74,8 @@ namespace SOLLEVO.Tests
             ProBrowser b = Browser(dbc, v.Id_Proj);
             ColumnView vers = F<ColumnView>(b, "VersView"), regs = F<ColumnView>(b, "RegView");
             Assert.Equal(1, vers.RowCount);
-            Assert.Equal(v.Id, vers.GetRowCellValue(0, "Id"));
-            Assert.Equal(new object[] { 501, 502 }, Enumerable.Range(0, regs.RowCount).Select(h => regs.GetRowCellValue(h, "SN")).ToArray());
+            Assert.Equal(v.Id, vers.GetRowCellValue(0, vers.Columns["Id"]));
+            Assert.Equal(new object[] { 501, 502 }, Enumerable.Range(0, regs.RowCount).Select(h => regs.GetRowCellValue(h, regs.Columns["SN"])).ToArray());
             b.Close();
         }
 
@@ -126,7 +126,7 @@ namespace SOLLEVO.Tests
             Assert.Equal("Удаление проекта: Удалить выбранный проект <" + p.Name + ">?", seen.Single());
             Assert.Null(Fresh<Projects>(p.Id));
             ColumnView pv = F<ColumnView>(b, "ProView");
-            Assert.DoesNotContain(p.Id, Enumerable.Range(0, pv.RowCount).Select(h => pv.GetRowCellValue(h, "Id")));
+            Assert.DoesNotContain(p.Id, Enumerable.Range(0, pv.RowCount).Select(h => pv.GetRowCellValue(h, pv.Columns["Id"])));
             b.Close();
         }
 
@@ -189,7 +189,7 @@ namespace SOLLEVO.Tests
             typeof(ProBrowser).GetField("moved_RegId", Any).SetValue(b, reg.Id.ToString());
             ColumnView pv = F<ColumnView>(b, "ProView");
             DataGridView g = (DataGridView)typeof(ColumnView).GetProperty("Grid", Any).GetValue(pv);
-            int row = Enumerable.Range(0, pv.RowCount).First(h => Equals(pv.GetRowCellValue(h, "Id"), to.Id_Proj.Id));
+            int row = Enumerable.Range(0, pv.RowCount).First(h => Equals(pv.GetRowCellValue(h, pv.Columns["Id"]), to.Id_Proj.Id));
             g.FirstDisplayedScrollingRowIndex = row;
             System.Drawing.Rectangle c = g.GetCellDisplayRectangle(0, row, false);
             System.Drawing.Point p = g.PointToScreen(new System.Drawing.Point(c.X + 5, c.Y + 5));
@@ -388,7 +388,7 @@ namespace SOLLEVO.Tests
             f.Controls.Find("RCXcheck", true).OfType<CheckBox>().Single().Checked = rcx;
             F<NumericUpDown>(f, "RCSSN").Value = sn;
             var edit = F<DevExpress.XtraEditors.ButtonEdit>(f, "xmlname");
-            edit.PerformClick(edit.Properties.Buttons[0]);
+            Ui.All(edit).OfType<Button>().First().PerformClick(); // the editor's button
             F<Button>(f, "b_NewFound").PerformClick();
         }
 

@@ -113,7 +113,6 @@ namespace DevExpress.XtraEditors {
         public ButtonEdit() { ApplyProperties(); }
         protected override RepositoryItemTextEdit CreateProperties() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
-        public void PerformClick(EditorButton b) { Properties.RaiseButton(this, b); }
         protected override void ApplyProperties() {
             base.ApplyProperties();
             if (Properties == null) return;

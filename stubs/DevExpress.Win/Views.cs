@@ -297,12 +297,7 @@ namespace DevExpress.XtraGrid.Views.Base {
         }
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => column == null ? null : GetRow(rowHandle) is object r ? CellRaw(r, column) : null;
-        public object GetRowCellValue(int rowHandle, string fieldName) {
-            var c = Columns[fieldName];
-            return c != null ? GetRowCellValue(rowHandle, c) : DataHelper.GetValue(GetRow(rowHandle), fieldName);
-        }
         public string GetRowCellDisplayText(int rowHandle, GridColumn column) => DisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
-        public string GetRowCellDisplayText(int rowHandle, string fieldName) => Columns[fieldName] is GridColumn c ? GetRowCellDisplayText(rowHandle, c) : Convert.ToString(GetRowCellValue(rowHandle, fieldName));
 
         public void SetRowCellValue(int rowHandle, GridColumn column, object value) {
             var r = GetRow(rowHandle);

@@ -448,7 +448,6 @@ namespace BrightIdeasSoftware
             editor.LostFocus += EditorLostFocus;
         }
 
-        public void FinishCellEdit() => EndEdit(false);
         public void CancelCellEdit() => EndEdit(true);
 
         void EditorLostFocus(object sender, EventArgs e)
