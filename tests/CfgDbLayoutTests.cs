@@ -24,17 +24,17 @@ namespace SOLLEVO.Tests
         static readonly string[] Lists = { "physicalDevises_List", "logicalDevises_List", "DataBases_List" };
         readonly object[] kept = Lists.Select(n => map.GetType().GetField(n).GetValue(map)).ToArray(); // the map is the program's one: given back
 
-        /// <summary>devices.xml with one device (id 1) and its logical device (code 5) of one 2-byte UBIN parameter;
+        /// <summary>devices.xml with one device (id 40000, past 32767) and its logical device (code 5) of one 2-byte UBIN parameter;
         /// the map holds that device on channel 0.</summary>
         public CfgDbLayoutTests()
         {
             var ds = new DS_Devices();
-            ds.Tables["Devices"].Rows.Add(1, "Dev");
-            ds.Tables["LDevices"].Rows.Add(10, 1, 5, "LD");
+            ds.Tables["Devices"].Rows.Add(40000, "Dev");
+            ds.Tables["LDevices"].Rows.Add(10, 40000, 5, "LD");
             ds.Tables["LParams"].Rows.Add(100, 10, 0, 0, "P", 2);
             ds.Tables["ParamType"].Rows.Add(0, "UBIN");
             ds.WriteXml(Xml, System.Data.XmlWriteMode.WriteSchema);
-            Set("physicalDevises_List", new List<List<byte>> { new List<byte> { 1, 0, 0 } });
+            Set("physicalDevises_List", new List<List<byte>> { new List<byte> { 0x40, 0x9C, 0 } });
             Set("logicalDevises_List", new List<List<byte>> { new List<byte> { 5, 0, 0, 1, 0, 0x01 } });
             Dbs = new List<List<byte>>();
         }

@@ -44,11 +44,7 @@ namespace SOLLEVO.Tests
             Nav(f, "navBarItem4_LinkClicked");
             Click(f, "b_ReadMemSize_Click");
             Nav(f, "navBarItem2_LinkClicked");
-            foreach (int m in new[] { 1, 3 }) // FRAM (the bases, past their states) and EEPROM, each shown and distributed
-            {
-                F<ComboBox>(f, "C_MemType").SelectedIndex = m;
-                Ui.Run(() => Click(f, "b_ReCalc_Click"));
-            }
+            Ui.Run(() => Click(f, "b_ReCalc_Click")); // one press: all memory types, as the designer sets the option
             var seen = Ui.Run(() => Nav(f, "Nav_Compil_LinkClicked"), Ui.Click("Yes"));
             Assert.True(F<Regs>(f, "DefRegRecord").IsActualMap, string.Join("|", seen));
             return F<Regs>(f, "DefRegRecord");
@@ -62,6 +58,7 @@ namespace SOLLEVO.Tests
             Regs r = Compile(f);
             Assert.False(f.Visible);
             Assert.Equal(1, BitConverter.ToUInt16(r.CMap, 0x27)); // one database: the journal
+            Assert.True(F<DevExpress.Xpo.XPCollection>(f, "T_DB").Cast<DB>().Single().Adress >= 13, "the journal lies past the bases' states");
         }
 
         [Fact]

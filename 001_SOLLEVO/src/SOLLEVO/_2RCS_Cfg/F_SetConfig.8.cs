@@ -355,7 +355,7 @@ namespace SOLLEVO._2RCS_Cfg
                 // types.
                 for (int i = 0; i < 4; i++)
                 {
-                    C_MemType.SelectedIndex = i; ReCalc();
+                    C_MemType.SelectedIndex = i; ReCalc(); WriteAllocMemInMap(true);
                 }
                 // Restoring the index fires the handler again, so the grid returns to the type the
                 // user had chosen.

@@ -463,7 +463,7 @@ namespace SOLLEVO._2RCS_Cfg
 
                 phisDevise = map.physicalDevises_List[i];
 
-                rows = dS_Dev.Tables["devices"].Select("id=" + phisDevise[0].ToString());
+                rows = dS_Dev.Tables["devices"].Select("id=" + BitConverter.ToUInt16(phisDevise.ToArray(), 0).ToString());
 
                 TreeNode _treeNode = treeView1.Nodes.Add(rows[0]["Name"].ToString());
 
@@ -506,7 +506,7 @@ namespace SOLLEVO._2RCS_Cfg
 
                 // Bytes 0..1 of the physical device entry give the driver id used to find the
                 // logical driver row.
-                int numParDev = BitConverter.ToInt16(dev, 0);
+                int numParDev = BitConverter.ToUInt16(dev, 0);
 
                 rows = dS_Dev.Tables["Ldevices"].
                         Select("cod=" + logicalDevise[0].ToString() +
@@ -606,7 +606,7 @@ namespace SOLLEVO._2RCS_Cfg
                 dev[0] = map.physicalDevises_List[adPDv][0];
                 dev[1] = map.physicalDevises_List[adPDv][1];
 
-            int numParDev = BitConverter.ToInt16(dev, 0);
+            int numParDev = BitConverter.ToUInt16(dev, 0);
 
             rows = dS_Dev.Tables["Ldevices"].
                         Select("cod=" + logicalDevise[0].ToString() +

@@ -147,7 +147,7 @@ namespace SOLLEVO._2RCS_Cfg
                 // _map.physicalDevises_List. Bytes 0..1 of that physical record give the id used
                 // for the driver lookup.
                 ushort numberPhysicalDevice = BitConverter.ToUInt16(bList.GetRange(1, 2).ToArray<byte>(), 0);                                                      // получаем номер физ устройства 
-                int id = (short)BitConverter.ToInt16(_map.physicalDevises_List[numberPhysicalDevice].GetRange(0, 2).ToArray(), 0);                                 //ид  из физ устройства 
+                int id = BitConverter.ToUInt16(_map.physicalDevises_List[numberPhysicalDevice].GetRange(0, 2).ToArray(), 0);                                 //ид  из физ устройства 
 
                 // The driver row is found by the logical record's driver code (byte 0) together
                 // with the physical device id.
@@ -238,8 +238,8 @@ namespace SOLLEVO._2RCS_Cfg
             for (int j = 0; j < _map.physicalDevises_List.Count; j++)                           // Цикл по количеству добавленных устройств (_map.physicalDevises_List)                  
             {
                 bList = _map.physicalDevises_List[j];
-                // Byte 0 of a physical record is the device id in the devices table.
-                drow = dS_Dev.Tables["devices"].Select("id=" + bList[0].ToString());           // ищем устройство с указанным id                         
+                // Bytes 0..1 of a physical record are the device id in the devices table.
+                drow = dS_Dev.Tables["devices"].Select("id=" + BitConverter.ToUInt16(bList.ToArray(), 0).ToString());           // ищем устройство с указанным id                         
                
 
                 TreeNode node;                                                                  //ищем какому каналу должен принадлежать узел
@@ -270,7 +270,7 @@ namespace SOLLEVO._2RCS_Cfg
                 if (bList[1] == numberPhisicalDevice)                                                                               // если в списке находим нужное нам логическое устройство
                 {
                     ushort numberPhysicalDevice = BitConverter.ToUInt16(bList.GetRange(1, 2).ToArray<byte>(), 0);                   // получаем номер физ устройства 
-                    int id = (short)BitConverter.ToInt16(_map.physicalDevises_List[numberPhysicalDevice].GetRange(0, 2).ToArray(), 0);         //ид  из физ устройства 
+                    int id = BitConverter.ToUInt16(_map.physicalDevises_List[numberPhysicalDevice].GetRange(0, 2).ToArray(), 0);         //ид  из физ устройства 
 
                     drow = dS_Dev.Tables["Ldevices"].Select("cod=" + bList[0].ToString() + " and id_dev=" + id.ToString());        //ищем id драйвера в таблице драйверов
                     // The Tag holds the logical index j as a string. The mask bits, list_lengths
