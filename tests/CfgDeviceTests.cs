@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using SOLLEVO._2RCS_Cfg;
+using SOLLEVO._2RCS_DB;
 using Xunit;
 
 namespace SOLLEVO.Tests
@@ -130,12 +131,18 @@ namespace SOLLEVO.Tests
         [Fact]
         public void DriversListTheRegistrarsOwn()
         {
-            Device.Start();
+            DBMClass dbc = MProTests.Db(); // beside the registrar's own, a driver of a device id past 32767
+            var dev = (Devices)dbc.Get_Collection(typeof(Devices)).Lookup(40000) ?? new Devices(dbc._MainSession) { Id = 40000, Name = "Dev40000" };
+            if (!dbc.Get_Collection(typeof(LDevices)).Cast<LDevices>().Any(x => x.Id_Dev != null && x.Id_Dev.Id == 40000 && x.Cod == 200))
+                new LDevices(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(LDevices)) + 1, Id_Dev = dev, Cod = 200, Name = "Драйвер Б" };
+            dbc.Commit();
+            Device.Start(null, "40000:200");
             driversForm d = null;
-            Ui.Run(() => d = new driversForm(MProTests.Db()), Ok);
+            Ui.Run(() => d = new driversForm(dbc), Ok);
             var rows = Get<DataGridView>(d, "dataGridView1").Rows;
-            Assert.Equal(1, rows.Count - (Get<DataGridView>(d, "dataGridView1").AllowUserToAddRows ? 1 : 0));
+            Assert.Equal(2, rows.Count - (Get<DataGridView>(d, "dataGridView1").AllowUserToAddRows ? 1 : 0));
             Assert.Equal("Драйвер регистратора RCX", rows[0].Cells[1].Value);
+            Assert.Equal("Драйвер Б", rows[1].Cells[1].Value);
         }
 
         /// <summary>makeCommand's frame read back by controlAnswer: 1B escaping, CRC16, the error byte.</summary>

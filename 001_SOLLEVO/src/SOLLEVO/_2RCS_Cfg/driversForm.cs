@@ -158,7 +158,7 @@ namespace SOLLEVO._2RCS_Cfg
                 foundDevice = false;
                 foreach (Devices device in collection)
                 {
-                    if (device.Id == item)
+                    if (device.Id == (ushort)item)
                     {
                         List<string> devices = new List<string>() { device.Name };
                         deviceTree.Add(devices);
@@ -196,7 +196,7 @@ namespace SOLLEVO._2RCS_Cfg
                 foundDevice = false;
                 foreach (LDevices driver in collectionLD)
                 {
-                    if (driver.Id_Dev.Id != _curPhisDevice)
+                    if (driver.Id_Dev.Id != (ushort)_curPhisDevice)
                         continue;
                     for (int j = 0; j < lstCurrentDrivers.Count; j++)
                     {
