@@ -120,8 +120,7 @@ namespace SOLLEVO.Tests
             Regs reg;
             object m = WithRegistrar(4324, cmap, out reg);
             DBMClass dbc = (DBMClass)F(m, "dbc"); // a logical device whose driver (of a device id past 32767) the stand-in has installed
-            var dev = (Devices)dbc.Get_Collection(typeof(Devices)).Lookup(40000) ?? new Devices(dbc._MainSession) { Id = 40000, Name = "Dev40000" };
-            var ld = new LDevices(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(LDevices)) + 1, Id_Dev = dev, Cod = 5, Name = "LD" };
+            LDevices ld = Device.Driver(dbc, 40000, 5, "LD");
             new L_Devices(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(L_Devices)) + 1, L_Id = ld, Reg_Id = reg, Idx = 1, Len = 3 };
             dbc.Commit();
             Device.Start(eeprom, "40000:5");

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using SOLLEVO._2RCS_Cfg;
-using SOLLEVO._2RCS_DB;
 using Xunit;
 
 namespace SOLLEVO.Tests
@@ -131,11 +130,8 @@ namespace SOLLEVO.Tests
         [Fact]
         public void DriversListTheRegistrarsOwn()
         {
-            DBMClass dbc = MProTests.Db(); // beside the registrar's own, a driver of a device id past 32767
-            var dev = (Devices)dbc.Get_Collection(typeof(Devices)).Lookup(40000) ?? new Devices(dbc._MainSession) { Id = 40000, Name = "Dev40000" };
-            if (!dbc.Get_Collection(typeof(LDevices)).Cast<LDevices>().Any(x => x.Id_Dev != null && x.Id_Dev.Id == 40000 && x.Cod == 200))
-                new LDevices(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(LDevices)) + 1, Id_Dev = dev, Cod = 200, Name = "Драйвер Б" };
-            dbc.Commit();
+            _2RCS_DB.DBMClass dbc = MProTests.Db();
+            Device.Driver(dbc, 40000, 200, "Драйвер Б"); // beside the registrar's own, a driver of a device id past 32767
             Device.Start(null, "40000:200");
             driversForm d = null;
             Ui.Run(() => d = new driversForm(dbc), Ok);

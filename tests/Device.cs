@@ -1,10 +1,12 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using SOLLEVO._2RCS_Cfg;
+using SOLLEVO._2RCS_DB;
 
 namespace SOLLEVO.Tests
 {
@@ -37,6 +39,16 @@ namespace SOLLEVO.Tests
             data.channal = "eth";
             data.ip = "127.0.0.1";
             data.ethernetPort = Port.ToString();
+        }
+
+        /// <summary>Device dev's driver of the given code in the database (found or made), to pair with the stand-in's "dev:cod".</summary>
+        internal static LDevices Driver(DBMClass dbc, int dev, int cod, string name)
+        {
+            var d = (Devices)dbc.Get_Collection(typeof(Devices)).Lookup(dev) ?? new Devices(dbc._MainSession) { Id = dev, Name = "Dev" + dev };
+            var ld = dbc.Get_Collection(typeof(LDevices)).Cast<LDevices>().FirstOrDefault(x => x.Id_Dev != null && x.Id_Dev.Id == dev && x.Cod == cod)
+                ?? new LDevices(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(LDevices)) + 1, Id_Dev = d, Cod = cod, Name = name };
+            dbc.Commit();
+            return ld;
         }
 
         public static void Stop()
