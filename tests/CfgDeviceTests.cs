@@ -147,7 +147,11 @@ namespace SOLLEVO.Tests
         {
             data.encryptionData = false;
             byte[] payload = { 0x1B, 0x01, 0x1B, 0x00, 0x53 };
-            Func<byte, byte[]> frame = c => (byte[])Protocol.GetMethod("makeCommand").Invoke(null, new object[] { c, (byte[])payload.Clone(), true, true });
+            Func<byte, byte[]> frame = c =>
+            {
+                data.transactionCode = 0x10; data.needCalculationTransactionCode = false; // a fixed code, not a random one that may itself need escaping
+                return (byte[])Protocol.GetMethod("makeCommand").Invoke(null, new object[] { c, (byte[])payload.Clone(), true, true });
+            };
             Func<byte[], string> check = f =>
             {
                 data.maskError.Clear();
