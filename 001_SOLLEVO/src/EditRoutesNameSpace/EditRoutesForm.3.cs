@@ -216,12 +216,10 @@ namespace EditRoutesNameSpace
                     answer[i].Add(getFormat(format, number));
                     answer[i].Add(getBaud(baudS));
                     // Bytes 3–4 form a ushort in machine byte order, scaled by 100 for display.
-                    // The compound multiply stays ushort and wraps modulo 65536, so a stored 700
-                    // shows as 4464 rather than 70000.
+                    // The multiply is done in int, so a stored 700 shows as 70000.
                     byte[] TTghb = new byte[] { currentFrame[3], currentFrame[4] };
                     ushort TTkk = BitConverter.ToUInt16(TTghb, 0);
-                    TTkk *= 100;
-                    answer[i].Add(TTkk.ToString());
+                    answer[i].Add((TTkk * 100).ToString());
                     // Byte 7 packs three fields. Bits 0–4 are the repeat count (0–31), bit 5 is
                     // the flag for the index byte at offset 8, and bits 6–7 are the interval code.
                     byte WzeDop = currentFrame[7];
@@ -241,12 +239,10 @@ namespace EditRoutesNameSpace
                     byte Tinterval = getInterval(B01);
                     bool bit = sp[0];
                     answer[i].Add(Tinterval.ToString());
-                    // Bytes 5–6 are scaled the same way as bytes 3–4, with the same ushort wrap on
-                    // large values.
+                    // Bytes 5–6 are scaled the same way as bytes 3–4.
                     byte[] TTkhb = new byte[] { currentFrame[5], currentFrame[6] };
                     ushort TTk = BitConverter.ToUInt16(TTkhb, 0);
-                    TTk *= 100;
-                    answer[i].Add(TTk.ToString());
+                    answer[i].Add((TTk * 100).ToString());
                     answer[i].Add(repeats.ToString());
                     // If bit 5 is clear, the frame has no index byte. An empty string still takes
                     // its place so every row keeps the same column positions.
@@ -400,6 +396,7 @@ namespace EditRoutesNameSpace
                     map_list.Add(cdb);
                     incaps.Add(new List<byte>());
                     codeIncaps.Add(0);
+                    reOpenVariant.Add(reOpenVariant_checkBox.Checked);
                     createTree(0);
                     identification.Add(new List<byte[]>());
                 }
@@ -847,6 +844,7 @@ namespace EditRoutesNameSpace
             ///</param>
             public override void CellEditFinishing(Object sender, CellEditEventArgs e)
             {
+                if (e.Cancel) return;
                 int numRow = dataTreeListView1.SelectedIndex;
                 int numCol = e.Column.Index;
                 string newValue = "";
@@ -897,9 +895,9 @@ namespace EditRoutesNameSpace
                                             else
                                                 if (_.Length == 1)
                                                 {
-                                                    // Column 7 is parsed as a decimal number. A value
-                                                    // containing hex letters fails here and becomes FF.
-                                                    int x = Convert.ToInt32(e.NewValue);
+                                                    // Column 7 is parsed as a hex byte. A value
+                                                    // outside 00–FF becomes FF.
+                                                    int x = Convert.ToInt32(e.NewValue.ToString(), 16);
                                                     if (x < 0 || x > 255) newValue = "FF";
                                                     else newValue = e.NewValue.ToString();
                                                 }
