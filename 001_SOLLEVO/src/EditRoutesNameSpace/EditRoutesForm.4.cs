@@ -18,6 +18,7 @@ namespace EditRoutesNameSpace
             //cell edit
             public override void CellEditFinishing(Object sender, CellEditEventArgs e)
             {
+                if (e.Cancel) return;
                 // column that was edited
                 int row = ((ObjectListView)dataTreeListView1).SelectedIndex;
                 // Cells are stored row-major in frame_list, 12 strings per row, so SelectedIndex
@@ -159,17 +160,19 @@ namespace EditRoutesNameSpace
                 if (index == (tabControl1.TabCount - 1)) lastPage = true;
                 //меньше 1й нельзя
                 if (tabControl1.TabPages.Count == 1) return;
-                // Removing the tab can change SelectedIndex, which runs the change handler while
-                // frame_list still holds the removed list.
+                // Removing the tab can change SelectedIndex, which runs the change handler, so the
+                // list is removed from frame_list first to keep its indices matching the tabs.
+                frame_list.RemoveAt(index);
                 tabControl1.TabPages.Remove(tabControl1.TabPages[index]);
                 //переименуем
                 if (index != 0)
                     tabControl1.SelectedIndex = index - 1;
                 else
+                {
                     tabControl1.SelectedIndex = 0;
-                // Runs after the tab is removed, so frame_list indices match the tab indices
-                // again.
-                frame_list.RemoveAt(index);
+                    // Tab 0 stays selected, so no change event reloads the view.
+                    tabControl_SelectedIndexChanged(null, null);
+                }
 
                 if (!lastPage)
                 {
@@ -300,6 +303,7 @@ namespace EditRoutesNameSpace
                     frame_list[tabControl1.SelectedIndex].RemoveAt(number);
                 dataNode.RemoveAt(index);
                 dataTreeListView1.Roots = dataNode;
+                recount();
                 dataTreeListView1.ExpandAll();
                 dataTreeListView1.EndUpdate();
             }
@@ -364,6 +368,7 @@ namespace EditRoutesNameSpace
                         {
                             MessageBox.Show("Значение конечного ограничителя ответа в варианте №" + (i + 1) +
                                             " неправильное. Должно быть 2 символа либо пусто.");
+                            if (!checkBox1.Checked) hexAscii(false, false);
                             return false;
                         }
                     }
@@ -661,7 +666,7 @@ namespace EditRoutesNameSpace
                 int K1 = 0;
                 int K12 = (old - 1) * 12;
                 int K2 = K12 + 12;
-                int K22 = index * 12;
+                int K22 = Math.Max(index * 12, K2);
                 int K3 = K22;
                 int K32 = max;//old (24)
                 //4 части

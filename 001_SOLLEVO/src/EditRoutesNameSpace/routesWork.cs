@@ -294,6 +294,7 @@ namespace EditRoutesNameSpace
                             if (bb != "" && bb.Length != 2)
                             {
                                 MessageBox.Show("Значение конечного ограничителя ответа в варианте №" + (i + 1) + " неправильное. Должно быть 2 символа либо пусто.");
+                                if (!checkBox1.Checked) hexAscii(false, false);
                                 return false;
                             }
                         }
