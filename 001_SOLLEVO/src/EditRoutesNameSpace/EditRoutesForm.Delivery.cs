@@ -84,6 +84,7 @@ namespace EditRoutesNameSpace
 				if(countFrames == 0) return true;
 				// loading map 
 				List<int> indexes_addresses = getAddresses(copyDelivery[indexOfDelivery],countFrames);
+				if(indexes_addresses == null) return false;
 
 				// loading frames
 				List<int> frameLengths = getLenghtsFrames(copyDelivery[indexOfDelivery],indexes_addresses,countFrames);
@@ -330,6 +331,7 @@ namespace EditRoutesNameSpace
 
 			public override void CellEditFinishing(object sender, CellEditEventArgs e)
 			{
+				if(e.Cancel) return;
 				int numRow = dataTreeListView1.SelectedIndex;
 				int numCol = e.Column.Index;
 				String val = "";
@@ -389,7 +391,7 @@ namespace EditRoutesNameSpace
 							if(_temp==null) val = "FF";
 							else if(_temp.Length==1)
 							{
-								int temp = Convert.ToInt32(e.NewValue);
+								int temp = _temp[0];
 								if(temp < 0 || temp > 255) val = "FF";
 								else val = e.NewValue.ToString();
 							}
