@@ -361,20 +361,22 @@ namespace EditRoutesNameSpace
                     intD = ObjIndex - 1;
                     currentIndexToreeListView = ObjIndex;
                 }
-                else if (ObjIndex >= valueConnect && ObjIndex <= valueDisconnect)
+                else if (ObjIndex >= valueConnect && ObjIndex < valueDisconnect)
                 {
                     numberPar = 1;
                     val = ObjIndex - 2;
                     intD = ObjIndex - 1 - dataNode[0].Children.Count - 1;
                     currentIndexToreeListView = ObjIndex - 1;
                 }
-                else if (ObjIndex > valueDisconnect)
+                else if (ObjIndex >= valueDisconnect)
                 {
                     numberPar = 2;
                     val = ObjIndex - 3;
                     intD = ObjIndex - 1 - dataNode[0].Children.Count - 1 - dataNode[1].Children.Count - 1;
                     currentIndexToreeListView = ObjIndex - 2;
                 }
+                // A selected header row removes nothing.
+                if (intD < 0) return;
                 List<int> incapsS = new List<int> { currentIndexToreeListView };
                 SettClass settLogic = new SettClass();
                 set_sett(ref settLogic, false);

@@ -148,8 +148,7 @@ namespace EditRoutesNameSpace
 
             /// <summary>
             /// Removes the selected frame's 11 strings from frame_list, its node from the stage,
-            /// renumbers the rest and updates the cycle marks. A header row selected here gives an
-            /// index one below the stage's first frame.
+            /// renumbers the rest and updates the cycle marks. A selected header row removes nothing.
             /// </summary>
             public override void removeToolStripMenuItem(object sender, EventArgs e)
             {
@@ -178,7 +177,7 @@ namespace EditRoutesNameSpace
                     numberIndexArray = numRow - 2;
                     numberIndexFrame = numRow-1 - dataNode[0].Children.Count-1;
                 }
-                else if (numRow >= maxNumberForSend && numRow <= maxNumberForDisconnect)
+                else if (numRow >= maxNumberForSend && numRow < maxNumberForDisconnect)
                 {
                     numberSections = 2;
                     numberIndexArray = numRow - 3;
@@ -191,6 +190,9 @@ namespace EditRoutesNameSpace
                     numberIndexFrame = numRow-1 - dataNode[0].Children.Count-1 - dataNode[1].Children.Count-1 - dataNode[2].Children.Count-1;
                 }  
 
+
+                if (numberIndexFrame < 0)
+                    return;
 
                 // Start of the frame's 11 strings in frame_list. Example: the 3rd frame overall
                 // starts at 2 * 11 = 22.
@@ -283,8 +285,8 @@ namespace EditRoutesNameSpace
             }
 
             /// <summary>
-            /// Sets the cycle end and pulls the other marks down to it when they lie after it, so
-            /// the order start &lt;= transmission &lt;= end is kept.
+            /// Sets the cycle end and pulls the other marks down to it when they lie after it or the
+            /// start is unset, so the order start &lt;= transmission &lt;= end is kept.
             /// </summary>
             public override void конецЦикла_ToolStripMenuItem_Click(object sender, EventArgs e)
             {
@@ -292,7 +294,7 @@ namespace EditRoutesNameSpace
                 send_list[2] = rowIndex;
                 if (send_list[2] >= send_list[0] && send_list[2] < send_list[1])
                     send_list[1] = send_list[2];
-                else if (send_list[2] < send_list[1] && send_list[2] < send_list[0])
+                else if ((send_list[2] < send_list[1] && send_list[2] < send_list[0]) || send_list[0] == -1)
                 {
                     send_list[0] = send_list[2];
                     send_list[1] = send_list[2];
@@ -727,30 +729,16 @@ namespace EditRoutesNameSpace
                         send_list[2] -= 1;
                 }
 
-                // Both connect-to-send blocks run for the same move; the first applies its
-                // decrements before the second tests with <=.
                 if (numberSectionCopy == 0 && numberSectionPaste == 1)
                 {
                     if (targetIndexInt > send_list[0])
                         send_list[0] -= 1;
 
-                    if (sourceNameIndex > send_list[1])
+                    if (targetIndexInt > send_list[1])
                         send_list[1] -= 1;
 
-                    if (sourceNameIndex > send_list[2])
+                    if (targetIndexInt > send_list[2])
                         send_list[2] -= 1;
-                }
-
-                if (numberSectionCopy == 0 && numberSectionPaste == 1)
-                {
-                    if (targetIndexInt <= send_list[0])
-                        send_list[0] += 1;
-
-                    if (sourceNameIndex <= send_list[1])
-                        send_list[1] += 1;
-
-                    if (sourceNameIndex <= send_list[2])
-                        send_list[2] += 1;
                 }
 
             }
@@ -960,14 +948,14 @@ namespace EditRoutesNameSpace
                     if (frame_list[10 + i * 11] != "")
                         changeValue(i + 1, 11, "");
                 for (int i = 0; i < map_list[1]; i++)
-                    if(frame_list[10 + i*11] !="")
-                        changeValue(i+2,11, "");
+                    if(frame_list[10 + (map_list[0] + i)*11] !="")
+                        changeValue(map_list[0] + i+2,11, "");
                 for (int i = 0; i < map_list[2]; i++)
-                    if (frame_list[10 + i * 11] != "")
-                        changeValue(i + 3, 11, "");
+                    if (frame_list[10 + (map_list[0] + map_list[1] + i) * 11] != "")
+                        changeValue(map_list[0] + map_list[1] + i + 3, 11, "");
                 for (int i = 0; i < map_list[3]; i++)
-                    if (frame_list[10 + i * 11] != "")
-                        changeValue(i + 4, 11, "");
+                    if (frame_list[10 + (map_list[0] + map_list[1] + map_list[2] + i) * 11] != "")
+                        changeValue(map_list[0] + map_list[1] + map_list[2] + i + 4, 11, "");
             }
 
             /// <summary>
@@ -982,12 +970,11 @@ namespace EditRoutesNameSpace
             }
 
             /// <summary>
-            /// The last frame is counted over the first three stages only, so break frames are not
-            /// included.
+            /// The last frame is counted over all four stages, so break frames are included.
             /// </summary>
             private bool isLastSource(Node sourse)
             {
-                int number = map_list[0] + map_list[1] + map_list[2];
+                int number = map_list[0] + map_list[1] + map_list[2] + map_list[3];
                 if (sourse.Name == number.ToString())
                     return true;
                 return false;
