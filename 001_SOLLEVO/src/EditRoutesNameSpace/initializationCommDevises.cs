@@ -188,6 +188,7 @@ namespace EditRoutesNameSpace
                 }
                 catch
                 {
+                    addresses.RemoveAt(addresses.Count - 1);
                     return new List<int>();
                 }
             }
