@@ -135,10 +135,8 @@ namespace SOLLEVO._2RCS_Cfg
                                 NodeDev.Nodes.Add(NodePar);
                                 if (NeedFound && (TypeSelect > 11))
                                 {
-                                    // This compares the running database position n, not db.Id as
-                                    // the status-byte branch does, so BD_N is matched differently
-                                    // here.
-                                    if ((n == BD_N) & (ln == BD_Off))
+                                    // This compares db.Id, as the status-byte branch does.
+                                    if ((db.Id == BD_N) & (ln == BD_Off))
                                         foundNode = NodePar;
                                 }
                                 ln += 1;
@@ -203,7 +201,7 @@ namespace SOLLEVO._2RCS_Cfg
                                             NodePar.Nodes.Add(Node);
                                             if (NeedFound && (TypeSelect > 11))
                                             {
-                                                if ((n == BD_N) & (ln == BD_Off))
+                                                if ((db.Id == BD_N) & (ln == BD_Off))
                                                     foundNode = Node;
                                             }
                                         }
@@ -221,7 +219,7 @@ namespace SOLLEVO._2RCS_Cfg
                                         NodePar.Nodes.Add(Node);
                                         if (NeedFound && (TypeSelect > 11))
                                         {
-                                            if ((n == BD_N) & (ln == BD_Off))
+                                            if ((db.Id == BD_N) & (ln == BD_Off))
                                                 foundNode = Node;
                                         }
                                         // The value occupies Len bytes; e.g. quality at 8 and Len

@@ -64,9 +64,9 @@ namespace SOLLEVO._2RCS_Cfg
                 // For a "Field" offset, this adds back the 1 that was subtracted on selection, so
                 // the selector opens on the same item.
                 if (OI_Offset.Tag.ToString() == "Field")
-                    Form = new DB_Select(this, Mode, Int32.Parse(OI_IndBD.Text.ToString()), Int32.Parse(OI_Offset.Text) + 1);
+                    Form = new DB_Select(this, Mode, Int32.Parse(OI_IndBD.Tag.ToString()), Int32.Parse(OI_Offset.Text) + 1);
                 else
-                    Form = new DB_Select(this, Mode, Int32.Parse(OI_IndBD.Text.ToString()), Int32.Parse(OI_Offset.Text));
+                    Form = new DB_Select(this, Mode, Int32.Parse(OI_IndBD.Tag.ToString()), Int32.Parse(OI_Offset.Text));
             }
 
             // Mono clears a tree's selection when its dialog closes, so the chosen node is kept here.
@@ -113,10 +113,9 @@ namespace SOLLEVO._2RCS_Cfg
                                 OI_Type.Text = type + "-" + PRecord.EnName;
                                 OI_Type.Tag = type;
                                 OI_Len.Text = Len;
-                                // Last_BD holds the displayed index from Get_DBIndx, not the raw
-                                // BD kept in the Tag. Both select handlers share Last_BD and
-                                // Last_Off.
-                                Last_BD = OI_IndBD.Text;
+                                // Last_BD holds the base Id, as the Tag does. Both select handlers
+                                // share Last_BD and Last_Off.
+                                Last_BD = BD;
                                 Last_Off = Indx;
                             }
         }
@@ -425,7 +424,7 @@ namespace SOLLEVO._2RCS_Cfg
             {
                 // The selector opens one past the stored offset. Unlike the OI handler, the offset
                 // taken back from the result is stored unchanged.
-                Form = new DB_Select(this, Mode, Int32.Parse(t_IndBDT1.Text.ToString()), Int32.Parse(BDOff) + 1);
+                Form = new DB_Select(this, Mode, Int32.Parse(t_IndBDT1.Tag.ToString()), Int32.Parse(BDOff) + 1);
             }
             // Mono clears a tree's selection when its dialog closes, so the chosen node is kept here.
             TreeNode chosen = Form.SelectTree.SelectedNode;
@@ -462,7 +461,7 @@ namespace SOLLEVO._2RCS_Cfg
                                 }
                                 // The result is remembered here too, so the next select of either
                                 // kind starts at this location.
-                                Last_BD = t_IndBDT1.Text;
+                                Last_BD = BD;
                                 Last_Off = Indx;
                             }
         }
