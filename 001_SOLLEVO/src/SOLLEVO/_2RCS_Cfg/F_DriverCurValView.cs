@@ -347,7 +347,10 @@ namespace SOLLEVO._2RCS_Cfg
 
         private void timer1_Tick(object sender, System.EventArgs e)
         {
+            timer1.Enabled = false;
             Opros();
+            if ((string)b_Start.Tag == "1")
+                timer1.Enabled = true;
         }
 
         public string ReplaceCharInStringByIndex(string str, int index, char newSymb)
