@@ -649,11 +649,11 @@ namespace SOLLEVO._2RCS_Cfg
         public int GetMBAdr(int _ID)
         {
             int Adr = 0, cc = 0, cnt = 0;
-            // The loop compares RegLen with the given Id and takes registers in collection order.
+            // The loop takes every register whose Id is below the given Id.
             // Each matching register adds ceil(RegLen/2) to the address, so a RegLen of 3 adds 2.
             foreach (MB_Reg i in T_MB_Reg)
             {
-                if (i.RegLen < _ID)
+                if (i.Id < _ID)
                 {
                     cnt = i.RegLen;
                     cc = cnt / 2;
