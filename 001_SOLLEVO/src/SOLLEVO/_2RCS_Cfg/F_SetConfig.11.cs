@@ -524,8 +524,12 @@ namespace SOLLEVO._2RCS_Cfg
                 return;
             }
 
-            // This reads reply two without the count check that opening does, so it throws when
-            // only one reply came back.
+            // As with opening, reply two is read only after checking that two replies came back.
+            if (data.dataListReadPort.Count == 1)
+            {
+                MessageBox.Show("Получен только 1 из 2 ответов регистратора.", "Ошибка");
+                return;
+            }
             if (data.dataListReadPort[1].Length == 1)
             {
                 data.codeError = data.dataListReadPort[1][0];
