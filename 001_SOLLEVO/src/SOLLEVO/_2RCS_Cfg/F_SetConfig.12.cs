@@ -288,7 +288,7 @@ namespace SOLLEVO._2RCS_Cfg
                     XPCollection DbDevs = dbc.Get_Collection(typeof(DB_In_LogDev), "Id_DB", Db.Id.ToString());
                     // The first mask array only has to be large enough to index by every SIdx.
                     // Mask[SIdx] throws if an SIdx falls outside it.
-                    mask_len = T_L_Devices.Count / 8;
+                    mask_len = T_L_Devices.Count / 8 + 1;
                     if ((mask_len == 0) || ((mask_len % 8) != 0)) mask_len++;
                     String[] Mask = new String[mask_len * 8];
 
