@@ -129,7 +129,7 @@ namespace SOLLEVO._2RCS_Cfg
             // P1 comes from the Tag, which holds the raw BD number. The Text shows the converted
             // index instead.
             OIRecord.P1 = short.Parse(OI_IndBD.Tag.ToString());
-            OIRecord.P2 = short.Parse(OI_Offset.Text);
+            OIRecord.P2 = OI_Offset.Text == "" ? (short)0 : short.Parse(OI_Offset.Text);
             OIRecord.IsField = OI_Offset.Tag.ToString() == "Field";
             // P3 packs two fields into one byte: the last three characters of the type's binary
             // string, followed by the last five of the length minus one. With eight-character
@@ -137,7 +137,7 @@ namespace SOLLEVO._2RCS_Cfg
             string bin = Byte2Bin(Byte.Parse(OI_Type.Tag.ToString())).Substring(5, 3);
             // The length is stored minus one so that lengths 1 to 32 fit in five bits. A length of
             // 0 is kept at 0, so it reads back as 1.
-            byte key = Byte.Parse(OI_Len.Text); if (key > 0) key--;
+            byte key = OI_Len.Text == "" ? (byte)0 : Byte.Parse(OI_Len.Text); if (key > 0) key--;
             bin += Byte2Bin(key).Substring(3, 5);
             OIRecord.P3 = (short)Bin2Byte(bin);
 
@@ -164,6 +164,7 @@ namespace SOLLEVO._2RCS_Cfg
                 OI_IndBD.Tag = "0";
                 OI_IndBD.Text = "";
                 OI_Offset.Text = "";
+                OI_Offset.Tag = "Head";
                 OI_Type.Text = "";
                 OI_Type.Tag = "0";
                 OI_Len.Text = "";
