@@ -138,6 +138,7 @@ namespace SOLLEVO._2RCS_Cfg {
         private void b_BDDel_Click(object sender, EventArgs e) {
             object value = G_DBList_View.GetRowCellValue(G_DBList_View.FocusedRowHandle, G_DBList_View.Columns["Id"]);
             DB crrDB = (DB)T_DB.Lookup(value);
+            if (crrDB == null) return;
             if (MessageBox.Show("Удалить базу " + crrDB.BName + "?", "Удаление баз", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
                 T_DB.Remove(crrDB);
                 crrDB.Delete();
@@ -246,6 +247,7 @@ namespace SOLLEVO._2RCS_Cfg {
             object value = View_TO.GetRowCellValue(View_TO.FocusedRowHandle, View_TO.Columns["Id"]);
             TimeTable crrTT = (TimeTable)T_TimeTable.Lookup(value);
 
+            if (crrTT == null) return;
             if (MessageBox.Show("Удалить таблицу с номером <" + crrTT.Idx.ToString() + ">?", "Удаление таблицы опроса", MessageBoxButtons.OKCancel, MessageBoxIcon.Stop) == DialogResult.OK) {
                 crrTT.Delete();
                 DisableActualCommpil();
@@ -286,6 +288,7 @@ namespace SOLLEVO._2RCS_Cfg {
         private void b_DelTORow_Click(object sender, EventArgs e) {
             object value = View_TTRows.GetRowCellValue(View_TTRows.FocusedRowHandle, View_TTRows.Columns["Id"]);
             TT_Rows crrTR = (TT_Rows)T_TT_Rows.Lookup(value);
+            if (crrTR == null) return;
 
             if (MessageBox.Show("Удалить текущую строку?", "Удаление записи", MessageBoxButtons.OKCancel, MessageBoxIcon.Hand) == DialogResult.OK) {
                 crrTR.Delete();
