@@ -153,10 +153,10 @@ namespace SOLLEVO._2RCS_Cfg
                             tempArr = mainForm.HexStringToBytes(parameters.Rcx_Type);
                             // The descriptor's byte 4 packs two nibbles: the low nibble of the
                             // type, then the low nibble of the length. For example, type "3" with
-                            // length 2 gives 0x32. The string is parsed as hex, so a decimal
-                            // length of 10 or more reads as a different value.
+                            // length 2 gives 0x32. The type string is parsed as hex; the length
+                            // is taken as a number.
                             strBin = Byte2Bin(tempArr[0]).Substring(4, 4);
-                            tempArr = mainForm.HexStringToBytes(parameters.Rcx_Len.ToString());
+                            tempArr = BitConverter.GetBytes(Convert.ToInt32(parameters.Rcx_Len));
                             strBin += Byte2Bin(tempArr[0]).Substring(4, 4);
                             TypeForParam[4] = Bin2Byte(strBin);
 
@@ -170,9 +170,9 @@ namespace SOLLEVO._2RCS_Cfg
                             tempArr = mainForm.HexStringToBytes(parameters.Id_Type.id_type.ToString());
                             // Byte 7 packs the low 3 bits of the type id above the low 5 bits of
                             // (Len - 1). For example, type 1 with Len 4 gives 001 00011 = 0x23.
-                            // Len 0 would make the string "-1" here.
+                            // Len 0 would give all ones in the length bits here.
                             strBin = Byte2Bin(tempArr[0]).Substring(5, 3);
-                            tempArr = mainForm.HexStringToBytes((parameters.Len - 1).ToString());
+                            tempArr = BitConverter.GetBytes(Convert.ToInt32(parameters.Len) - 1);
                             strBin += Byte2Bin(tempArr[0]).Substring(3, 5);
                             TypeForParam[7] = Bin2Byte(strBin);
 
@@ -206,9 +206,9 @@ namespace SOLLEVO._2RCS_Cfg
                     preHeader[7] = tempString[6];                           // maxCountRec - нижний байт
                     preHeader[8] = tempString[7];                           // maxCountRec - верхний байт
 
-                    tempArr = mainForm.HexStringToBytes(T_LDevice.L_Id.Rcx_TypeBD.ToString());       // верхние разряды типа(зоны) БДРВ
+                    tempArr = BitConverter.GetBytes(Convert.ToInt32(T_LDevice.L_Id.Rcx_TypeBD));       // верхние разряды типа(зоны) БДРВ
                     strBin = Byte2Bin(tempArr[0]).Substring(4, 4);
-                    tempArr = mainForm.HexStringToBytes(T_LDevice.L_Id.Rcx_IdxBD.ToString());        // нижние разряды нумерации(индекса) БДРВ
+                    tempArr = BitConverter.GetBytes(Convert.ToInt32(T_LDevice.L_Id.Rcx_IdxBD));        // нижние разряды нумерации(индекса) БДРВ
                     strBin += Byte2Bin(tempArr[0]).Substring(4, 4);
                     // Byte 9 packs the zone nibble of the data base above the index nibble.
                     preHeader[9] =  Bin2Byte(strBin);
