@@ -329,7 +329,7 @@ namespace SOLLEVO._2RCS_Cfg
                         LogicTree.ForeColor = System.Drawing.Color.Purple;
                         tagTree tt = new tagTree();
                         tt._TypeNode = TypeNode.logDevice;
-                        PhisDevice.Tag = tt;
+                        LogicTree.Tag = tt;
                         PhisDevice.Nodes.Add(LogicTree);
                         foreach (DB_In_LogDev p in T_DB_In_LogDev)
                             if (p.Reg_Id.Id == DefRegRecord.Id)
@@ -484,14 +484,14 @@ namespace SOLLEVO._2RCS_Cfg
                                     cb.Parent = gb;
                                     cb.Top = (gb.Height - cb.Height) / 2;
                                     cb.Left = cb.Parent.Width / 2;
-                                    cb.Name = "CB" + fp.Id.ToString();
+                                    cb.Name = "CB" + ssp.Id.ToString();
                                     cb.Text = svt.SValue;
-                                    dic_contrl.Add("CB" + fp.Id, cb);
+                                    dic_contrl.Add("CB" + ssp.Id, cb);
                                     // Character 7 - Bit_B of the bit string is bit Bit_B of the
                                     // stored byte, so bit 0 is the last character and bit 7 the
                                     // first.
                                     int bit_val = int.Parse(strval.Substring(7 - ssp.Bit_B, 1));
-                                    (dic_contrl["CB" + fp.Id.ToString()] as CheckBox).Checked = (bit_val == 1);
+                                    (dic_contrl["CB" + ssp.Id.ToString()] as CheckBox).Checked = (bit_val == 1);
                                     break;
                                 case "2":
                                     if (sv.Count != 2)
@@ -506,18 +506,18 @@ namespace SOLLEVO._2RCS_Cfg
                                         rb.Parent = gb;
                                         rb.Top = (gb.Height - rb.Height) / 2;
                                         rb.Left = rb.Parent.Width / 2 + cntr1;
-                                        rb.Name = "But" + fp.Id.ToString() + cntr2.ToString();
+                                        rb.Name = "But" + ssp.Id.ToString() + cntr2.ToString();
                                         rb.Text = svt1.SValue;
                                         rb.AutoSize = true;
                                         // The two radio buttons are keyed with suffixes 0 and 1;
                                         // suffix 0 is checked when the bit is 0.
-                                        dic_contrl.Add("But" + fp.Id.ToString() + cntr2.ToString(), rb);
+                                        dic_contrl.Add("But" + ssp.Id.ToString() + cntr2.ToString(), rb);
                                         cntr2++;
                                         cntr1 += rb.Width + 10;
                                     }
                                     int bit_val1 = int.Parse(strval.Substring(7 - ssp.Bit_B, 1));
-                                    (dic_contrl["But" + fp.Id.ToString() + "0"] as RadioButton).Checked = (bit_val1 == 0);
-                                    (dic_contrl["But" + fp.Id.ToString() + "1"] as RadioButton).Checked = (bit_val1 == 1);
+                                    (dic_contrl["But" + ssp.Id.ToString() + "0"] as RadioButton).Checked = (bit_val1 == 0);
+                                    (dic_contrl["But" + ssp.Id.ToString() + "1"] as RadioButton).Checked = (bit_val1 == 1);
                                     break;
                                 default:
                                     ComboBox ct = new System.Windows.Forms.ComboBox();
@@ -525,9 +525,9 @@ namespace SOLLEVO._2RCS_Cfg
                                     ct.Top = (gb.Height - ct.Height) / 2;
                                     ct.Width = 150;
                                     ct.Left = ct.Parent.Width / 2;
-                                    ct.Name = "SCB" + fp.Id.ToString();
+                                    ct.Name = "SCB" + ssp.Id.ToString();
                                     ct.DropDownStyle = ComboBoxStyle.DropDownList;
-                                    dic_contrl.Add("SCB" + fp.Id, ct);
+                                    dic_contrl.Add("SCB" + ssp.Id, ct);
                                     foreach (SubValue nsv in sv)
                                     {
                                         ct.Items.Add(nsv.SValue.ToString());
@@ -541,7 +541,7 @@ namespace SOLLEVO._2RCS_Cfg
                                     // turns them into the combo index.
                                     string t_val = strval.Substring(8 - (b_b + len), len);
                                     int bit_val2 = Bin2Byte(t_val);
-                                    (dic_contrl["SCB" + fp.Id.ToString()] as ComboBox).SelectedIndex = bit_val2;
+                                    (dic_contrl["SCB" + ssp.Id.ToString()] as ComboBox).SelectedIndex = bit_val2;
                                     break;
                             }
                         }
