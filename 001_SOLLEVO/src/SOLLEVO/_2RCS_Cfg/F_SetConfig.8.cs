@@ -400,9 +400,9 @@ namespace SOLLEVO._2RCS_Cfg
                 }
             }
             // Each object is compared only with those before it, and only the later one of an
-            // overlapping pair is marked bad. The loop stops at index 1, so the first object is
-            // never checked against the memory limit.
-            for (int i = ob_c - 1; i > 0; i--)
+            // overlapping pair is marked bad. Every object, the first included, is checked
+            // against the memory limit.
+            for (int i = ob_c - 1; i >= 0; i--)
             {
                 curpos = adres[i, 1];
                 endpos = adres[i, 2];
@@ -417,8 +417,8 @@ namespace SOLLEVO._2RCS_Cfg
                             bad = bad.Concat(new uint[1] { adres[i, 0] }).ToArray();
                     }
                 }
-                // An object may end exactly at maxpos, but may not start there.
-                if (curpos >= maxpos || endpos > maxpos)
+                // An object may neither start nor end at maxpos or beyond.
+                if (curpos >= maxpos || endpos >= maxpos)
                 {
                     if (Array.IndexOf(bad, adres[i, 0]) == -1)
                         bad = bad.Concat(new uint[1] { adres[i, 0] }).ToArray();
