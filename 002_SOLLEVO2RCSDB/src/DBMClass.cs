@@ -1168,7 +1168,7 @@ namespace SOLLEVO._2RCS_DB
             int _MB_Cell_Id = Get_MaxId(typeof(MB_Cell));
             foreach (MB_Cell mbc in _mbcells)
             {
-                int _dbId = GetNewIdFromList(int.Parse(mbc.Atr1), _db_Id);
+                int _dbId = mbc.CType == 0 ? GetNewIdFromList(int.Parse(mbc.Atr1), _db_Id) : int.Parse(mbc.Atr1);
                 if (_dbId != -1)
                 {
                     MB_Cell _res = Create_MB_Cell(_new_reg, mbc.CType, _dbId.ToString(), mbc.NBit, mbc.Idx);

@@ -56,10 +56,10 @@ namespace SOLLEVO._2RCS_Cfg
                         rb_MB_Cell_Ind.Checked = (Cell.CType == 0);
                         rb_MB_Cell_Adr.Checked = (Cell.CType == 1);
                         N_NumBit.Value = Cell.NBit;
-                        // Atr1 holds the database Id as a string. The text box shows the index
-                        // from Get_DBIndx, and the raw Id is kept in Tag, which b_Cell_OK_Click
-                        // reads back.
-                        t_NBD_Cell.Text = Get_DBIndx(int.Parse(Cell.Atr1)).ToString();
+                        // Atr1 holds the database Id as a string, or the address for type 1. The
+                        // text box shows the index from Get_DBIndx (or the address), and the raw
+                        // value is kept in Tag, which b_Cell_OK_Click reads back.
+                        t_NBD_Cell.Text = Cell.CType == 0 ? Get_DBIndx(int.Parse(Cell.Atr1)).ToString() : Cell.Atr1;
                         t_NBD_Cell.Tag = Cell.Atr1;
                         b_Cell_OK.Text = "Сохранить";
                         b_Cell_OK.Tag = "Edit";
@@ -182,7 +182,7 @@ namespace SOLLEVO._2RCS_Cfg
             }
             // поиск базы данных
             DB dbmb = (DB)T_DB.Lookup((int)BDID);
-            if (dbmb == null)
+            if (dbmb == null && rb_MB_Cell_Ind.Checked)
             {
                 MessageBox.Show("Произоше сбой в определении базы данных.", "Ошибка");
                 return;

@@ -388,8 +388,8 @@ namespace SOLLEVO._2RCS_Cfg
             foreach(MB_Cell xxx_Cell in T_MB_Cell)
             {
                 DB xxx_DB =  (DB)T_DB.Lookup(Int32.Parse(xxx_Cell.Atr1));
-                if (xxx_DB == null) continue;
-                UInt32 Dot_and_Idx = (UInt32)xxx_DB.Idx;
+                if (xxx_DB == null && xxx_Cell.CType == 0) continue;
+                UInt32 Dot_and_Idx = xxx_Cell.CType == 0 ? (UInt32)xxx_DB.Idx : UInt32.Parse(xxx_Cell.Atr1);
                 if (xxx_Cell.CType == 1)
                     Dot_and_Idx += 2147483648;
                 Byte[] B = System.BitConverter.GetBytes((Int32)Dot_and_Idx);

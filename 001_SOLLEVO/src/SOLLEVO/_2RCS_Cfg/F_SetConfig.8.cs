@@ -636,7 +636,7 @@ namespace SOLLEVO._2RCS_Cfg
                 id = uint.Parse(ReturnSelect);
 
             t_NBD_Cell.Tag = id.ToString();
-            t_NBD_Cell.Text = Get_DBIndx((int)id).ToString();
+            t_NBD_Cell.Text = rb_MB_Cell_Adr.Checked ? id.ToString() : Get_DBIndx((int)id).ToString();
             b_Cell_OK.Enabled = b_Cell_No.Enabled = true;
         }
 

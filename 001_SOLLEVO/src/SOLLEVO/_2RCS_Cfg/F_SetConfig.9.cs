@@ -106,7 +106,7 @@ namespace SOLLEVO._2RCS_Cfg
             else td_cr_rec.Text += ":00";
 
             //Оценка статуса часов
-            int st_tik = mainForm.BCDArrayToInt(new byte[] { result[lenhead] });
+            int st_tik = type_db < 3 ? mainForm.BCDArrayToInt(new byte[] { result[lenhead] }) : 0;
             td_status.Text = st_tik.ToString();
             if (st_tik == 0) toolTip1.SetToolTip(td_status, "Ошибок нет.");
             else
@@ -587,7 +587,7 @@ namespace SOLLEVO._2RCS_Cfg
                 CommPortPref.Name = "Cell_" + mc.Id.ToString();
                 s3 = "№" + mc.Idx.ToString();
                 if (mc.CType == 0) s3 += " (база №"; else s3 += " (адрес ";
-                s3 += Get_DBIndx(Int32.Parse(mc.Atr1)).ToString() + ")";
+                s3 += (mc.CType == 0 ? Get_DBIndx(Int32.Parse(mc.Atr1)).ToString() : mc.Atr1) + ")";
                 CommPortPref.Text = s3;
                 pp.Nodes.Add(CommPortPref);
             }
