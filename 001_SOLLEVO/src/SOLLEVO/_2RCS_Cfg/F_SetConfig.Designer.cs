@@ -242,7 +242,7 @@ namespace SOLLEVO._2RCS_Cfg
             id_f = Int32.Parse(sn.Substring(sn.IndexOf("_") + 1, sn.Length - 1 - sn.IndexOf("_")));
             id_l = 0;
             F_devices fd = (F_devices)(T_F_Devices.Lookup(id_f));
-            fd.NChanel = GetChanelNom(TreeMap.SelectedNode); //получить номер физического канала
+            if (xControl_Trees.SelectedTabPage == xPage_DevTree) fd.NChanel = GetChanelNom(TreeMap.SelectedNode); //получить номер физического канала
             fd.TimeOut = (int)((ushort)(E_TimeOut.Value));
             fd.NTry = (int)((ushort)(E_NumTry.Value));
             fd.StopBit = (short)((byte)(E_link_stopbit.Value - 1));
@@ -407,7 +407,7 @@ namespace SOLLEVO._2RCS_Cfg
 
         private void DBList_view_RowClick(object sender, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs e)
         {
-            DB bd = (DB)(T_DB.Lookup(1));
+            DB bd = (DB)(T_DB.Lookup(G_DBList_View.GetRowCellValue(e.RowHandle, G_DBList_View.Columns["Id"])));
             cb_Type_BD.SelectedIndex = bd.Type_db - 1;
             cb_Type_Mem.SelectedIndex = bd.Type_mem - 1;
             cb_LenHead.SelectedIndex = bd.LenHead - 1;
