@@ -569,10 +569,10 @@ namespace SOLLEVO._2RCS_Cfg
                 int st = 2;//компенсация кол-ва кадров маршрута
                 for (int j = 0; j < _routesList[i][0]; j++)
                 {
-                    // Only chains with a nonzero first byte carry a pointer at bytes st+1..st+4.
+                    // Only chains with a nonzero length code carry a pointer at bytes st+1..st+4.
                     // That pointer is relative to its route and becomes absolute by adding the
                     // route address.
-                    if (_routesList[i][st] != 0)
+                    if ((_routesList[i][st] & 0x7F) != 0)
                     {
                         int PointerToTheChain_int = BitConverter.ToInt32(new byte[4] { _routesList[i][st + 1], _routesList[i][st + 2], _routesList[i][st + 3], _routesList[i][st + 4] }, 0);
                         PointerToTheChain_int += addresses_List[i];
