@@ -822,7 +822,7 @@ namespace SOLLEVO._2RCS_Cfg
 
             ImpulsReset_RadioButton.Checked = true;
             LevelReset_RadioButton.Checked = false;
-            Duration_NumericUpDown.Value = 10;
+            Duration_NumericUpDown.Value = 10 * 100;
 
             HighLevelPassivMode_RadioButton.Checked = true;
             LowLevelPassivMode_RadioButton.Checked = false;
