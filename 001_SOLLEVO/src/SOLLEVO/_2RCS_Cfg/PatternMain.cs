@@ -258,7 +258,13 @@ namespace SOLLEVO._2RCS_Cfg
                         result.Add(new List<byte>());
                         //если есть инкапсулированный протокол, заполняем информацию
                         if (codeIncaps[i] == 0)
+                        {
+                            start += 8;
+                            middle += 8;
+                            middleEnd += 8;
+                            end += 8;
                             continue;
+                        }
 
                         b_firstDescriptionIncaps[0] = descriptionRoute[start];
                         b_firstDescriptionIncaps[1] = descriptionRoute[middle];
@@ -266,11 +272,10 @@ namespace SOLLEVO._2RCS_Cfg
                         b_firstDescriptionIncaps[3] = descriptionRoute[end];
                         previousAdress = b_firstDescriptionIncaps.ToList();
                         int firstDescriptionIncaps = BitConverter.ToInt32(b_firstDescriptionIncaps, 0);
-                        // The four offsets advance by one entry only when the entry has an
-                        // encapsulation code. Entries with code 0 are skipped by the continue
-                        // above and do not move the offsets. So entry i is read from the slot
-                        // after the previous non-zero entry, not from slot i. For example, with
-                        // codes {1, 0, 1} the second non-zero entry is read at offsets 11 to 14.
+                        // The four offsets advance by one entry for every entry, including entries
+                        // with code 0, which advance them before the continue above. So entry i is
+                        // read from slot i. For example, with codes {1, 0, 1} the second non-zero
+                        // entry is read at offsets 19 to 22.
                         start += 8;
                         middle += 8;
                         middleEnd += 8;
@@ -658,7 +663,7 @@ namespace SOLLEVO._2RCS_Cfg
                 {
                     bytes[i / 2] = Convert.ToByte(request.Substring(i, 2), 16);
                 }
-                BitArray bit = new BitArray(new byte[] { bytes[10] });
+                BitArray bit = new BitArray(new byte[] { bytes[9] });
                 BitArray newBit = new BitArray(new byte[] { 0 });
 
                 // The low nibble is the baud index plus one, and bits 4 and 5 are the format. A
