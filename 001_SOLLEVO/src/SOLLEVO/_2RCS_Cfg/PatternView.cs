@@ -91,10 +91,9 @@ namespace SOLLEVO._2RCS_Cfg
                         adapter.EU_IPAddressRemote = sysIPAddress1.Text;
                         adapter.EU_TCPPortRemote = (int)eu_port_numericUpDown.Value;
                         adapter.EU_SendSettingsBaud = int.Parse(send_Settings_EU_comboBox.SelectedItem.ToString());
-                        // The format is stored as the selected index in text form ("0", "1", "2"),
-                        // not as the item text. SetControls assigns the stored value back as
-                        // SelectedItem, which matches no item, so the format is not restored.
-                        adapter.EU_SendSettingsFormat = send_Settings_format_combobox.SelectedIndex.ToString();
+                        // The format is stored as the item text ("8N1", "8E1", "8O1"), which
+                        // GetFramesFromAdapter encodes and SetControls selects back.
+                        adapter.EU_SendSettingsFormat = send_Settings_format_combobox.SelectedItem.ToString();
                         adapter.EU_NeedSendSettings = isSendSettings_checkBox.Checked;
                         break;
                     }
