@@ -62,16 +62,16 @@ namespace SOLLEVO._2RCS_Cfg
         /// <returns></returns>
         public bool Open() {
 
+            // A connection left open is closed first, so the open below starts from a closed
+            // state.
+            if (workObject != null && workObject.IsOpen())
+                workObject.Close();
+
             // Every call builds a new connection object from data.channal, so settings changed
             // since the last open take effect. Handlers are attached to that new object.
             getObject();
             workObject.getAnswer += new System.Action<int>(workObject_getAnswer);
             workObject.readyBytes += new System.Action<byte[]>(workObject_readyBytes);
-
-            // A connection left open is closed first, so the open below starts from a closed
-            // state.
-            if (workObject.IsOpen())
-                workObject.Close();
 
             if (workObject.Open())
             {
@@ -422,7 +422,7 @@ namespace SOLLEVO._2RCS_Cfg
                         }
                         // The available count is read again after each batch, so bytes that arrive
                         // while parsing are picked up before the wait moves on.
-                        while (AvailableRead() > 0)
+                        while (copy_answers < countAnswer && AvailableRead() > 0)
                         {
                             int availableTmp = AvailableRead();
                             for (int index = 0; index < availableTmp; index++)
@@ -551,7 +551,11 @@ namespace SOLLEVO._2RCS_Cfg
                 if (answersList.Count == 0 && !begin)
                 {                    
                     data.codeError = 105;
-                }                                        
+                }
+                else if (begin)
+                {
+                    data.codeError = 107;
+                }
             }
            
 
@@ -1076,7 +1080,7 @@ namespace SOLLEVO._2RCS_Cfg
 
                         // CR LF ends a line. The LF is kept in that line, a new list is opened for
                         // the next one, and the line is counted as a complete answer.
-                        if (tmp == 0x0A && listForRead[listForRead.Count - 2] == 0x0D)
+                        if (tmp == 0x0A && listForRead.Count > 1 && listForRead[listForRead.Count - 2] == 0x0D)
                         {
                             lock (thisLock)
                             {
