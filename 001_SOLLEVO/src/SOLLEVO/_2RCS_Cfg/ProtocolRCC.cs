@@ -51,7 +51,7 @@ namespace SOLLEVO._2RCS_Cfg
                dat = new byte[datWithOutlen2.Length + 4 +2];  // данные  + 4 -> пароль + 2 -> длина  
                byte[] pass = new byte[4];
 
-               if (comm != 0xA1 && data.encryptionData)
+               if (comm != 0xA1 && data.encryptionData && data.access)
                {
                    byte[] ss = coder(datWithOutlen2);
                    for (int i = 0; i < ss.Length; i++)
