@@ -20,6 +20,8 @@ namespace SOLLEVO._2RCS_Cfg
         Thread _threadReadingRCC;
         Thread _threadReadingComp;
 
+        private readonly object _portLock = new object();
+
 
         public TimeSet()
         {
@@ -35,23 +37,27 @@ namespace SOLLEVO._2RCS_Cfg
             Cursor c = this.Cursor;
             this.Cursor = Cursors.WaitCursor;
 
-            _writeClass.WriteToPort(1, true, 1);
-
-            if (data.codeError != 0)
+            byte[] p;
+            lock (_portLock)
             {
-                if (data.codeError == 105)
-                    MessageBox.Show("Прибор не отвечает на запрос программы");
-                else
-                    MessageBox.Show(ProtocolRCC.InterpretationError());
+                _writeClass.WriteToPort(1, true, 1);
+
+                if (data.codeError != 0)
+                {
+                    if (data.codeError == 105)
+                        MessageBox.Show("Прибор не отвечает на запрос программы");
+                    else
+                        MessageBox.Show(ProtocolRCC.InterpretationError());
+
+                    this.Cursor = c;
+                    return;
+                }
 
                 this.Cursor = c;
-                return;
+
+                // The reply is six BCD bytes: year since 2000, month, day, hour, minute, second.
+                p = data.resultReadPort;
             }
-
-            this.Cursor = c;
-
-            // The reply is six BCD bytes: year since 2000, month, day, hour, minute, second.
-            byte[] p = data.resultReadPort;
             if (p.Length != 6)
             {
                 MessageBox.Show("Полученые данные некорректны (длина записи не совпадает с ожидаемой)");
@@ -199,18 +205,21 @@ namespace SOLLEVO._2RCS_Cfg
             {
                 try
                 {
-                    _writeClass.WriteToPort(1, true, 1);
-
-                    // When the device reports an error, the message is shown once and polling
-                    // stops for the rest of the dialog.
-                    if (data.codeError != 0)
+                    lock (_portLock)
                     {
-                        MessageBox.Show(ProtocolRCC.InterpretationError());
-                        return;
+                        _writeClass.WriteToPort(1, true, 1);
+
+                        // When the device reports an error, the message is shown once and polling
+                        // stops for the rest of the dialog.
+                        if (data.codeError != 0)
+                        {
+                            MessageBox.Show(ProtocolRCC.InterpretationError());
+                            return;
+                        }
+
+
+                        result = data.resultReadPort;
                     }
-
-
-                    result = data.resultReadPort;
                     // A reply that is not six bytes long also stops polling without any message.
                     if (result.Length != 6) return;
 
