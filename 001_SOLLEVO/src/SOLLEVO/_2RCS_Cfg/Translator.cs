@@ -745,11 +745,11 @@ namespace SOLLEVO._2RCS_Cfg
                         mainDescr.Add(0); // 2
 
                         // Значения в сотнях миллисекунд
-                        byte[] bIntervalMore = System.BitConverter.GetBytes(Convert.ToUInt16(list_settings.Frame_list[i][11 * j + 2]) / 100);
+                        byte[] bIntervalMore = System.BitConverter.GetBytes(Convert.ToInt32(list_settings.Frame_list[i][11 * j + 2]) / 100);
                         Array.Resize<byte>(ref bIntervalMore, 2);
                         mainDescr.AddRange(bIntervalMore); // 3, 4
 
-                        byte[] bWaitingDataTransmit = System.BitConverter.GetBytes(Convert.ToUInt16(list_settings.Frame_list[i][11 * j + 4]) / 100);
+                        byte[] bWaitingDataTransmit = System.BitConverter.GetBytes(Convert.ToInt32(list_settings.Frame_list[i][11 * j + 4]) / 100);
                         Array.Resize<byte>(ref bWaitingDataTransmit, 2);
                         mainDescr.AddRange(bWaitingDataTransmit); // 5, 6
 
