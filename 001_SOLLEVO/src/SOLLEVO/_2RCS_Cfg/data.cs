@@ -162,7 +162,7 @@ namespace SOLLEVO._2RCS_Cfg
                 {
                     // The "\r\n" test means a line counts only once its terminator has arrived, so
                     // a partly received reply is not accepted.
-                    if (answers[index].IndexOf("CREG") > -1 && answers[index].IndexOf("\r\n") > -1)
+                    if (answers[index].IndexOf("+CREG:") > -1 && answers[index].IndexOf("\r\n") > -1)
                     {
                         data.resultReadPort_string = answers[index];
                         data.codeError = 0;//ответ правильный
@@ -180,7 +180,7 @@ namespace SOLLEVO._2RCS_Cfg
             {
                 for (int index = 0; index < answers.Count; index++)
                 {
-                    if (answers[index].IndexOf("+CSQ") > -1 && answers[index].IndexOf("\r\n") > -1)
+                    if (answers[index].IndexOf("+CSQ:") > -1 && answers[index].IndexOf("\r\n") > -1)
                     {
                         data.resultReadPort_string = answers[index];
                         data.codeError = 0;//ответ правильный
@@ -314,7 +314,7 @@ namespace SOLLEVO._2RCS_Cfg
             {
                 for (int index = 0; index < answers.Count; index++)
                 {
-                    if (answers[index].IndexOf("+CEER") > -1 && answers[index].IndexOf("\r\n") > -1)
+                    if (answers[index].IndexOf("+CEER:") > -1 && answers[index].IndexOf("\r\n") > -1)
                     {
                         // The "+CEER" prefix and the line ending are removed so only the reason
                         // text is stored; this also changes the caller's list entry in place.
