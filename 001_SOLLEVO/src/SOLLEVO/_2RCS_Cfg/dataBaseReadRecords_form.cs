@@ -800,11 +800,11 @@ namespace SOLLEVO._2RCS_Cfg
         //конвертирует типы UBIN
         private string convertUbin(byte[] array)
         {
-            // Values are little-endian. Two bytes are read as signed, so 0xFF,0xFF gives -1; three
-            // bytes are zero-extended to four.
+            // Values are little-endian. Two bytes are read as unsigned, so 0xFF,0xFF gives 65535;
+            // three bytes are zero-extended to four.
             if (array.Length == 1) return array[0].ToString();
             else
-                if (array.Length == 2) return BitConverter.ToInt16(array, 0).ToString();
+                if (array.Length == 2) return BitConverter.ToUInt16(array, 0).ToString();
             else
                     if (array.Length == 3)
                     {
@@ -812,7 +812,7 @@ namespace SOLLEVO._2RCS_Cfg
                         return BitConverter.ToInt32(array, 0).ToString();
                     }
                 else
-                        if (array.Length == 4) return BitConverter.ToInt32(array, 0).ToString();
+                        if (array.Length == 4) return BitConverter.ToUInt32(array, 0).ToString();
                 else return "";
         }
 
