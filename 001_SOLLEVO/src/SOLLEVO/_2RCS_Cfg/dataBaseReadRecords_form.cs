@@ -222,7 +222,7 @@ namespace SOLLEVO._2RCS_Cfg
                                             {map.DataBases_List[indexDataBase][6],
                                             map.DataBases_List[indexDataBase][7]}, 0);
 
-            countRecords = (int)BitConverter.ToInt16(new byte[2]
+            countRecords = (int)BitConverter.ToUInt16(new byte[2]
                                             {map.DataBases_List[indexDataBase][8],
                                             map.DataBases_List[indexDataBase][9]}, 0);
 
@@ -263,7 +263,7 @@ namespace SOLLEVO._2RCS_Cfg
                                             map.DataBases_List[indexDataBase][4], 
                                             map.DataBases_List[indexDataBase][5]}, 0);
 
-            currentPosition = (int)BitConverter.ToInt16(new byte[2]
+            currentPosition = (int)BitConverter.ToUInt16(new byte[2]
                                             {masRead[10], masRead[11]}, 0);
 
             label7.Text = "№" + (currentPosition+1);

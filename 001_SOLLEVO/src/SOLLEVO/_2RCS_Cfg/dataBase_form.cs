@@ -471,7 +471,7 @@ namespace SOLLEVO._2RCS_Cfg
             // The stored length also becomes the minimum, so the user cannot set it below the
             // decoded value.
             numericUpDown_addrLen.Value = numericUpDown_addrLen.Minimum = BitConverter.ToInt16(new byte[2] { bList[6], bList[7] }, 0);      //заносим в поле минимум и значение длины записи
-            numericUpDown_rec.Value = BitConverter.ToInt16(new byte[2] { bList[8], bList[9] }, 0);                 //заносим в поле количество записей
+            numericUpDown_rec.Value = BitConverter.ToUInt16(new byte[2] { bList[8], bList[9] }, 0);                 //заносим в поле количество записей
 
             if (!journal)
             {
@@ -1678,7 +1678,7 @@ namespace SOLLEVO._2RCS_Cfg
 
 
                     // Two bytes for the record count. getDB reads this back at offsets 8..9.
-                    byte[] Bbyte4 = BitConverter.GetBytes((short)numericUpDown_rec.Value);//2 байта количество записей в базе данных
+                    byte[] Bbyte4 = BitConverter.GetBytes((ushort)numericUpDown_rec.Value);//2 байта количество записей в базе данных
                     // A count of 0 is still written if the user agrees.
                     if (numericUpDown_rec.Value == 0)                       //если количество записей в базе равно 0 то останавливаем запись предупреждая о возможных проблемах
                     {
