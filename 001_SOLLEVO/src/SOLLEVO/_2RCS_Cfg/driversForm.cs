@@ -221,6 +221,7 @@ namespace SOLLEVO._2RCS_Cfg
                     deviceTree[i].Add(unknownDriver);
             }
 
+            ds.Tables[0].Rows.Clear();
             for (int i = 0; i < deviceTree.Count; i++)
             {
                 List<string> curDriver = deviceTree[i];
