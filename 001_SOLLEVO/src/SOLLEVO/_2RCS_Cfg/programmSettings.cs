@@ -17,6 +17,7 @@ namespace SOLLEVO._2RCS_Cfg
         private System.Windows.Forms.CheckBox old_route_checkBox;
         bool b = data.packetCommand;
         bool ex = data.ExpertMode;
+        bool oldRoute = data.old_route;
         
 
         /// <summary>
@@ -37,6 +38,7 @@ namespace SOLLEVO._2RCS_Cfg
         private void loadForm() 
         {
             old_route_checkBox.Checked = data.old_route;
+            oldRoute = data.old_route;
             b = data.packetCommand;
             ar = Properties.Settings.Default.ar;
             at = Properties.Settings.Default.at;
@@ -72,6 +74,7 @@ namespace SOLLEVO._2RCS_Cfg
         {
             data.packetCommand = b;
             data.ExpertMode = ex;
+            data.old_route = oldRoute;
 
             mainForm a = mainForm.getInstance();
             string s = " (режим эксперта)";
@@ -131,7 +134,7 @@ namespace SOLLEVO._2RCS_Cfg
 
         private void old_route_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            data.old_route = old_route_checkBox.Checked;
+            oldRoute = old_route_checkBox.Checked;
         }
 
         /// <summary>
