@@ -309,9 +309,9 @@ namespace SOLLEVO._2RCS_Cfg
                 if (!fwUpdate.CheckVersionFW(VER))
                 {
                     MessageBox.Show("Ошибка проверки версии ПО. " + ProtocolRCC.InterpretationError());
-                    // Leaving the loader is tried only when codeError is still 2 after
-                    // CheckVersionFW.
-                    if (data.codeError == 2)
+                    // Leaving the loader is tried only when CheckVersionFW reports that the
+                    // device rejected the version.
+                    if (fwUpdate.versionRejected)
                     {
                         if(!fwUpdate.OutOfLoader())
                         {
@@ -803,6 +803,7 @@ namespace SOLLEVO._2RCS_Cfg
             const byte CMD_OUT_LOADER = 137;
 
             WriteClass _writeClass = new WriteClass();
+            public bool versionRejected = false;
             public bool LoadFileFW(string path, ref byte[] fwDump, ref int blockSize, ref byte[] LEN, ref byte[] CS16, ref byte[] CRC16, ref byte[] VER)
             {
                 data.textError = "";
@@ -814,7 +815,17 @@ namespace SOLLEVO._2RCS_Cfg
                     return false;
                 }
 
-                FileStream t = new FileStream(path, System.IO.FileMode.Open);
+                FileStream t;
+                try
+                {
+                    t = new FileStream(path, System.IO.FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                }
+                catch (Exception)
+                {
+                    data.textError = "Файл не существует или нет доступа";
+                    data.codeError = 500;
+                    return false;
+                }
                 fwDump = new byte[(int)t.Length];
                 int uuu = t.Read(fwDump, 0, (int)t.Length);
                 t.Close();
@@ -909,13 +920,14 @@ namespace SOLLEVO._2RCS_Cfg
                 data.textError = "";
 
                 // A device code of 2 here means an unsupported version. It is rewritten to 500
-                // with its own message, so the caller's check for codeError == 2 never sees that
-                // case after this method.
+                // with its own message, and versionRejected records this case for the caller.
+                versionRejected = false;
                 _writeClass.WriteToPort(CMD_FW_HEADER, VER, false, 1, true, true);
                 if (data.codeError != 100)
                 {
                     if (data.codeError == 2)
                     {
+                        versionRejected = true;
                         data.textError = "Данная версия прошивки не поддерживается";
                         data.codeError = 500;
                     }
@@ -979,7 +991,7 @@ namespace SOLLEVO._2RCS_Cfg
                 }
                 else
                 {
-                    progressBarLocal.Invoke(new Action<int>((s) => progressBarLocal.Value = s), numberOfBlock);
+                    progressBarLocal.Invoke(new Action<int>((s) => progressBarLocal.Value = s), Math.Min(numberOfBlock, N + 1));
                 }
                 int p = 24;
                 for (int i = 0; i < N; i++)
