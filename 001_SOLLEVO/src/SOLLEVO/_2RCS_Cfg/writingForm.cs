@@ -14,6 +14,7 @@ namespace SOLLEVO._2RCS_Cfg
         {
             InitializeComponent();
             StartPosition = FormStartPosition.CenterParent;
+            data.writing = false;
             // Must run after InitializeComponent, because the check boxes do not exist before it.
             loadValues();
 
