@@ -171,7 +171,7 @@ namespace SOLLEVO._2RCS_DB
                 case "MSSQL":
                     _ConString += "Server = " + _DataSource;
                     if (_Port != "1433")
-                        _ConString += ":" + _Port;
+                        _ConString += "," + _Port;
                     _ConString += "; Database = " + _InitialCatalog;
                     _ConString += "; User Id = " + _UserID;
                     _ConString += "; Password = " + _Password + ";";
@@ -179,7 +179,7 @@ namespace SOLLEVO._2RCS_DB
                     {
                         _connection = new SqlConnection(_ConString);
                     }
-                    catch (IOException E)
+                    catch (Exception E)
                     {
                         if (E.Source != null)
                             System.Windows.Forms.MessageBox.Show("Параметры подключения или не указаны или указаны неверно. БД вернула ошибку. " + E.Message);
@@ -197,7 +197,7 @@ namespace SOLLEVO._2RCS_DB
                     {
                         _connection = new MySqlConnection(_ConString);
                     }
-                    catch (IOException E)
+                    catch (Exception E)
                     {
                         if (E.Source != null)
                             System.Windows.Forms.MessageBox.Show("Параметры подключения или не указаны или указаны неверно. БД вернула ошибку. " + E.Message);
@@ -213,7 +213,7 @@ namespace SOLLEVO._2RCS_DB
                     {
                         _connection = new OleDbConnection(_ConString);
                     }
-                    catch (IOException E)
+                    catch (Exception E)
                     {
                         if (E.Source != null)
                             System.Windows.Forms.MessageBox.Show("Параметры подключения или не указаны или указаны неверно. БД вернула ошибку. " + E.Message);
@@ -227,7 +227,7 @@ namespace SOLLEVO._2RCS_DB
                 _lds = XpoDefault.GetConnectionProvider(_connection, AutoCreateOption.SchemaOnly);
 
             }
-            catch (IOException E)
+            catch (Exception E)
             {
                 if (E.Source != null)
                     System.Windows.Forms.MessageBox.Show("Попытка подключения к указанной БД вернула ошибку: " + E.Message);
