@@ -56,6 +56,7 @@ namespace SOLLEVO._2RCS_DevDesc
                 fdd.DS_DescDRV.Tables["BASFile"].Rows.Add(row);
                 fdd.DS_DescDRV.Tables["BASFile"].AcceptChanges();
             }
+            sr.Close();
 
         }
 
@@ -237,6 +238,8 @@ namespace SOLLEVO._2RCS_DevDesc
             {
                 foreach (DataRow rowBas in fdd.DS_DescDRV.Tables["BASFile"].Rows)
                 {
+                    if (rowBas["STRRec"].ToString().Length == 0)
+                        continue;
                     IdDev = rowBas["Idx_BD"].ToString();
                     // The parameter name is the text after the first '/'. For "D" records the text
                     // between the first and second '/' is the inner index, and the name is what
@@ -245,7 +248,7 @@ namespace SOLLEVO._2RCS_DevDesc
                     if (rowBas["STRRec"].ToString().Substring(0, 1) == "D")
                     {
                         IdxDev = rowBas["STRRec"].ToString().Substring(rowBas["STRRec"].ToString().IndexOf("/") + 1);
-                        IdxDev = IdxDev.Substring(1, rowBas["STRRec"].ToString().IndexOf("/") - 1);
+                        IdxDev = ushort.Parse(IdxDev.Substring(0, IdxDev.IndexOf("/"))).ToString();
                         name = name.Substring(name.IndexOf("/") + 1);
                     }
                     else
