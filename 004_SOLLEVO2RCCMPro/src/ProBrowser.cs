@@ -82,10 +82,11 @@ namespace SOLLEVO._2RCC_MPro
         //================================================================================
         private void Progrid_DoubleClick(object sender, EventArgs e)
         {
-            // The focused project is not checked for null here, so this handler needs a focused
-            // project card. It is also used by the "edit name/note" menu item.
+            // The handler does nothing when no project card is focused. It is also used by the
+            // "edit name/note" menu item.
             object _id = ProView.GetRowCellValue(ProView.FocusedRowHandle, ProView.Columns["Id"]);
             Projects ppr = (Projects)c_Projects.Lookup(_id);
+            if (ppr == null) return;
             F_ProEdit fe = new F_ProEdit();
             fe.ProName.Text = ppr.Name;
             fe.ProDesc.Text = ppr.Prim;
@@ -176,6 +177,7 @@ namespace SOLLEVO._2RCC_MPro
         {
             object _id = ProView.GetRowCellValue(ProView.FocusedRowHandle, ProView.Columns["Id"]);
             Projects pt = (Projects)c_Projects.Lookup(_id);
+            if (pt == null) return;
             if (MessageBox.Show("Удалить выбранный проект <" + pt.Name + ">?", "Удаление проекта", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Before the project is deleted, links that point into its registrars are cleared
@@ -227,6 +229,7 @@ namespace SOLLEVO._2RCC_MPro
         {
             object _id = VersView.GetRowCellValue(VersView.FocusedRowHandle, VersView.Columns["Id"]);
             Proj_Versions pv = (Proj_Versions)c_Vers.Lookup(_id);
+            if (pv == null) return;
             // Any status other than 1 counts as read-only. The user may still open the version
             // after confirming.
             if (pv.Status.Id != 1)
@@ -293,9 +296,10 @@ namespace SOLLEVO._2RCC_MPro
                         node.Nodes.Add(node3);
                     }
                 }
-                // Preselects the focused registrar on the left. pr is null if no registrar card is
-                // focused, and this line then throws.
-                rr.T_Left.SelectedNode = rr.T_Left.Nodes["P_" + pr.Id_ProjVers.Id_Proj.Id.ToString()].Nodes["V_" + pr.Id_ProjVers.Id.ToString()].Nodes["R_" + pr.Id.ToString()];
+                // Preselects the focused registrar on the left when a registrar card is
+                // focused.
+                if (pr != null)
+                    rr.T_Left.SelectedNode = rr.T_Left.Nodes["P_" + pr.Id_ProjVers.Id_Proj.Id.ToString()].Nodes["V_" + pr.Id_ProjVers.Id.ToString()].Nodes["R_" + pr.Id.ToString()];
                 rr.T_Right.SelectedNode = rr.T_Right.Nodes[0];
                 rr.ShowDialog();
             }
@@ -387,6 +391,7 @@ namespace SOLLEVO._2RCC_MPro
         {
             object _id = VersView.GetRowCellValue(VersView.FocusedRowHandle, VersView.Columns["Id"]);
             Proj_Versions pv = (Proj_Versions)c_Vers.Lookup(_id);
+            if (pv == null) return;
             // Status 2 is archived. A version with no registrars cannot be archived.
             if (pv.Status.Id == 2)
             {
@@ -457,9 +462,10 @@ namespace SOLLEVO._2RCC_MPro
         private void m_DelVers_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Удалить текущую версию?", "Удаление версии проекта", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
-            // The confirmation comes before the lookup, and vers is not checked for null.
+            // The confirmation comes before the lookup; nothing is deleted if no version is focused.
             object _id = VersView.GetRowCellValue(VersView.FocusedRowHandle, VersView.Columns["Id"]);
             Proj_Versions vers = (Proj_Versions)c_Vers.Lookup(_id);
+            if (vers == null) return;
             XPCollection regs = dbc.Get_Collection(typeof(Regs), "Id_ProjVers", vers.Id.ToString());
             foreach (Regs pr in regs)
             {
@@ -500,6 +506,7 @@ namespace SOLLEVO._2RCC_MPro
         {
         object _id=VersView.GetRowCellValue(VersView.FocusedRowHandle,VersView.Columns["Id"]);
         Proj_Versions pv = (Proj_Versions)c_Vers.Lookup(_id);
+        if (pv == null) return;
         F_VersEdit fe = new F_VersEdit();
         fe.memoEdit1.Text = pv.Prim;
         fe.ShowDialog();
