@@ -115,7 +115,10 @@ namespace SOLLEVO.Tests
         {
             DBMClass dbc;
             F_SetConfig f = Open(out dbc);
-            Click(f, "b_BDAdd_Click"); // a base whose header fields the object can take
+            Click(f, "b_BDAdd_Click"); // a base whose header fields the object can take,
+            Click(f, "b_BDAdd_Click"); // its number (2) other than its place (1): base 1 deleted
+            F<DevExpress.XtraGrid.Views.Base.ColumnView>(f, "G_DBList_View").FocusedRowHandle = 1;
+            Ui.Run(() => Click(f, "b_BDDel_Click"), Ui.Click("Yes"));
             Nav(f, "nav_MEK104_LinkClicked");
             F<CheckBox>(f, "ch_P104").Checked = true;
             f = new F_SetConfig(dbc, (ushort)F<Regs>(f, "DefRegRecord").Id, ""); // the editor lists the new header only when opened again
@@ -125,6 +128,9 @@ namespace SOLLEVO.Tests
             Nav(f, "nav_MEK104_LinkClicked");
             Click(f, "b_Add104OI_Click");
             Assert.Equal(1, F<DevExpress.Xpo.XPCollection>(f, "T_P104_OInf").Count);
+            Click(f, "pan_OI104Detail_Leave"); // the new object's details left as they are: it stays unbound
+            P104_OInf oi = F<DevExpress.Xpo.XPCollection>(f, "T_P104_OInf").Cast<P104_OInf>().Single();
+            Assert.Equal(new[] { 0, 0 }, new[] { (int)oi.P1, (int)oi.P2 });
             // the object's value picked in DB_Select (mode 104): a field of the base's header
             IEnumerable<TreeNode> all(TreeNodeCollection n) => n.Cast<TreeNode>().SelectMany(x => new[] { x }.Concat(all(x.Nodes)));
             Ui.Run(() => Click(f, "b_SelectBD_Click"), w =>
@@ -134,6 +140,9 @@ namespace SOLLEVO.Tests
                 Ui.Click("Выбрать")(w);
             });
             Assert.Equal(new object[] { "Head", "3" }, new object[] { F<Control>(f, "OI_Offset").Tag, F<Control>(f, "OI_Offset").Text });
+            string shown = null; // opened again, the selector stands on the field picked
+            Ui.Run(() => Click(f, "b_SelectBD_Click"), w => { TreeNode n = F<TreeView>(w, "SelectTree").SelectedNode; shown = n?.Name + " " + n?.Tag; w.Close(); });
+            Assert.Equal("ZF3 " + F<Control>(f, "OI_IndBD").Tag + "|3/1_2", shown); // the base's Id|offset
             Nav(f, "navBarItem9_LinkClicked"); // the ModBus page counts the header's memory before any compile
             Assert.Equal("", F<DevExpress.Xpo.XPCollection>(f, "T_P104Head").Cast<P104Head>().Single().BString);
         }
@@ -187,7 +196,7 @@ namespace SOLLEVO.Tests
             {
                 var dev = new Devices(d._MainSession) { Id = d.Get_MaxId(typeof(Devices)) + 1, Name = "Dev" };
                 new F_Parameters(d._MainSession) { Id = d.Get_MaxId(typeof(F_Parameters)) + 1, Val = "4660",
-                    Id_F = new F_devices(d._MainSession) { Id = d.Get_MaxId(typeof(F_devices)) + 1, Reg_Id = r, D_Id = dev, NChanel = 1, Idx = 1, FName = "F" },
+                    Id_F = new F_devices(d._MainSession) { Id = d.Get_MaxId(typeof(F_devices)) + 1, Reg_Id = r, D_Id = dev, NChanel = 1, Idx = 1, FName = "F", Speed = 9600, Format = "8N" },
                     ID_Par = new Params(d._MainSession) { Id = d.Get_MaxId(typeof(Params)) + 1, Id_Dev = dev, Len = 4, Obj_Vol = 1, Name = "B", TypePar = (ParamType)d.Get_Collection(typeof(ParamType)).Lookup(3) } };
             });
             Click(f, "b_BDAdd_Click");
@@ -199,7 +208,17 @@ namespace SOLLEVO.Tests
                 t.SelectedNode = t.Nodes.Cast<TreeNode>().First(x => (string)x.Tag == "1234");
                 Ui.Click("Выбрать")(w);
             });
-            Assert.Equal("4660", F<Control>(f, "t_NBD_Cell").Tag);
+            Assert.Equal(new object[] { "4660", "4660" }, new object[] { F<Control>(f, "t_NBD_Cell").Tag, F<Control>(f, "t_NBD_Cell").Text });
+            Assert.Empty(Ui.Run(() => Click(f, "b_Cell_OK_Click"))); // saved as a cell by address, listed so when the page is built anew, compiled as address | 0x80000000
+            MB_Cell c = F<DevExpress.Xpo.XPCollection>(f, "T_MB_Cell").Cast<MB_Cell>().Single();
+            Assert.Equal(new object[] { 1, "4660" }, new object[] { c.CType, c.Atr1 });
+            Nav(f, "navBarItem9_LinkClicked");
+            Assert.Contains("адрес 4660", F<TreeView>(f, "MB_tree").Nodes["Root_Cell"].Nodes[0].Text);
+            Nav(f, "navBarItem5_LinkClicked"); // the empty base (whose record the compile refuses) deleted: the cell needs none
+            F<DevExpress.XtraGrid.Views.Base.ColumnView>(f, "G_DBList_View").FocusedRowHandle = 1;
+            Ui.Run(() => Click(f, "b_BDDel_Click"), Ui.Click("Yes"));
+            Compile(f);
+            Assert.StartsWith("34120080", F<DevExpress.Xpo.XPCollection>(f, "T_MB_Cell").Cast<MB_Cell>().Single().BString); // then the bit number
         }
 
         [Fact]
@@ -208,11 +227,36 @@ namespace SOLLEVO.Tests
             DBMClass dbc;
             F_SetConfig f = Open(out dbc);
             Nav(f, "navBarItem8_LinkClicked");
+            Assert.Empty(Ui.Run(() => { Click(f, "b_DelTablTime_Click"); Click(f, "b_DelTORow_Click"); })); // nothing to delete yet: nothing asked
             Ui.Run(() => Click(f, "b_AddTablTime_Click"), Ui.Click("OK"));
             foreach (string n in new[] { "2", "1" })
                 Ui.Run(() => Click(f, "b_AddTORow_Click"), w => { ((InputBox)w).RezultValue.Text = n; Ui.Click("Ok")(w); });
             TimeTable t = F<DevExpress.Xpo.XPCollection>(f, "T_TimeTable").Cast<TimeTable>().Single();
             Assert.Equal(new[] { 1, 2, 3 }, F<DevExpress.Xpo.XPCollection>(f, "T_TT_Rows").Cast<TT_Rows>().Where(r => r.Id_TT == t).Select(r => r.Idx));
+        }
+
+        /// <summary>A base linked to the 65th logical device compiles: its mask of devices takes a ninth byte.</summary>
+        [Fact]
+        public void Compile_BaseOfThe65thLogicalDevice()
+        {
+            DBMClass dbc;
+            L_Devices last = null;
+            F_SetConfig f = Open(out dbc, (d, r) =>
+            {
+                var s = d._MainSession;
+                int id = d.Get_MaxId(typeof(Devices)) + 1, l = d.Get_MaxId(typeof(L_Devices)) + 1;
+                var dev = new Devices(s) { Id = id, Name = "Dev" + id };
+                var ld = new LDevices(s) { Id = d.Get_MaxId(typeof(LDevices)) + 1, Id_Dev = dev, Name = "LD" };
+                var fd = new F_devices(s) { Id = d.Get_MaxId(typeof(F_devices)) + 1, Reg_Id = r, D_Id = dev, NChanel = 1, Idx = 1, FName = "F", Speed = 9600, Format = "8N" };
+                for (int i = 0; i < 65; i++)
+                    last = new L_Devices(s) { Id = l + i, Id_F = fd, L_Id = ld, Reg_Id = r, Idx = i + 1, SIdx = i };
+            });
+            Click(f, "b_BDAdd_Click");
+            new DB_In_LogDev(dbc._MainSession) { Id = dbc.Get_MaxId(typeof(DB_In_LogDev)) + 1, Id_DB = F<DevExpress.Xpo.XPCollection>(f, "T_DB").Cast<DB>().Last(), Id_LD = last, Reg_Id = F<Regs>(f, "DefRegRecord") };
+            dbc.Commit();
+            F<DevExpress.XtraGrid.Views.Base.ColumnView>(f, "G_DBList_View").FocusedRowHandle = 1;
+            Click(f, "G_DBList_Click"); // the base shown: its record length follows its devices
+            Compile(f);
         }
 
         /// <summary>The auto-test description goes into the map at the address the main table gives, as its 7 bytes and their CRC8.</summary>
