@@ -79,6 +79,10 @@ namespace SOLLEVO.Tests
             var seen = Ui.Run(() => ok = dbc.Connect2DB());
             Assert.False(ok);
             Assert.Equal(new[] { "Подключение к БД: Подключиться к БД " + dbc._InitialCatalog + " не удалось" }, seen);
+            ok = true;
+            seen = Ui.Run(() => ok = new DBMClass { _Port = "33o6" }.Connect2DB()); // a malformed setting
+            Assert.False(ok);
+            Assert.StartsWith(": Параметры подключения или не указаны или указаны неверно.", seen.Single());
         }
 
         [Fact]

@@ -287,6 +287,11 @@ namespace SOLLEVO.Tests
                 new[] { "Id", "Id_LD", "Name", "Id_Type", "Len", "Rcx_Len", "Rcx_offset", "Rcx_Type" }.Select(c => ds.Tables["LParams"].Rows[0][c]));
             Assert.Equal("Объем Архив", string.Join(" ", ds.Tables["LParams"].Rows.Cast<DataRow>().Skip(1).Select(r => r["Name"])));
             Assert.Equal(4, ds.Tables["DopSubValue"].Rows.Count);
+            // a second file goes onto the current device after a "Yes"; a two-digit inner index of a "D" record is read whole
+            File.WriteAllLines(bas, new[] { line("D2/12/Архив", "2", "0", "42") });
+            Ui.Run(() => Click("m_ImportRCX"), d => d.BeginInvoke((Action)(() => { F<Button>(d, "b_OpenFile").PerformClick(); F<Button>(d, "b_Run").PerformClick(); })),
+                FileName(bas, "Open"), Ui.Click("Yes"));
+            Assert.Equal(new object[] { 65535, "Архивная база №2 (12)", (ushort)12 }, new[] { "Id_Dev", "Name", "Rcx_IdxDev" }.Select(c => T("LDevices").Rows[2][c]));
         }
     
         [Fact]

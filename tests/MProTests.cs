@@ -236,6 +236,8 @@ namespace SOLLEVO.Tests
             Ui.Run(() => Menu(b, "m_DelVers"), Yes);
             Assert.Null(Fresh<Proj_Versions>(v.Id));
             Assert.Equal(0, F<ColumnView>(b, "VersView").RowCount);
+            Ui.Run(() => Menu(b, "m_DelVers"), Yes); // now the project has no version: nothing to delete
+            Assert.NotNull(Fresh<Projects>(v.Id_Proj.Id));
             b.Close();
         }
 
