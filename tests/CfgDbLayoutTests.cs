@@ -51,6 +51,7 @@ namespace SOLLEVO.Tests
         [Fact]
         public void LayoutEditorOkWritesTheDatabasesOfTheMap()
         {
+            Dbs = new List<List<byte>> { new List<byte> { 3, 2, 0, 0, 0, 0, 8, 0, 0x40, 0x9C, 6 } }; // the journal, of 40000 records (past 32767)
             using (var f = new dataBase_form())
             {
                 f.Show(); Application.DoEvents();
@@ -61,6 +62,7 @@ namespace SOLLEVO.Tests
             }
             Assert.Equal(2, Dbs.Count);
             Assert.Equal(3, Dbs[0][0] & 15); // the journal
+            Assert.Equal(new byte[] { 0x40, 0x9C }, Dbs[0].Skip(8).Take(2)); // its count kept
             List<byte> db = Dbs[1];
             Assert.Equal(1, db[0] & 15); // periodic
             Assert.Equal(1, db[19]); // logical device 0 in the mask
@@ -69,9 +71,9 @@ namespace SOLLEVO.Tests
         [Fact]
         public void RecordMadeByTheDeviceIsShownWithTheBasesState()
         {
-            // Base 1: periodic, RAM, channel 0, from 0x1000, 11-byte records (6-byte time, status, mask, value, CRC), 3 of them.
+            // Base 1: periodic, RAM, channel 0, from 0x1000, 11-byte records (6-byte time, status, mask, value, CRC), 40000 of them.
             Dbs = new List<List<byte>> { new List<byte> { 3, 2, 0, 0, 0, 0, 8, 0, 1, 0, 6 },
-                new List<byte> { 1, 2, 0, 0x10, 0, 0, 11, 0, 3, 0, 6, 1, 3, 1, 0, 0, 0, 0, 0, 1 } };
+                new List<byte> { 1, 2, 0, 0x10, 0, 0, 11, 0, 0x40, 0x9C, 6, 1, 3, 1, 0, 0, 0, 0, 0, 1 } };
             string eeprom = Path.GetTempFileName();
             File.WriteAllBytes(eeprom, (byte[])map.GetType().GetMethod("CreateConfig").Invoke(map, null)); // the configuration the device holds
             Device.Start(eeprom);
@@ -79,14 +81,20 @@ namespace SOLLEVO.Tests
             Assert.Empty(Ui.Run(() => // "create record" twice on base 1, then its records are shown
             {
                 for (int i = 0; i < 2; i++) CfgDeviceTests.Send(0x62, new byte[] { 0, 0, 2 });
+                CfgDeviceTests.Send(0x22, new byte[] { 0, 0x10, 0, 0, 11, 0 }); // record 1 gets the value FF FF
+                byte[] r = data.resultReadPort.Take(8).Concat(new byte[] { 0xFF, 0xFF }).ToArray();
+                r = r.Concat(new[] { (byte)Cfg.GetType("SOLLEVO._2RCS_Cfg.mainForm").GetMethod("CRC8_dallas").Invoke(null, new object[] { r }) }).ToArray();
+                CfgDeviceTests.Send(0x3D, new byte[] { 0, 0x10, 0, 0 }.Concat(r).ToArray());
                 f = new dataBaseReadRecords_form(1);
             }));
             using (f)
             {
-                Assert.Equal(new[] { "База №2 (Периодическая)", "3", "№2" }, new[] { "label2", "label3", "label7" }.Select(l => F<Label>(f, l).Text));
+                Assert.Equal(new[] { "База №2 (Периодическая)", "40000", "№2" }, new[] { "label2", "label3", "label7" }.Select(l => F<Label>(f, l).Text));
                 Assert.EndsWith(DateTime.Now.ToString("dd.MM.yyyy"), F<Label>(f, "label9").Text);
                 DataGridViewRow row = F<DataGridView>(f, "dataGridView1").Rows[0];
                 Assert.Equal(new object[] { "P", "0" }, new[] { row.Cells[0].Value, row.Cells[1].Value }); // no field device behind the stand-in
+                F<NumericUpDown>(f, "numberOfRecord_numericUpDown").Value = 1;
+                Assert.Equal("65535", F<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value);
             }
         }
     }

@@ -125,6 +125,17 @@ namespace SOLLEVO.Tests
             Assert.Contains(seen, s => s.Contains("Обновление ПО успешно завершено!"));
             Send(0x0A, null);
             Assert.Equal("RCC 2.0", Encoding.ASCII.GetString(data.resultReadPort));
+            // resumed from block 10 of the 7: nothing left to write, the device (out of its loader) refuses the end
+            u = new updateForm();
+            seen = Ui.Run(() => u.ShowDialog(), f =>
+            {
+                u.GetType().GetField("pathFW", Any).SetValue(u, file);
+                Get<TextBox>(u, "key_textBox").Text = "01020304";
+                Get<RadioButton>(u, "blockFW_radioButton").Checked = true;
+                Get<NumericUpDown>(u, "block_numericUpDown").Value = 10;
+                Get<Button>(u, "fwMain_button").PerformClick();
+            }, m => { Ok[0](m); new System.Threading.Thread(() => { Get<System.Threading.Thread>(u, "thReadfw").Join(); u.BeginInvoke(new Action(u.Close)); }).Start(); });
+            Assert.Contains(seen, s => s.Contains("Не удалось произвести завершение процесса обновления ПО"));
         }
 
         [Fact]
@@ -139,6 +150,8 @@ namespace SOLLEVO.Tests
             Assert.Equal(2, rows.Count - (Get<DataGridView>(d, "dataGridView1").AllowUserToAddRows ? 1 : 0));
             Assert.Equal("Драйвер регистратора RCX", rows[0].Cells[1].Value);
             Assert.Equal("Драйвер Б", rows[1].Cells[1].Value);
+            Ui.Run(() => Call(d, "read_button_Click"), Ok); // read again: the same two, not four
+            Assert.Equal(2, Get<System.Data.DataSet>(d, "ds").Tables[0].Rows.Count);
         }
 
         /// <summary>makeCommand's frame read back by controlAnswer: 1B escaping, CRC16, the error byte.</summary>

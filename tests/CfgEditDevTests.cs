@@ -90,6 +90,36 @@ namespace SOLLEVO.Tests
         }
 
         [Fact]
+        public void BitFieldParameterIsSavedFromEitherTree()
+        {
+            F_SetConfig f = Open();
+            // the device's parameter made a bit field (type 7) of two one-bit flags
+            var p = (Params)dbc.Get_Collection(typeof(Params)).Lookup(dev);
+            p.TypePar = (ParamType)dbc.Get_Collection(typeof(ParamType)).Lookup(7) ?? new ParamType(dbc._MainSession) { id_type = 7, EnName = "Bits" };
+            p.SubParamsCollection.Single().Bit_E = 0;
+            // ids above those imports give (a device's own id, or down from 65536 for an RCX)
+            var s1 = new SubParams(dbc._MainSession) { Id = Math.Max(dbc.Get_MaxId(typeof(SubParams)), 65536) + 1, Id_P = p, Name = "Бит 1", ValCount = 1, Bit_B = 1, Bit_E = 1 };
+            new SubValue(dbc._MainSession) { Id = Math.Max(dbc.Get_MaxId(typeof(SubValue)), 65536) + 1, Id_SP = s1, SValue = "2" };
+            dbc.Commit();
+            TreeView t = f.TreeMap;
+            t.SelectedNode = t.Nodes["C_1"];
+            Ui.Run(() => Call(f, "b_AddDev_Click"), Pick(d => ((Devices)d).Id == dev));
+            TreeNode fd = t.SelectedNode;
+            int id = int.Parse(fd.Name.Substring(2));
+            Func<CheckBox> bit1 = () => (CheckBox)F<System.Collections.Generic.Dictionary<string, Control>>(f, "dic_contrl")["CB" + s1.Id];
+            f.Activate(); bit1().Focus(); bit1().Checked = true; t.Focus();
+            Assert.Equal("2", Fresh<F_devices>(id).F_Parameterss.Single().Val);
+            // picked in the tree by reference point while the device tree shows channel 2: it stays on channel 1
+            t.SelectedNode = t.Nodes["C_2"];
+            F<DevExpress.XtraTab.XtraTabControl>(f, "xControl_Trees").SelectedTabPage = F<DevExpress.XtraTab.XtraTabPage>(f, "xPage_RP");
+            TreeView rp = F<TreeView>(f, "tree_RP");
+            rp.SelectedNode = rp.Nodes.Find(fd.Name, true).Single();
+            bit1().Focus(); rp.Focus();
+            Assert.Equal(1, Fresh<F_devices>(id).NChanel);
+            f.Close();
+        }
+
+        [Fact]
         public void RouteIsAddedAndDeleted()
         {
             F_SetConfig f = Open();
