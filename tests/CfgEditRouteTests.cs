@@ -39,6 +39,15 @@ namespace SOLLEVO.Tests
             t.SelectedNode = t.Nodes["C_2"];
             Assert.Equal(saved, Fresh<Routes>(int.Parse(m.Name.Substring(2))).BString);
             t.SelectedNode = m;
+            // the EU pattern sends its settings as 8E1: saved and shown again as 8E1
+            Func<PatternView> pv = () => { l.SetFocusedNode(l.Nodes[0]); l.SetFocusedNode(l.Nodes[0].Nodes[0]); return F<PatternView>(f, "_patternView"); };
+            PatternView eu = pv();
+            F<CheckBox>(eu, "isSendSettings_checkBox").Checked = true;
+            F<ComboBox>(eu, "send_Settings_format_combobox").SelectedItem = "8E1";
+            t.SelectedNode = t.Nodes["C_2"];
+            t.SelectedNode = m;
+            Assert.Equal("8E1", F<ComboBox>(pv(), "send_Settings_format_combobox").SelectedItem);
+            Assert.Equal(0x20, Convert.ToByte(((PatternSave)l.Nodes[0].Nodes[0].Tag).frames[1][8].Substring(18, 2), 16) & 0x70); // byte 9 of the settings request
             l.SetFocusedNode(l.Nodes[0].Nodes[1]);
             Call(f, "RemoveIncapsButton_Click");
             l.SetFocusedNode(l.Nodes[0].Nodes[0]);
@@ -103,11 +112,26 @@ namespace SOLLEVO.Tests
                 Call(d, "удалитьToolStripMenuItem_Click");
                 Call(d, "addVariant_button_Click");
                 Call(d, "patterns_button_Click");
-                Call(d, "ok_button_Click");
+                // the new variant's open frame: time-out and pause above 65535 ms, a limiter with hex letters
+                foreach (var (c, s) in new[] { (3, "70000"), (5, "70000"), (7, "0D") })
+                {
+                    Call(v, "StartCellEdit", v.Items[1], c);
+                    v.Controls[0].Text = s; // the new editor is brought to the front
+                    Call(v, "ProcessCmdKey", new Message(), Keys.Enter);
+                }
+                try { Call(d, "ok_button_Click"); } finally { d.Close(); } // a failed save must not leave the dialog open
             }), Later(Ui.Click("ОК")));
             Assert.Equal(new[] { new[] { "Вариант 1" }.Concat(EuAndMercury).ToArray(), new[] { "Вариант 2", EuAndMercury[0] } }, Shown(l));
             Assert.Equal("5000", ((PatternSave)l.Nodes[0].Nodes[0].Tag).frames[0][2]);
             Assert.True(Fresh<Routes>(int.Parse(m.Name.Substring(2))).HasFrames);
+            string[] back = null;
+            Ui.Run(() => Call(f, "ShowFramesButton_Click"), Later(d =>
+            {
+                F<TabControl>(d, "tabControl1").SelectedIndex = 1;
+                back = new[] { 3, 5, 7 }.Select(c => F<ListView>(d, "dataTreeListView1").Items[1].SubItems[c].Text).ToArray();
+                d.Close();
+            }));
+            Assert.Equal(new[] { "70000", "70000", "0D" }, back);
             f.Close();
         }
 
@@ -142,6 +166,8 @@ namespace SOLLEVO.Tests
         {
             F_SetConfig f = Open();
             string sent = null;
+            string[] back = null;
+            int[] marks = null;
             Ui.Run(() => Call(f, "navBarItem11_LinkClicked", null, null), Later(r =>
             {
                 Call(r, "b_Add_Click");
@@ -159,9 +185,38 @@ namespace SOLLEVO.Tests
                 Call(v, "StartCellEdit", v.Items[2], 9);
                 v.Controls[v.Controls.Count - 1].Text = "0102";
                 Call(v, "ProcessCmdKey", new Message(), Keys.Enter); // Enter ends the edit
+                // time-out and pause above 65535 ms, a limiter with hex letters
+                foreach (var (c, s) in new[] { (3, "70000"), (5, "70000"), (7, "0A") })
+                {
+                    Call(v, "StartCellEdit", v.Items[2], c);
+                    v.Controls[0].Text = s; // the new editor is brought to the front
+                    Call(v, "ProcessCmdKey", new Message(), Keys.Enter);
+                }
                 Call(d, "ok_button_Click");
-            }), Later(d => { sent = F<ListView>(d, "dataTreeListView1").Items[2].SubItems[9].Text; d.Close(); }));
+            }), Later(d =>
+            {
+                var v = F<ListView>(d, "dataTreeListView1");
+                sent = v.Items[2].SubItems[9].Text;
+                back = new[] { 3, 5, 7 }.Select(c => v.Items[2].SubItems[c].Text).ToArray();
+                // 2 connect and 3 send frames, the cycle on the send frames (2, 3, 4); the first connect frame dropped
+                // above frame "4" (the 2nd send frame) lands before it: only the start mark lies before the drop point
+                Action<int, string> at = (row, item) => { v.GetType().GetProperty("SelectedIndex").SetValue(v, row); Call(d, item); };
+                at(1, "добавитьToolStripMenuItem_Click");
+                at(1, "добавитьToolStripMenuItem_Click");
+                at(0, "добавитьToolStripMenuItem_Click");
+                at(0, "добавитьToolStripMenuItem_Click");
+                at(4, "началоЦикла_ToolStripMenuItem_Click");
+                at(5, "фреймПередачи_ToolStripMenuItem_Click");
+                at(6, "конецЦикла_ToolStripMenuItem_Click");
+                object io = F<object>(d, "io");
+                Func<int, object> node = r => ((BrightIdeasSoftware.OLVListItem)v.Items[r]).RowObject;
+                Call(io, "dragAndDrop", node(1), node(5), "AboveItem", 5);
+                marks = (int[])io.GetType().GetMethod("betaTest").Invoke(io, null);
+                d.Close();
+            }));
             Assert.Equal("0102", sent);
+            Assert.Equal(new[] { "70000", "70000", "0A" }, back);
+            Assert.Equal(new[] { 1, 3, 4 }, marks);
             f.Close();
         }
 
