@@ -256,7 +256,7 @@ namespace SOLLEVO._2RCS_Cfg
                             // The admin password bytes are reversed before coding, so the hex text
                             // "01020304" becomes bytes 04 03 02 01.
                             Array.Reverse(_passwL1);
-                            byte[] _encrypt = LogicСlass.coder(_passwL1, BitConverter.GetBytes(Convert.ToUInt32(855417092)));
+                            byte[] _encrypt = LogicClass.coder(_passwL1, BitConverter.GetBytes(Convert.ToUInt32(855417092)));
                             string _val = System.BitConverter.ToUInt32(_encrypt, 0).ToString();
                         }
                     

@@ -710,9 +710,9 @@ namespace SOLLEVO._2RCS_Cfg
             // The pattern view's change events are wired once here. TreeList1_FocusedNodeChanged
             // unwires and rewires them around every refill.
             _routeInside.createTreeEvent += RouteInside_createTreeEvent;
-            _patternView.Сhange_Routes_Event += Change_Routes_Event;
-            _patternView.Сhange_Incaps_Event += Change_Incaps_Event;
-            _patternView.Сhange_ReOpenRoute_Event += Change_ReOpenRoute_Event;
+            _patternView.Change_Routes_Event += Change_Routes_Event;
+            _patternView.Change_Incaps_Event += Change_Incaps_Event;
+            _patternView.Change_ReOpenRoute_Event += Change_ReOpenRoute_Event;
         }
 
 
@@ -805,9 +805,9 @@ namespace SOLLEVO._2RCS_Cfg
             // All three handlers are unsubscribed while the view is filled from the pattern, so
             // filling it does not write back into the node being shown. They are resubscribed at
             // the end of the method, even though some cases unsubscribe again.
-            _patternView.Сhange_Incaps_Event-=Change_Incaps_Event;
-            _patternView.Сhange_Routes_Event-=Change_Routes_Event;
-            _patternView.Сhange_ReOpenRoute_Event-=Change_ReOpenRoute_Event;
+            _patternView.Change_Incaps_Event-=Change_Incaps_Event;
+            _patternView.Change_Routes_Event-=Change_Routes_Event;
+            _patternView.Change_ReOpenRoute_Event-=Change_ReOpenRoute_Event;
             switch (pattern.type)
             {
                 case TypeNode.incaps:
@@ -820,7 +820,7 @@ namespace SOLLEVO._2RCS_Cfg
                     AddIncapsButton.Enabled = false;
                     RemoveIncapsButton.Enabled = true;
                     
-                    _patternView.Сhange_Incaps_Event -= Change_Incaps_Event;
+                    _patternView.Change_Incaps_Event -= Change_Incaps_Event;
                     p.FillIncapsField(pattern.incapsBlock, pattern.codeIncaps, _patternView); 
                     // identificationLocal[0][1] selects the tab page, so it must be present for
                     // incaps and route nodes.
@@ -851,7 +851,7 @@ namespace SOLLEVO._2RCS_Cfg
                     AddIncapsButton.Enabled = !TheIncapsExists;
                     RemoveIncapsButton.Enabled = TheIncapsExists;
 
-                    _patternView.Сhange_Routes_Event -= Change_Routes_Event;
+                    _patternView.Change_Routes_Event -= Change_Routes_Event;
                     p.FillXtratab(pattern.identificationLocal[0][1], pattern.frames, _patternView); 
                     xtra.SelectedTabPageIndex = pattern.identificationLocal[0][1];
                     // The shared tab control is added to the panel only once. A later add would
@@ -860,7 +860,7 @@ namespace SOLLEVO._2RCS_Cfg
                         panel12.Controls.Add(xtra);
                     break;
                 case TypeNode.variant:
-                   _patternView.Сhange_ReOpenRoute_Event -= Change_ReOpenRoute_Event;
+                   _patternView.Change_ReOpenRoute_Event -= Change_ReOpenRoute_Event;
                     AddVariantButton.Enabled = true;
                     RemoveVariantButton.Enabled = treeList_SomeRoute.Nodes.Count > 1;
 
@@ -890,9 +890,9 @@ namespace SOLLEVO._2RCS_Cfg
                     RemoveIncapsButton.Enabled = TheIncapsExists2;
                     break;
             }
-            _patternView.Сhange_Routes_Event += Change_Routes_Event;
-            _patternView.Сhange_Incaps_Event += Change_Incaps_Event;
-            _patternView.Сhange_ReOpenRoute_Event += Change_ReOpenRoute_Event;
+            _patternView.Change_Routes_Event += Change_Routes_Event;
+            _patternView.Change_Incaps_Event += Change_Incaps_Event;
+            _patternView.Change_ReOpenRoute_Event += Change_ReOpenRoute_Event;
         }
 
         private bool IsExistIncaps(DevExpress.XtraTreeList.Nodes.TreeListNode _focusedNode)

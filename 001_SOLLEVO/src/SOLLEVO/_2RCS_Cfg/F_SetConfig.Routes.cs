@@ -64,7 +64,7 @@ namespace SOLLEVO._2RCS_Cfg
             // The old view's handler is unhooked before _patternView is replaced. After a cancel
             // it is hooked again on the old view, and after success it is hooked on the new one,
             // so only one view is ever subscribed.
-            _patternView.Сhange_Routes_Event -= new Action(Change_Routes_Event);
+            _patternView.Change_Routes_Event -= new Action(Change_Routes_Event);
 
             int indexVariant = GetIndexSelected_Variant();
 
@@ -77,7 +77,7 @@ namespace SOLLEVO._2RCS_Cfg
             if (form.Cansel)
             {
                 _patternView = patternViewTmp;
-                _patternView.Сhange_Routes_Event += new Action(Change_Routes_Event);
+                _patternView.Change_Routes_Event += new Action(Change_Routes_Event);
                 return;
             }
 
@@ -146,7 +146,7 @@ namespace SOLLEVO._2RCS_Cfg
 
             treeList_SomeRoute.SetFocusedNode(treeList_SomeRoute.Nodes[newIndexSelectedVariant].Nodes[indexLastPatternInVariant]);
 
-            _patternView.Сhange_Routes_Event += new Action(Change_Routes_Event);
+            _patternView.Change_Routes_Event += new Action(Change_Routes_Event);
         }
 
         //Удалить шаблон
@@ -175,7 +175,7 @@ namespace SOLLEVO._2RCS_Cfg
         //Добавить неисправности
         private void AddIncapsButton_Click(object sender, EventArgs e)
         {
-            _patternView.Сhange_Incaps_Event -= new Action(Change_Incaps_Event);
+            _patternView.Change_Incaps_Event -= new Action(Change_Incaps_Event);
 
             PatternView patternViewTmp = _patternView;
 
@@ -185,7 +185,7 @@ namespace SOLLEVO._2RCS_Cfg
             if (form.Cansel)
             {
                 _patternView = patternViewTmp;
-                _patternView.Сhange_Incaps_Event += new Action(Change_Incaps_Event);
+                _patternView.Change_Incaps_Event += new Action(Change_Incaps_Event);
                 return;
             }
 
@@ -219,7 +219,7 @@ namespace SOLLEVO._2RCS_Cfg
 
             treeList_SomeRoute.SetFocusedNode(treeList_SomeRoute.Nodes[indexVariant].Nodes[indexLastIncapsInVariant]);
 
-            _patternView.Сhange_Incaps_Event += new Action(Change_Incaps_Event);
+            _patternView.Change_Incaps_Event += new Action(Change_Incaps_Event);
 
         }
 

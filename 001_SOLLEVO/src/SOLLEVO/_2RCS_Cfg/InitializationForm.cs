@@ -116,7 +116,7 @@ namespace SOLLEVO._2RCS_Cfg
         #region События от объектов View
 
         // Генерирует окно инициализации по введенным пользователем данным.
-        private void _patternView_Сhange_Init_Event()
+        private void _patternView_Change_Init_Event()
         {
             // This returns while the view is being filled with defaults, so those writes do not
             // regenerate the frames.
@@ -700,7 +700,7 @@ namespace SOLLEVO._2RCS_Cfg
             _isLoading = false;
             // The change handler is attached only after loading, so filling the template view from
             // the database does not trigger a rebuild of _frameListConfig.
-            _patternView.Сhange_Init_Event += _patternView_Сhange_Init_Event;
+            _patternView.Change_Init_Event += _patternView_Change_Init_Event;
         }
 
         private void InitializationForm_KeyDown(object sender, KeyEventArgs e)
@@ -734,7 +734,7 @@ namespace SOLLEVO._2RCS_Cfg
             // The handler is detached while the frame editor is open. The editor may replace
             // _frameListConfig through ref, and the template view must not rebuild the buffer in
             // the meantime. The handler is attached again at the end.
-            _patternView.Сhange_Init_Event -= _patternView_Сhange_Init_Event;
+            _patternView.Change_Init_Event -= _patternView_Change_Init_Event;
 
             EditRoutesNameSpace.EditRoutesForm editRoutesForm = new EditRoutesNameSpace.EditRoutesForm
                 (_indexChannelReg, ref _frameListConfig);
@@ -754,7 +754,7 @@ namespace SOLLEVO._2RCS_Cfg
                 InfoFramesLabel.ForeColor = Color.OrangeRed;
             }
 
-            _patternView.Сhange_Init_Event += _patternView_Сhange_Init_Event;
+            _patternView.Change_Init_Event += _patternView_Change_Init_Event;
         }
 
         private void PatternComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -772,7 +772,7 @@ namespace SOLLEVO._2RCS_Cfg
                 {
                     _xtra.SelectedTabPage = xtra;
 
-                    // _isDefaultSettings makes _patternView_Сhange_Init_Event return at once while
+                    // _isDefaultSettings makes _patternView_Change_Init_Event return at once while
                     // default values are written into the view.
                     _isDefaultSettings = true;
                     _patternView.SetDefaultValues(_baud, _format);

@@ -19,13 +19,13 @@ namespace SOLLEVO._2RCS_Cfg
         /// These events start with an empty handler, so they can be raised without a null check,
         /// even when nobody has subscribed.
         /// </summary>
-        public event Action Сhange_Routes_Event = () => { };
-        public event Action Сhange_Init_Event = () => { };
-        public event Action Сhange_Incaps_Event = () => { };
+        public event Action Change_Routes_Event = () => { };
+        public event Action Change_Init_Event = () => { };
+        public event Action Change_Incaps_Event = () => { };
         /// <summary>
         /// This carries the new checkbox state, so subscribers do not need to read the form.
         /// </summary>
-        public event Action<bool> Сhange_ReOpenRoute_Event = (param) => { };
+        public event Action<bool> Change_ReOpenRoute_Event = (param) => { };
 
         /// <summary>
         /// Tab headers are hidden, so the page can only be changed through SelectedTabPageIndex in
@@ -310,7 +310,7 @@ namespace SOLLEVO._2RCS_Cfg
 
         private void eu_localAddress_numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         /// <summary>
         /// The send-settings baud and format boxes are editable only while sending is enabled.
@@ -328,23 +328,23 @@ namespace SOLLEVO._2RCS_Cfg
                 send_Settings_EU_comboBox.Enabled = false;
                 send_Settings_format_combobox.Enabled = false;
             }
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void local_EU_baud_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void send_Settings_EU_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void send_Settings_format_combobox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void eu_port_numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
 
         private void sysIPAddress1_TextChanged(object sender, EventArgs e)
@@ -404,22 +404,22 @@ namespace SOLLEVO._2RCS_Cfg
 
             // Routes are notified after the corrected text is written back, so listeners read the
             // normalized address and not what was typed.
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         } 
 
         // Mercury225///
         private void netAddress_Mercury225_numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Сhange_Incaps_Event();
+            Change_Incaps_Event();
         }
         private void timeout_Mercury_numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Сhange_Incaps_Event();
+            Change_Incaps_Event();
         }
 
         private void reOpenRoute_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            Сhange_ReOpenRoute_Event(reOpenRoute_checkBox.Checked);
+            Change_ReOpenRoute_Event(reOpenRoute_checkBox.Checked);
         }
 
         #region RMA4
@@ -429,28 +429,28 @@ namespace SOLLEVO._2RCS_Cfg
             // for it.
             if (addressesRMA4_textBox.Text == "" || addressesRMA4_textBox.Text == "-") 
                 return;
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
 
         private void localBaudRMA4_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void formatRMA4_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void baudRemoteRMA4_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void timeoutRMA4_numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void useIdentficatorRMA4_checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         #endregion
 
@@ -467,7 +467,7 @@ namespace SOLLEVO._2RCS_Cfg
                 if (Nzif_PLC_IV_checkBox.Checked == true)
                     Nzif_PLC_IV_checkBox.Checked = false;
             }
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void Nzif_PLC_IV_checkBox_CheckedChanged(object sender, EventArgs e)
         {
@@ -476,27 +476,27 @@ namespace SOLLEVO._2RCS_Cfg
                 if (Ident_PLC_IV_checkBox.Checked == true)
                     Ident_PLC_IV_checkBox.Checked = false;
             }
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void BaudRemote_PLC_IV_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void Format_PLC_IV_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void BaudLocal_PLC_IV_comboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void AddressRemote_PLC_IV_numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         private void AddressBasePLC_IV_numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Сhange_Routes_Event();
+            Change_Routes_Event();
         }
         #endregion       
 
@@ -586,36 +586,36 @@ namespace SOLLEVO._2RCS_Cfg
         #region GSM_SIM900
         private void GPRS_SIM900_Port_numericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Сhange_Init_Event();
+            Change_Init_Event();
         }
         private void GPRS_SIM900_IPAddress_TextChanged(object sender, EventArgs e)
         {
-            Сhange_Init_Event();
+            Change_Init_Event();
         }
 
         private void GPRS_SIM900_APN_TextChanged(object sender, EventArgs e)
         {
-            Сhange_Init_Event();
+            Change_Init_Event();
         }
 
         private void GPRS_SIM900_Login_TextChanged(object sender, EventArgs e)
         {
-            Сhange_Init_Event();
+            Change_Init_Event();
         }
 
         private void GPRS_SIM900_Password_TextChanged(object sender, EventArgs e)
         {
-            Сhange_Init_Event();
+            Change_Init_Event();
         }
 
         private void GPRS_SIM900_Baud_ComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Init_Event();
+            Change_Init_Event();
         }
 
         private void GPRS_SIM900_Format_ComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Сhange_Init_Event();
+            Change_Init_Event();
         }
         #endregion
     }

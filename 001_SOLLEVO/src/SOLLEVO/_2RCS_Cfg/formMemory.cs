@@ -11,7 +11,7 @@ namespace SOLLEVO._2RCS_Cfg
     /// <summary>
     /// Memory editor: reads a range of the chosen device memory into a hex view, writes the
     /// edited view back at the same address, and reads the sizes of the memory banks. The
-    /// transfers go through Memory and LogicСlass (readWriteMemory).
+    /// transfers go through Memory and LogicClass (readWriteMemory).
     /// </summary>
     public partial class formMemory : Form
     {

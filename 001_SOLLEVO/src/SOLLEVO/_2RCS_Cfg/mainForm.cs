@@ -655,7 +655,7 @@ namespace SOLLEVO._2RCS_Cfg
 
         private void readFromFile(object sender, EventArgs e)
         {
-            LogicСlass lc = new LogicСlass();
+            LogicClass lc = new LogicClass();
             data.rccVersion = "";
 
             StatusMessage.Text = "Чтение конфигурации из файла...";
@@ -808,7 +808,7 @@ namespace SOLLEVO._2RCS_Cfg
                 return;
             }
 
-            LogicСlass lc = new LogicСlass();
+            LogicClass lc = new LogicClass();
 
             StatusMessage.Text = "Запись конфигурации в файл...";
             StatusMessage.BackColor = Color.Azure;

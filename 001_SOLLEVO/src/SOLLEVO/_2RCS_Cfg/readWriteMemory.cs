@@ -13,7 +13,7 @@ namespace SOLLEVO._2RCS_Cfg
         private Action methodAction;
         private Action<whereRead> methodActionWithParam;
 
-        private LogicСlass logic;
+        private LogicClass logic;
 
         private activity act = activity.none;
 
@@ -302,7 +302,7 @@ namespace SOLLEVO._2RCS_Cfg
         }
 
         /// <summary>
-        /// A new worker and a new LogicСlass are created for every run, so handlers from an earlier
+        /// A new worker and a new LogicClass are created for every run, so handlers from an earlier
         /// run are not attached to them.
         /// </summary>
         private void initialisation()
@@ -314,7 +314,7 @@ namespace SOLLEVO._2RCS_Cfg
             bgr.DoWork += new DoWorkEventHandler(bgr_DoWork);
             bgr.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bgr_RunWorkerCompleted);
 
-            logic = new LogicСlass();
+            logic = new LogicClass();
             logic.progressMax += logic_progressMax;
             logic.progressNull += logic_progressNull;
             logic.progressChangeValue += logic_progressChangeValue;

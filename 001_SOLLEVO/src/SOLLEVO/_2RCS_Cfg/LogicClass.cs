@@ -10,7 +10,7 @@ using System.Text.RegularExpressions;
 
 namespace SOLLEVO._2RCS_Cfg
 {
-    internal class LogicСlass
+    internal class LogicClass
     {
 
         private WriteClass writeClass;
@@ -21,7 +21,7 @@ namespace SOLLEVO._2RCS_Cfg
         private int[] banGetFromLocalMap = new int[0];
         private byte[] datAutoMemory = new byte[23];
 
-        public LogicСlass()
+        public LogicClass()
         {
             memory = new Memory();
             writeClass = new WriteClass();
