@@ -572,8 +572,6 @@ namespace SOLLEVO._2RCS_Cfg
             if (countLC + countDI + countRI == 0)
                 return true;
 
-            List<byte> tмp = new List<byte>();
-
             ushort offset = 6;
 
             if(countLC > 0)

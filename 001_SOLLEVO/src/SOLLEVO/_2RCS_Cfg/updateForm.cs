@@ -827,7 +827,7 @@ namespace SOLLEVO._2RCS_Cfg
                     return false;
                 }
                 fwDump = new byte[(int)t.Length];
-                int uuu = t.Read(fwDump, 0, (int)t.Length);
+                t.Read(fwDump, 0, (int)t.Length);
                 t.Close();
                 t.Dispose();
 
@@ -839,9 +839,9 @@ namespace SOLLEVO._2RCS_Cfg
                     data.codeError = 500;
                     return false;
                 }
-                byte[] dfwdf = new byte[2];
-                for (int i = 0; i < 2; i++) dfwdf[i] = fwDump[i];
-                string str = System.Text.Encoding.ASCII.GetString(dfwdf);
+                byte[] signature = new byte[2];
+                for (int i = 0; i < 2; i++) signature[i] = fwDump[i];
+                string str = System.Text.Encoding.ASCII.GetString(signature);
                 if (str != "FW")
                 {
                     data.textError = "Неправильный файл прошивки";
