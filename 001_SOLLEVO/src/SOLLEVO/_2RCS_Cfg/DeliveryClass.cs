@@ -37,11 +37,11 @@ namespace SOLLEVO._2RCS_Cfg
                 delivery_Adr_field_map = BitConverter.GetBytes(mainOffset);
             }
             _localDelivery.AddRange(BitConverter.GetBytes((ushort)_deliveryList.Count));
-            var radrjrl = Map.GetInstance().RealDeliveryAdr;
-            _localDelivery.Add(radrjrl[0]);
-            _localDelivery.Add(radrjrl[1]);
-            _localDelivery.Add(radrjrl[2]);
-            _localDelivery.Add(radrjrl[3]);
+            var realDeliveryAdr = Map.GetInstance().RealDeliveryAdr;
+            _localDelivery.Add(realDeliveryAdr[0]);
+            _localDelivery.Add(realDeliveryAdr[1]);
+            _localDelivery.Add(realDeliveryAdr[2]);
+            _localDelivery.Add(realDeliveryAdr[3]);
             // Each entry is the highest frame index in use, or -1 when the message has no frames,
             // so one more than each entry is the number of frame slots.
             var countOfFrames = GetCountFramesDelivery(_deliveryList);

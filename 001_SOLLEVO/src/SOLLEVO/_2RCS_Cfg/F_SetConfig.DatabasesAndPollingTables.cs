@@ -55,13 +55,13 @@ namespace SOLLEVO._2RCS_Cfg {
             if (chl_DB.Tag.ToString() == "1") {
                 int i = dbc.Get_MaxId(typeof(DB_In_LogDev), "Id", false);
                 bool isAct = false;
-                DB_In_LogDev crrllds = null;
+                DB_In_LogDev crrLink = null;
                 foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in chl_DB.Items) {
                     isAct = false;
                     foreach (DB_In_LogDev ldb in T_DB_In_LogDev) {
                         if ((ldb.Id_LD.Id == (int)item.Value) && (ldb.Id_DB == crrDB) && (ldb.Reg_Id == DefRegRecord)) {
                             isAct = true;
-                            crrllds = ldb;
+                            crrLink = ldb;
                             break;
                         }
                     }
@@ -75,7 +75,7 @@ namespace SOLLEVO._2RCS_Cfg {
                         dbc.Commit();
                     }
                     if ((item.CheckState != CheckState.Checked) && (isAct)) {
-                        crrllds.Delete();
+                        crrLink.Delete();
                     }
                 }
             }
