@@ -248,7 +248,7 @@ namespace SOLLEVO._2RCS_Cfg
             progressMax(3);
             // The firmware version reply is taken as ASCII text. No access is requested for this
             // command.
-            writeClass.WriteToPort((byte)0x0A, false, 1);
+            writeClass.WriteToPort((byte)Commands.ReadVersion, false, 1);
             if (data.codeError != 0) return;
             progressChangeValue(1);
             System.Threading.Thread.Sleep(200);
@@ -261,7 +261,7 @@ namespace SOLLEVO._2RCS_Cfg
         {
             progressNull();
             progressMax(3);
-            writeClass.WriteToPort((byte)0x03, new byte[] { 0x00 }, true, 1, true, true);
+            writeClass.WriteToPort((byte)Commands.ReadSerial, new byte[] { 0x00 }, true, 1, true, true);
             if (data.codeError != 0) return;
             progressChangeValue(1);
             System.Threading.Thread.Sleep(200);
@@ -332,7 +332,7 @@ namespace SOLLEVO._2RCS_Cfg
             {
                 byte asFirst = 1;
                 if (!isFirst) asFirst = 0;
-                writeClass.WriteToPort((byte)0x0E, new byte[] { asFirst }, isFirst, 1, true, true);
+                writeClass.WriteToPort((byte)Commands.ReadDrivers, new byte[] { asFirst }, isFirst, 1, true, true);
                 isFirst = false;
                 if (data.codeError != 0) return;
                 // The header is read before the length check that follows, so a reply shorter than
@@ -371,7 +371,7 @@ namespace SOLLEVO._2RCS_Cfg
             // indexRoute is sent as its two low bytes in little-endian order. indexChannel is
             // 1-based in the UI, and the device receives it as 0-based.
             byte[] indexroute = BitConverter.GetBytes(data.indexRoute);
-            writeClass.WriteToPort((byte)0x83, new byte[] { (byte)(data.indexChannel - 1), indexroute[0], indexroute[1] }, true, 2, true, true);
+            writeClass.WriteToPort((byte)Commands.OpenRoute, new byte[] { (byte)(data.indexChannel - 1), indexroute[0], indexroute[1] }, true, 2, true, true);
             progressChangeValue(1);
         }
 
@@ -385,7 +385,7 @@ namespace SOLLEVO._2RCS_Cfg
             progressMax(2);
             byte[] indexroute = BitConverter.GetBytes(data.indexRoute);
             // Same frame as openRoute plus a trailing byte carrying IndexSuccessVariant.
-            writeClass.WriteToPort((byte)0x84, new byte[] { (byte)(data.indexChannel - 1), indexroute[0], indexroute[1], data.IndexSuccessVariant }, true, 2, true, true);
+            writeClass.WriteToPort((byte)Commands.CloseRoute, new byte[] { (byte)(data.indexChannel - 1), indexroute[0], indexroute[1], data.IndexSuccessVariant }, true, 2, true, true);
             progressChangeValue(1);
         }
 
@@ -397,7 +397,7 @@ namespace SOLLEVO._2RCS_Cfg
         {
             progressNull();
             progressMax(3);
-            writeClass.WriteToPort((byte)0xA2, new byte[] { 0x01 }, true, 1, true, true);
+            writeClass.WriteToPort((byte)Commands.SwMode, new byte[] { 0x01 }, true, 1, true, true);
             // Success is judged by codeError 100 here, not 0. Any other code ends the switch
             // without re-reading the mode. The pause gives the device time before the mode is
             // queried.
@@ -417,7 +417,7 @@ namespace SOLLEVO._2RCS_Cfg
         {
             progressNull();
             progressMax(2);
-            writeClass.WriteToPort((byte)0xA2, new byte[] { 0x00 }, true, 1, true, true);
+            writeClass.WriteToPort((byte)Commands.SwMode, new byte[] { 0x00 }, true, 1, true, true);
             if (data.codeError == 100) data.workModeRCC = 0;
             progressChangeValue(1);
         }
@@ -426,7 +426,7 @@ namespace SOLLEVO._2RCS_Cfg
         {
             progressNull();
             progressMax(2);
-            writeClass.WriteToPort((byte)0xA3, null, needAccess, 1, true, true);
+            writeClass.WriteToPort((byte)Commands.ReadWorkMode, null, needAccess, 1, true, true);
             if (data.codeError != 0) return;
             byte[] answer = data.resultReadPort;
             if (answer.Length == 1)
@@ -563,7 +563,7 @@ namespace SOLLEVO._2RCS_Cfg
         {
             progressNull();
             progressMax(4);
-            writeClass.WriteToPort((byte)0x1F, new byte[] { 0x01 }, true, 1, true, true);
+            writeClass.WriteToPort((byte)Commands.DebugBuffer, new byte[] { 0x01 }, true, 1, true, true);
             if (data.codeError != 0) return;
             progressChangeValue(1);
             if (data.resultReadPort.Length != 2)
@@ -580,7 +580,7 @@ namespace SOLLEVO._2RCS_Cfg
                 return;
             }
             //запрашиваем номер последней записи
-            writeClass.WriteToPort((byte)0x1F, new byte[] { 0x02 }, false, 1, true, true);
+            writeClass.WriteToPort((byte)Commands.DebugBuffer, new byte[] { 0x02 }, false, 1, true, true);
             if (data.codeError != 0) return;
             progressChangeValue(1);
             if (data.codeError != 0) return;
@@ -598,7 +598,7 @@ namespace SOLLEVO._2RCS_Cfg
             }
             // The record number is passed back in the same little-endian byte order in which it
             // was received.
-            writeClass.WriteToPort((byte)0x1F, new byte[] { 0x03, data.resultReadPort[0], data.resultReadPort[1] }, false, 1, true, true);
+            writeClass.WriteToPort((byte)Commands.DebugBuffer, new byte[] { 0x03, data.resultReadPort[0], data.resultReadPort[1] }, false, 1, true, true);
         }
 
         /// <summary>
@@ -609,7 +609,7 @@ namespace SOLLEVO._2RCS_Cfg
         public void autoReadMemory()
         {
             banReadFromRCC = null;
-            writeClass.WriteToPort((byte)0x20, true, 1);
+            writeClass.WriteToPort((byte)Commands.ReadSizeAllMemory, true, 1);
             if (data.codeError == 0)
                 if (data.resultReadPort.Length != 23)
                 {

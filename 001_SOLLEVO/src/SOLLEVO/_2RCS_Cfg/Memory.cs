@@ -46,10 +46,10 @@ namespace SOLLEVO._2RCS_Cfg
 			// listed here sends nothing.
 			switch (typeMemory)
 			{
-				case TypeMemory.EEPROM: { readBlock(0x21, addressBegin, length, access); break; }
-				case TypeMemory.FLASH: { readBlock(0x23, addressBegin, length, access); break; }
-				case TypeMemory.INTRAM: { readBlock(0x3C, addressBegin, length, access); break; }
-				case TypeMemory.RAM: { readBlock(0x22, addressBegin, length, access); break; }
+				case TypeMemory.EEPROM: { readBlock((byte)Commands.ReadEEPROM, addressBegin, length, access); break; }
+				case TypeMemory.FLASH: { readBlock((byte)Commands.ReadFLASH, addressBegin, length, access); break; }
+				case TypeMemory.INTRAM: { readBlock((byte)Commands.ReadIntRAM, addressBegin, length, access); break; }
+				case TypeMemory.RAM: { readBlock((byte)Commands.ReadRAM, addressBegin, length, access); break; }
 				default: break;
 			}
 		}
@@ -61,10 +61,10 @@ namespace SOLLEVO._2RCS_Cfg
 		{
 			switch (typeMemory)
 			{
-				case TypeMemory.EEPROM: { write(0x24, addressBegin, dataToWrite, access); break; }
-				case TypeMemory.FLASH: { write(0x3E, addressBegin, dataToWrite, access); break; }
-				case TypeMemory.INTRAM: { write(0x3F, addressBegin, dataToWrite, access); break; }
-				case TypeMemory.RAM: { write(0x3D, addressBegin, dataToWrite, access); break; }
+				case TypeMemory.EEPROM: { write((byte)Commands.WriteEEPROM, addressBegin, dataToWrite, access); break; }
+				case TypeMemory.FLASH: { write((byte)Commands.WriteFLASH, addressBegin, dataToWrite, access); break; }
+				case TypeMemory.INTRAM: { write((byte)Commands.WriteIntRAM, addressBegin, dataToWrite, access); break; }
+				case TypeMemory.RAM: { write((byte)Commands.WriteRAM, addressBegin, dataToWrite, access); break; }
 				default: break;
 			}
 		}
@@ -280,7 +280,7 @@ namespace SOLLEVO._2RCS_Cfg
 				// the packet.
 				Int32 lenCmd = (Int32)packetGrCmd[i][0];
 
-				wtp.WriteToPort(0xAA, packetGrCmd[i].ToArray(), access && (i == 0), lenCmd);
+				wtp.WriteToPort((byte)Commands.Packet, packetGrCmd[i].ToArray(), access && (i == 0), lenCmd);
 
 				// On an error, data.resultReadPort is not replaced with the blocks read so far.
 				if (data.codeError != 0) return;
