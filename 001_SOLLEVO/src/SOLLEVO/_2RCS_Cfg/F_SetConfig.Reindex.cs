@@ -42,7 +42,7 @@ namespace SOLLEVO._2RCS_Cfg
         /// <summary>
         /// Сообщить владельцу о закрытии формы
         /// </summary>
-        private void mk()
+        private void notifyClosed()
         {
             formClose();
         }

@@ -542,7 +542,7 @@ namespace SOLLEVO._2RCS_Cfg
 
         private void F_SetConfig_FormClosed(object sender, FormClosedEventArgs e)
         {
-            mk();
+            notifyClosed();
         }
 
         //Событие перенесения техустройств из одного маршрута в другой

@@ -141,7 +141,7 @@ namespace SOLLEVO._2RCS_Cfg
             {
 
                 mainForm f1 = (mainForm)Application.OpenForms["mainForm"];
-                f1.fw();
+                f1.showFirmwareVersion();
             }
         }
        

@@ -80,7 +80,7 @@ namespace SOLLEVO._2RCS_Cfg
             setChannal();
         }
 
-        public void fw()
+        public void showFirmwareVersion()
         {
             OnUi(() => fw_label.Text = "ПО: " + data.rccVersion);
         }
@@ -212,13 +212,13 @@ namespace SOLLEVO._2RCS_Cfg
             RefPointName.Text = reg.Id_Point != null ? reg.Id_Point.Name : "";
             setChannal();
             fs = new F_SetConfig(dbc, (ushort)reg.Id, form_name);
-            fs.formClose += createTable;
+            fs.formClose += reloadRegList;
         }
 
         /// <summary>
         /// После закрытия окна конфигурации список регистраторов перечитывается.
         /// </summary>
-        private void createTable()
+        private void reloadRegList()
         {
             string id = sRegId;
             FillRegList(false);

@@ -336,7 +336,7 @@ namespace SOLLEVO._2RCS_Cfg
         private void tile_Devices_ItemClick(object sender, DevExpress.XtraEditors.TileItemEventArgs e)
         {
             new F_RegBrowser(dbc).ShowDialog();
-            createTable();
+            reloadRegList();
         }
         #endregion Обработчики событий
 
@@ -638,7 +638,7 @@ namespace SOLLEVO._2RCS_Cfg
             RegsList.Items[0].Selected = true;
             Proj_Container.Visible = true;
             fs = new F_SetConfig(dbc, (ushort)reg.Id, "Новый проект (чтение из регистратора с №" + sn.ToString() + ")");
-            fs.formClose += createTable;
+            fs.formClose += reloadRegList;
             fs.Text = fs.Text + " регистратора с серийным номером " + sn.ToString();
             fs.ShowDialog();
             ChangeDefaultReg(sRegId);
