@@ -257,7 +257,7 @@ namespace SOLLEVO._2RCS_Cfg
                 if (tmpFAD.DialogResult != DialogResult.OK) return;
                 // The chosen device is looked up in T_DevSelect by the Id picked in the dialog, so
                 // its default link settings can be copied to the editors.
-                SOLLEVO._2RCS_DB.Devices Dev = (SOLLEVO._2RCS_DB.Devices)T_DevSelect.Lookup((object)tmpFAD.DeviceSelected.Id);
+                SOLLEVO._2RCS_DB.Devices Dev = (SOLLEVO._2RCS_DB.Devices)T_DevSelect.Lookup(tmpFAD.DeviceSelected.Id);
 
                 try 
                 {
@@ -287,7 +287,7 @@ namespace SOLLEVO._2RCS_Cfg
                 // which is parsed from position 2 on.
                 if (tp == "M")
                 {
-                    rrr = (Routes)T_Routes.Lookup((object)Int32.Parse(MyNode.Name.Substring(2)));
+                    rrr = (Routes)T_Routes.Lookup(Int32.Parse(MyNode.Name.Substring(2)));
                 }
                 XPCollection DT = dbc.Get_Collection(typeof(Vid_dev), "Id", Dev.Vid_dev.Id.ToString());
                 SOLLEVO._2RCS_DB.Vid_dev vd = (SOLLEVO._2RCS_DB.Vid_dev)DT[0];
@@ -335,7 +335,7 @@ namespace SOLLEVO._2RCS_Cfg
                     T_Regs.Reload();
                     // DefRegRecord is fetched again after the reload so it refers to the freshly
                     // loaded Regs object.
-                    DefRegRecord = (Regs)T_Regs.Lookup((object)(int)RegId);
+                    DefRegRecord = (Regs)T_Regs.Lookup((int)RegId);
                     T_L_Parameters.Reload();
                 }
                 catch (Exception exc)
@@ -344,7 +344,7 @@ namespace SOLLEVO._2RCS_Cfg
                 }
 
                 int my_id = Int32.Parse(MyNode.Name.Substring(MyNode.Name.IndexOf("_") + 1, MyNode.Name.Length - 1 - MyNode.Name.IndexOf("_")));
-                F_devices  P_dev = (F_devices)T_F_Devices.Lookup((object)my_id);
+                F_devices  P_dev = (F_devices)T_F_Devices.Lookup(my_id);
                 // Falls back to a scan of the collection when Lookup returns null for this Id.
                 if (P_dev == null)
                 {

@@ -295,10 +295,9 @@ namespace SOLLEVO._2RCS_Cfg
             // Counts blocks of ProtocolRCC.LenMaxData. A partial remainder rounds up, so 250 with
             // a block of 100 gives 3. An exact multiple gives the quotient.
             if (lengthData == 0) return 0;
-            int lapd = lengthData;
-            int lap = lapd / ProtocolRCC.LenMaxData;
-            if (lap * ProtocolRCC.LenMaxData < lapd) lap++;
-            else if (lap * ProtocolRCC.LenMaxData > lapd) lap--;
+            int lap = lengthData / ProtocolRCC.LenMaxData;
+            if (lap * ProtocolRCC.LenMaxData < lengthData) lap++;
+            else if (lap * ProtocolRCC.LenMaxData > lengthData) lap--;
             return lap;
         }
 
