@@ -71,11 +71,14 @@ namespace SOLLEVO.Tests
         {
             DBMClass dbc = Db();
             Proj_Versions v = Project(dbc, 1, 501, 502);
+            Projects none = dbc.Create_Project(Name(), "");
             ProBrowser b = Browser(dbc, v.Id_Proj);
             ColumnView vers = F<ColumnView>(b, "VersView"), regs = F<ColumnView>(b, "RegView");
             Assert.Equal(1, vers.RowCount);
             Assert.Equal(v.Id, vers.GetRowCellValue(0, vers.Columns["Id"]));
             Assert.Equal(new object[] { 501, 502 }, Enumerable.Range(0, regs.RowCount).Select(h => regs.GetRowCellValue(h, regs.Columns["SN"])).ToArray());
+            Focus(F<ColumnView>(b, "ProView"), none.Id);
+            Assert.Equal(new[] { 0, 0 }, new[] { vers.RowCount, regs.RowCount });
             b.Close();
         }
 
@@ -325,7 +328,7 @@ namespace SOLLEVO.Tests
             string name = "u" + Name(), editName = null;
             Users added = null, edited = null;
             Action<Form> add = f => { F_UEdit u = (F_UEdit)f; u.t_User.Text = name; u.t_Pass.Text = "pw"; u.P1.SelectedIndex = 1; u.b_Ok.PerformClick(); };
-            Action<Form> edit = f => { F_UEdit u = (F_UEdit)f; editName = u.t_User.Text; u.P2.SelectedIndex = 0; u.b_Ok.PerformClick(); };
+            Action<Form> edit = f => { F_UEdit u = (F_UEdit)f; editName = u.t_User.Text; u.P2.SelectedIndex = 0; u.NeedPass.Checked = true; u.t_Pass.Text = "pw2"; u.b_Ok.PerformClick(); };
             var seen = Run(() => F<ContextMenuStrip>(b, "Pro_contextMenu").Items.Cast<ToolStripItem>().First(i => i.Text == "Учетные записи пользователей").PerformClick(), Later(f =>
             {
                 ColumnView uv = F<ColumnView>(f, "UView");
@@ -340,7 +343,7 @@ namespace SOLLEVO.Tests
                 F<ToolStripMenuItem>(f, "b_Del").PerformClick();
                 f.Close();
             }), add, edit, Ok, Ok);
-            Assert.Equal(new[] { "Администратор", dbc.GetHashString("pw").ToString(), name, "Пользователь" }, new[] { added.P1, added.Pass, editName, edited.P2 });
+            Assert.Equal(new[] { "Администратор", dbc.GetHashString("pw").ToString(), name, "Пользователь", dbc.GetHashString("pw2").ToString() }, new[] { added.P1, added.Pass, editName, edited.P2, edited.Pass });
             Assert.Contains("Удаление пользователя: Нельзя удалить предустановленного пользователя", seen);
             Assert.Null(Fresh<Users>(name));
             Assert.NotNull(Fresh<Users>("Аргоадмин"));

@@ -47,7 +47,7 @@ namespace SOLLEVO._2RCC_MPro
             F_UEdit f = new F_UEdit();
             f.Text = "Редактирование данных пользователя";
             f.b_Ok.Text = "Сохранить";
-            // Editing leaves the password unchanged by default; the handler never writes Pass.
+            // Editing leaves the password unchanged unless the user ticks NeedPass.
             f.NeedPass.Checked = false;
             // The three built-in accounts keep their names: the name box is read-only for them,
             // and b_Del_Click refuses to delete them.
@@ -69,6 +69,7 @@ namespace SOLLEVO._2RCC_MPro
             u.P2 = f.P2.Text;
             u.P3 = f.P3.Text;
             u.P4 = f.P4.Text;
+            if (f.NeedPass.Checked) u.Pass = dbc.GetHashString(f.t_Pass.Text).ToString();
             // Commit before Reload so the grid shows the saved values.
             dbc.Commit();
             c_Users.Reload();

@@ -114,6 +114,8 @@ namespace SOLLEVO._2RCC_MPro
                 CriteriaOperator crit = CriteriaOperator.Parse("Id_ProjVers=" + pv.Id.ToString());
                 c_Regs.Criteria = crit;
             }
+            // With no version focused (a project without versions) no registrar is listed: Id is the key and never null.
+            else c_Regs.Criteria = CriteriaOperator.Parse("Id is null");
         }
         //================================================================================
         private void m_NewProj_Click(object sender, EventArgs e)
