@@ -412,6 +412,18 @@ namespace SOLLEVO.Tests
                 new object[] { d.Name, d.Vid_dev.Id, d.ParamsCollection.Single().Name, d.ParamsCollection.Single().AttrType.Id, ld.Cod, ld.LparamsCollection.Single().Name,
                     ld.DopParamsCollection.Single().DopSubParamsCollection.Single().DopSubValues.Single().SValue });
             Assert.Equal("В работе", Fresh<Status>(1).Name);
+            // Again, with the devices' type keys empty (003 leaves out a configuration type that isn't chosen) and a new unit
+            // without a value type (as the export writes one): the devices get key 1 as new ones do, the unit no value type.
+            int ei = Enumerable.Range(2, 254).First(k => dbc.Get_Collection(typeof(EI)).Lookup(k) == null);
+            var ds = new SOLLEVO._2RCS_Cfg.DS_Devices();
+            ds.ReadXml(file);
+            foreach (System.Data.DataRow r in ds.Tables["Devices"].Rows) r["Vid_dev"] = r["Vid_dev_Conf"] = DBNull.Value;
+            ds.Tables["EI"].Rows.Add(ei, null, 2, "шт");
+            ds.WriteXml(file);
+            seen = DevImport(b, f => Import(f, false, 0), FileAnswer(file), Ok);
+            Assert.StartsWith(": Импортировано новых описаний - 0, драйверов - 0, справочных данных - 1", seen.Last());
+            Assert.Equal(new[] { 1, 1 }, new[] { Fresh<Devices>(id).Vid_dev.Id, Fresh<Devices>(id + 1).Vid_dev_conf.Id });
+            Assert.Null(Fresh<EI>(ei).Id_VT);
             b.Close();
         }
 

@@ -46,6 +46,7 @@ namespace SOLLEVO._2RCC_MPro
             openFileDialog1.Filter = "xml files (*.xml)|*.xml";
             openFileDialog1.DefaultExt = "xml";
             openFileDialog1.InitialDirectory = Environment.CurrentDirectory;
+            openFileDialog1.RestoreDirectory = true;
 
             DialogResult dr = openFileDialog1.ShowDialog();
 
@@ -590,7 +591,7 @@ namespace SOLLEVO._2RCC_MPro
 
                     oneDat.Id = int.Parse(dr["Id"].ToString());
                     oneDat.Name = dr["Name"].ToString();
-                    oneDat.Id_VT = (ValType)vtc.Lookup(int.Parse(dr["Id_VT"].ToString()));
+                    if (dr["Id_VT"].ToString() != "") oneDat.Id_VT = (ValType)vtc.Lookup(int.Parse(dr["Id_VT"].ToString()));
                     oneDat.Code = int.Parse(dr["Code"].ToString());
 
                     eic.Add(oneDat);
@@ -738,14 +739,14 @@ namespace SOLLEVO._2RCC_MPro
                     // Проверяем корректность ключей 
                     if (rDev.Vid_dev == null || rDev.Vid_dev.Id.ToString() != dr["Vid_dev"].ToString())
                     {
-                        rDev.Vid_dev = (Vid_dev)vdc.Lookup(int.Parse(dr["Vid_dev"].ToString()));
+                        rDev.Vid_dev = (Vid_dev)vdc.Lookup(dr["Vid_dev"].ToString() != "" ? int.Parse(dr["Vid_dev"].ToString()) : 1);
 
                         dbc.Commit();
                     }
 
                     if (rDev.Vid_dev_conf == null || rDev.Vid_dev_conf.Id.ToString() != dr["Vid_dev_Conf"].ToString())
                     {
-                        rDev.Vid_dev_conf = (Vid_dev_conf)vdcc.Lookup(int.Parse(dr["Vid_dev_Conf"].ToString()));
+                        rDev.Vid_dev_conf = (Vid_dev_conf)vdcc.Lookup(dr["Vid_dev_Conf"].ToString() != "" ? int.Parse(dr["Vid_dev_Conf"].ToString()) : 1);
 
                         dbc.Commit();
                     }
@@ -909,6 +910,7 @@ namespace SOLLEVO._2RCC_MPro
             sfd.Filter = "xml files (*.xml)|*.xml";
             sfd.DefaultExt = "xml";
             sfd.InitialDirectory = Environment.CurrentDirectory;
+            sfd.RestoreDirectory = true;
 
             if (sfd.ShowDialog() != DialogResult.OK) return;
 
