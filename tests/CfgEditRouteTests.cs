@@ -162,6 +162,14 @@ namespace SOLLEVO.Tests
         }
 
         [Fact]
+        public void FrameCutAfterItsLengthsIsReadWithoutThePayload()
+        {
+            // one init frame of 11 bytes: byte 10 gives an answer of 2 bytes that the frame does not hold
+            SettClass s = new Translator().ByteArrayToFrameList(new SettClass(), new byte[] { 1, 0, 6, 0, 0, 0, 0x05, 1, 1, 0, 0, 0, 0, 0, 0, 0, 2 }.ToList(), TypePattern.Init);
+            Assert.Equal(new[] { "9600", "8N1", "", "" }, s.Frame_list[0].Where((v, i) => i == 1 || i == 2 || i >= 10));
+        }
+
+        [Fact]
         public void DeliveryFramesAreEditedAndReadBack()
         {
             F_SetConfig f = Open();

@@ -645,10 +645,10 @@ namespace EditRoutesNameSpace
 						contextMenuStrip1.Items[2].Enabled = true;
 
 						int numRow = dataTreeListView1.SelectedIndex;
-						// Items 3..6 appear only on Connect frames; items 5 and 6 also need a
+						// Items 3..6 appear only on Send frames; items 5 and 6 also need a
 						// valid cycle in send_list.
-						int sectionNumber = getSection(numRow); // 1 or 2 or 3 or 4
-						// 1 = Connect | 2 = Send | 3 = Disconnect | 4 = Break
+						int sectionNumber = getSection(numRow); // 0 or 1 or 2 or 3
+						// 0 = Connect | 1 = Send | 2 = Disconnect | 3 = Break
 						if(sectionNumber == 1)
 						{
 							if(send_list[0] == -1 && send_list[1] == -1 && send_list[2] == -1)

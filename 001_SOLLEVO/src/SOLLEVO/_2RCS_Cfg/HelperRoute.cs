@@ -82,8 +82,8 @@ namespace SOLLEVO._2RCS_Cfg
             try
             {
                 // Falls back to indexes 9 and 10 only when the frame is too short for index 11.
-                // The data is always read from index 12, with the answer directly after the
-                // request.
+                // The data is read from index 12, with the answer directly after the request;
+                // a frame too short for index 11 holds no data, so both parts stay empty.
                 amountRequest = someFrame[10];
                 amountAnswer = someFrame[11];
             }
@@ -99,7 +99,7 @@ namespace SOLLEVO._2RCS_Cfg
             startPos = 12;
             int endRequest = 12 + amountRequest;
             string dataRequest = "";
-            if (amountRequest != 0)
+            if (amountRequest != 0 && someFrame.Count > 11)
             {
                 for (int i = 0; i < amountRequest; i++) request[i] = someFrame[i + startPos];
                 dataRequest = BitConverter.ToString(request);
@@ -107,7 +107,7 @@ namespace SOLLEVO._2RCS_Cfg
             }
 
             string dataAnswer = "";
-            if (amountAnswer != 0)
+            if (amountAnswer != 0 && someFrame.Count > 11)
             {
                 for (int i = 0; i < amountAnswer; i++) answer[i] = someFrame[i + endRequest];
                 dataAnswer = BitConverter.ToString(answer);
