@@ -188,21 +188,33 @@ namespace SOLLEVO.Tests
             Proj_Versions v = MProTests.Project(dbc, 1, 4328);
             dbc._Vers_Id = (uint)v.Id;
             Device.Start(eeprom);
-            foreach (Regs r in v.RegsCollection) { r.E_IP = "127.0.0.1"; r.E_Port = Device.Port; }
+            Regs reg = v.RegsCollection.Cast<Regs>().First();
+            reg.E_IP = "127.0.0.1"; reg.E_Port = Device.Port;
+            var maps = new[] { "off_9b_4_Pasw_L0", "off_9f_4_Pasw_L1" }.Select((n, i) => new Map_Params(dbc._MainSession)
+                { Id = dbc.Get_MaxId(typeof(Map_Params)) + 1 + i, Name = n, Reg_Id = reg, Byte_count = 4, Value = "0" }).ToList();
             dbc.Commit();
             data.workModeRCC = 1;
             var b = new F_RegBrowser(dbc);
             b.Show();
             Application.DoEvents();
-            List<string> seen = Do(b, "b_pu_change_Click", f =>
+            foreach (string h in new[] { "b_pu_change_Click", "b_pa_change_Click" })
             {
-                if (!(f is changePass)) return null;
-                foreach (string t in new[] { "t_New", "t_Confirm" }) ((Control)F(f, t)).Text = "1A2B3C4E";
-                return "ОК";
-            });
-            Assert.Contains(seen, t => t.EndsWith(": Пароль изменен."));
+                List<string> seen = Do(b, h, f =>
+                {
+                    if (!(f is changePass)) return null;
+                    foreach (string t in new[] { "t_New", "t_Confirm" }) ((Control)F(f, t)).Text = "1A2B3C4E";
+                    return "ОК";
+                });
+                Assert.Contains(seen, t => t.EndsWith(": Пароль изменен."));
+            }
             Assert.Equal("1A2B3C4E", ((Control)F(b, "t_PassUser")).Text);
+            reg.IsPort = true; reg.COM_Speed = ""; // a COM registrar saved without a baud rate
+            data.workModeRCC = 0;
+            Assert.Contains(Do(b, "b_pa_change_Click"), t => t.Contains("технологический режим"));
             Ui.Run(b.Close);
+            byte[] eep = System.IO.File.ReadAllBytes(eeprom); // the map keeps both passwords as the device holds them
+            Assert.Equal(new[] { BitConverter.ToUInt32(eep, 155).ToString(), BitConverter.ToUInt32(eep, 159).ToString() },
+                maps.Select(x => ((Map_Params)MProTests.Db().Get_Collection(typeof(Map_Params)).Lookup(x.Id)).Value));
         }
 
         [Fact]

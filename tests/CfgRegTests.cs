@@ -50,6 +50,7 @@ namespace SOLLEVO.Tests
             Proj_Versions v = MProTests.Project(dbc, 1, 11, 12);
             dbc._Vers_Id = (uint)v.Id;
             foreach (Regs x in v.RegsCollection) x.E_IP = "10.0.0.1";
+            v.RegsCollection.Cast<Regs>().First(x => x.SN == 11).s0 = new byte[] { 0x1A, 0x2B, 0x3C, 0x4D }; // 12 has no stored password
             dbc.Commit();
             string eeprom = Path.GetTempFileName();
             File.WriteAllBytes(eeprom, new byte[] { 11 }.Concat(new byte[131071]).ToArray());
@@ -66,6 +67,8 @@ namespace SOLLEVO.Tests
             Assert.Equal(Device.Port.ToString(), F<NumericUpDown>(b, "eth_port_textBox").Value.ToString());
             Regs r = (Regs)MProTests.Db().Get_Collection(typeof(Regs)).Lookup(v.RegsCollection.Cast<Regs>().First(x => x.SN == 11).Id);
             Assert.Equal(new object[] { "127.0.0.1", Device.Port, 5 }, new object[] { r.E_IP, r.E_Port, r.NetAdr });
+            Regs r12 = (Regs)MProTests.Db().Get_Collection(typeof(Regs)).Lookup(v.RegsCollection.Cast<Regs>().First(x => x.SN == 12).Id);
+            Assert.Equal(new byte[4], r12.s0); // the default the program works with, not 11's password
 
             Ui.Run(b.Close);
         }

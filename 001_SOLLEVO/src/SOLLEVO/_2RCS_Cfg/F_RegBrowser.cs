@@ -106,12 +106,13 @@ namespace SOLLEVO._2RCS_Cfg
                 View_Regs.FocusedRowHandle = 0;
             }
 
-            // Null password fields leave the previous text in the box, so a record with no stored
-            // password shows the last record's value.
+            // A record with no stored password shows the default SetCommProp uses for it.
             if (reg.s0 != null)
                 t_PassUser.Text = mainForm.BytesToHexString(reg.s0);
+            else t_PassUser.Text = "00000000";
             if (reg.s1 != null)
                 t_PassAdmin.Text = mainForm.BytesToHexString(reg.s1);
+            else t_PassAdmin.Text = "01010101";
             chsh.Checked = reg.s2;
 
             // Setting RB_Port fires RB_Port_CheckedChanged, which switches the visible COM or
@@ -237,27 +238,30 @@ namespace SOLLEVO._2RCS_Cfg
             reg.s0 = mainForm.HexStringToBytes(t_PassUser.Text);
             reg.s1 = mainForm.HexStringToBytes(t_PassAdmin.Text);
             reg.s2 = chsh.Checked;
-            // Keep the device parameter map in step with the user password text, so the parameter
-            // "off_9b_4_Pasw_L0" matches s0.
+            // Keep the device parameter map in step with the password texts, as changePassword
+            // writes them: the parameter holds the decimal of the little-endian 4 bytes, and the
+            // level-0 password is stored byte-reversed, so its value is the hex text read as one
+            // number.
             XPCollection xc = dbc.Get_Collection(typeof(Map_Params), "Reg_Id", reg.Id.ToString());
+            UInt32 _passwL0;
+            UInt32.TryParse(t_PassUser.Text, System.Globalization.NumberStyles.HexNumber, null, out _passwL0);
 
             if (xc.Count != 0)
             {
                 foreach (Map_Params mp in xc)
                 {
                     if (mp.Name == "off_9b_4_Pasw_L0")
-                        if (mp.Value != t_PassUser.Text)
-                            mp.Value = t_PassUser.Text;
+                        if (mp.Value != _passwL0.ToString())
+                            mp.Value = _passwL0.ToString();
                     if (mp.Name == "off_9f_4_Pasw_L1")
                         if (t_PassAdmin.Text!="")
                         {
                             byte[] _passwL1 = new byte[4];
                             _passwL1 = mainForm.HexStringToBytes(t_PassAdmin.Text);
-                            // The admin password bytes are reversed before coding, so the hex text
-                            // "01020304" becomes bytes 04 03 02 01.
-                            Array.Reverse(_passwL1);
+                            // coder reverses the admin password bytes before coding, so the hex text
+                            // "01020304" is coded as bytes 04 03 02 01.
                             byte[] _encrypt = LogicClass.coder(_passwL1, BitConverter.GetBytes(Convert.ToUInt32(855417092)));
-                            string _val = System.BitConverter.ToUInt32(_encrypt, 0).ToString();
+                            mp.Value = System.BitConverter.ToUInt32(_encrypt, 0).ToString();
                         }
                     
                 }
@@ -401,9 +405,8 @@ namespace SOLLEVO._2RCS_Cfg
             if (dreg.IsPort)
             {
                 data.portName = dreg.COM_Port;
-                // COM_Speed must be numeric text; an empty baud rate selection makes int.Parse
-                // throw.
-                data.portBaudrate = int.Parse(dreg.COM_Speed);
+                // An empty baud rate selection reads as 0, as in mainForm.ChangeDefaultReg.
+                int.TryParse(dreg.COM_Speed, out data.portBaudrate);
                 data.portParity = dreg.COM_Parity;
                 data.channal = "com";
             }
