@@ -73,6 +73,16 @@ namespace SOLLEVO.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Ends an edit of a combo cell left as it was: the grid raises CellEndEdit for the current cell (Mono's
+        /// combo cell can't commit an empty or shown value, so the event is raised here as the grid raises it).
+        /// </summary>
+        static void EndEdit(DataGridView g, int col, int row)
+        {
+            g.CurrentCell = g[col, row];
+            typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(col, row) });
+        }
+
         static DataSet Read(string path) { var ds = new DS_Devices(); ds.ReadXml(path); return ds; }
 
         [Fact]
@@ -197,13 +207,15 @@ namespace SOLLEVO.Tests
             Ui.Run(() => Click("b_CopySelectedLogParams"), Ui.Click("OK"));
             Assert.Equal("P1 P2 P3 P1 P2 P3 P2", string.Join(" ", T("LParams").Select("Id_LD=1", "Idx").Select(r => r["Name"])));
             T("DopParams").Rows[0]["TypePar"] = DBNull.Value; // a specific parameter with no type chosen
+            T("Params").Rows[0]["TypePar"] = T("SubParams").Rows[0]["ValCount"] = T("DopSubParams").Rows[0]["ValCount"] = DBNull.Value; // and fields left empty
             Ui.Run(() => Click("b_CopyLogDev_In"), Ui.Click("OK"));
             Assert.Equal("_копия Текущие", T("LDevices").Rows[1]["Name"]);
-            Assert.Equal(DBNull.Value, T("DopParams").Rows[1]["TypePar"]);
+            Assert.Equal(new[] { DBNull.Value, DBNull.Value }, new[] { T("DopParams").Rows[1]["TypePar"], T("DopSubParams").Rows[1]["ValCount"] });
             Assert.Equal(7, T("LParams").Select("Id_LD=2").Length);
             Assert.Equal(new[] { 2, 2, 2 }, new[] { "DopParams", "DopSubParams", "DopSubValue" }.Select(t => T(t).Rows.Count));
             Ui.Run(() => Click("m_copyPhisDev"), Ui.Click("OK"));
             Assert.Equal("_копия Прибор", T("Devices").Rows[1]["Name"]);
+            Assert.Equal(new[] { DBNull.Value, DBNull.Value }, new[] { T("Params").Rows[1]["TypePar"], T("SubParams").Rows[1]["ValCount"] });
             Assert.Equal(new[] { 2, 2, 2, 4, 28, 4 }, new[] { "Params", "SubParams", "SubValue", "LDevices", "LParams", "DopParams" }.Select(t => T(t).Rows.Count));
             G("G_LogDev").CurrentCell = G("G_LogDev")[3, 0];
             Ui.Run(() => Click("b_CopyLogDev_Out"), d => { ((InputBox)d).RezultValue.Text = "2"; Ui.Click("Ok")(d); }, Ui.Click("OK"));
@@ -224,6 +236,11 @@ namespace SOLLEVO.Tests
             Assert.Equal("P1 P3 P2", string.Join(" ", T("LParams").Select("", "Id").Select(r => r["Name"])));
             Assert.Equal(new object[] { (byte)2, (byte)3 }, new[] { T("LParams").Rows[2]["ValType"], T("LParams").Rows[2]["EI_Code"] });
             Assert.Equal(2, gl.CurrentCell.RowIndex);
+            // a neighbour freshly inserted, its fields still empty, takes the moved value and gives its empties
+            Click("InsLogParams");
+            gl.CurrentCell = gl[2, 2];
+            Click("b_ParDown");
+            Assert.Equal(new object[] { "P2", (byte)2, DBNull.Value }, new[] { T("LParams").Rows[3]["Name"], T("LParams").Rows[3]["ValType"], T("LParams").Rows[2]["ValType"] });
         }
 
         [Fact]
@@ -262,6 +279,14 @@ namespace SOLLEVO.Tests
             gl.CancelEdit();
             Edit(gl, 2, 2, "Объем");
             Assert.Equal(82, ei.Count);
+            // a value type left empty in a fresh row gives the first unit, as an empty unit gets at the start;
+            // a value type with no units keeps the row's unit
+            Click("InsLogParams");
+            EndEdit(gl, 6, 3);
+            Assert.Equal((byte)1, T("LParams").Rows[3]["EI_Code"]);
+            foreach (var r in T("EI").Select("Id_VT=3")) r.Delete();
+            EndEdit(gl, 6, 2);
+            Assert.Equal((byte)18, T("LParams").Rows[2]["EI_Code"]);
         }
     
         [Fact]

@@ -883,9 +883,9 @@ namespace SOLLEVO._2RCS_DevDesc
                     newdp["Id"] = id_dop_sub_par;
                     newdp["Id_P"] = id_dop_par.ToString();
                     newdp["Name"] = LogDopSubPar["Name"].ToString();
-                    newdp["ValCount"] = LogDopSubPar["ValCount"].ToString();
-                    newdp["Bit_B"] = LogDopSubPar["Bit_B"].ToString();
-                    newdp["Bit_E"] = LogDopSubPar["Bit_E"].ToString();
+                    newdp["ValCount"] = LogDopSubPar["ValCount"];
+                    newdp["Bit_B"] = LogDopSubPar["Bit_B"];
+                    newdp["Bit_E"] = LogDopSubPar["Bit_E"];
                     newdp["Str_Val"] = LogDopSubPar["Str_Val"].ToString();
                     DS_DescDRV.Tables["DopSubParams"].Rows.Add(newdp);
                     DS_DescDRV.Tables["DopSubParams"].AcceptChanges();
@@ -958,9 +958,9 @@ namespace SOLLEVO._2RCS_DevDesc
                         drD["Id"] = NEW;
                         drD["Id_Dev"] = ID_NEW.ToString();
                         drD["Name"] = oldPar["Name"].ToString();
-                        drD["TypePar"] = oldPar["TypePar"].ToString();
-                        drD["Offset"] = oldPar["Offset"].ToString();
-                        drD["Len"] = oldPar["Len"].ToString();
+                        drD["TypePar"] = oldPar["TypePar"];
+                        drD["Offset"] = oldPar["Offset"];
+                        drD["Len"] = oldPar["Len"];
                         drD["InName"] = bool.Parse(NotNull(oldPar["InName"].ToString(),true));
                         drD["Obj_Vol"] = NotNull(oldPar["Obj_Vol"].ToString(), false);
                         DS_DescDRV.Tables["Params"].Rows.Add(drD);
@@ -972,9 +972,9 @@ namespace SOLLEVO._2RCS_DevDesc
                             drD["Id"] = NEW_SUB;
                             drD["Id_P"] = NEW.ToString();
                             drD["Name"] = oldSubPar["Name"].ToString();
-                            drD["ValCount"] = oldSubPar["ValCount"].ToString();
-                            drD["Bit_B"] = oldSubPar["Bit_B"].ToString();
-                            drD["Bit_E"] = oldSubPar["Bit_E"].ToString();
+                            drD["ValCount"] = oldSubPar["ValCount"];
+                            drD["Bit_B"] = oldSubPar["Bit_B"];
+                            drD["Bit_E"] = oldSubPar["Bit_E"];
                             drD["Str_Val"] = oldSubPar["Str_Val"].ToString();
                             DS_DescDRV.Tables["SubParams"].Rows.Add(drD);
                             DS_DescDRV.Tables["SubParams"].AcceptChanges();
@@ -1070,12 +1070,12 @@ namespace SOLLEVO._2RCS_DevDesc
                 UpID = Convert.ToUInt16(LParams.AsEnumerable().Min(row => row["Id"]));
             DataRow[] drCurspar = DS_DescDRV.Tables["LParams"].Select("Id_LD=" + drCur["Id_LD"].ToString() + "and Id=" + UpID.ToString());
             if (drCurspar.Length != 1) return;
-            byte NewType = byte.Parse(drCurspar[0]["Id_Type"].ToString());
-            UInt16 NewLen = UInt16.Parse(drCurspar[0]["Len"].ToString());
+            object NewType = drCurspar[0]["Id_Type"];
+            object NewLen = drCurspar[0]["Len"];
             string NewName = drCurspar[0]["Name"].ToString();
-            byte NewCalcType=byte.Parse(drCurspar[0]["CalcType"].ToString());
-            byte NewValType=byte.Parse(drCurspar[0]["ValType"].ToString());
-            byte NewEI_Code=byte.Parse(drCurspar[0]["EI_Code"].ToString());
+            object NewCalcType=drCurspar[0]["CalcType"];
+            object NewValType=drCurspar[0]["ValType"];
+            object NewEI_Code=drCurspar[0]["EI_Code"];
             //Перемещение
             drCurspar[0]["Id_Type"] = drCur["Id_Type"];
             drCurspar[0]["Len"] = drCur["Len"];
@@ -1124,7 +1124,8 @@ namespace SOLLEVO._2RCS_DevDesc
         /// <summary>
         /// The unit filter is cleared first so other rows show their units again. When column 6
         /// (ValType) changes, the unit is reset to the first unit of the new type, because the old
-        /// one may belong to another type.
+        /// one may belong to another type; with no type the first of all units, as in
+        /// CellBeginEdit, and a type with no units keeps the old one.
         /// </summary>
         private void G_LParams_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
@@ -1133,8 +1134,8 @@ namespace SOLLEVO._2RCS_DevDesc
             {
                 DataRow drPar = GetCurrentRow(G_LParams);
                 string ValType = drPar["ValType"].ToString();
-                DataRow[] rEI = DS_DescDRV.Tables["EI"].Select("Id_VT=" + ValType);
-                drPar["EI_Code"] = rEI[0]["Id"];
+                DataRow[] rEI = DS_DescDRV.Tables["EI"].Select(ValType != "" ? "Id_VT=" + ValType : "");
+                if (rEI.Length > 0) drPar["EI_Code"] = rEI[0]["Id"];
             }
             G_LParams.Refresh();
                 
