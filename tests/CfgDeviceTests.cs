@@ -78,12 +78,18 @@ namespace SOLLEVO.Tests
             Send(0x02, new byte[] { 0x20, 1, 2, 3, 4, 5 });
             var t = new TimeSet();
             var reg = Get<TextBox>(t, "t_Reg");
+            var razn = Get<Control>(t, "t_razn");
             Call(t, "b_ReRead_Click");
             Assert.Contains("2020", reg.Text);
+            Assert.Contains("дней", razn.Text); // the PC clock is years ahead
+            Assert.NotEqual(IntPtr.Zero, t.Handle); // the clock threads write through the window
             Call(t, "TimeSet_Shown");
+            for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; ) Application.DoEvents();
+            string shown = razn.Text; // the difference while the clocks tick
             Call(t, "b_Ok_Click");
             Call(t, "TimeSet_FormClosing", null, null);
             Assert.Contains(DateTime.Now.Year.ToString(), reg.Text);
+            Assert.Contains("дней", shown);
         }
 
         [Fact]

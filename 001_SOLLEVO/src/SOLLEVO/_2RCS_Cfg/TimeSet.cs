@@ -180,10 +180,6 @@ namespace SOLLEVO._2RCS_Cfg
                 {
                     comp = DateTime.Now;
                     this.Invoke(new Action<string>((s7) => { t_Comp.Text = s7; }), (comp.ToShortDateString() + "  " + comp.ToLongTimeString()));
-                    string delta = "";
-                    // This clears the difference field every second, so the difference from the
-                    // read is shown for at most one tick.
-                    this.Invoke(new Action<string>((s7) => { t_razn.Text = s7; }), delta);
                 }
                 catch
                 {
