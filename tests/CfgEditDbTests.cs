@@ -121,7 +121,8 @@ namespace SOLLEVO.Tests
             Ui.Run(() => Click(f, "b_BDDel_Click"), Ui.Click("Yes"));
             Nav(f, "nav_MEK104_LinkClicked");
             F<CheckBox>(f, "ch_P104").Checked = true;
-            f = new F_SetConfig(dbc, (ushort)F<Regs>(f, "DefRegRecord").Id, ""); // the editor lists the new header only when opened again
+            Click(f, "b_Add104Group_Click"); // a group for the header made just now
+            f = new F_SetConfig(dbc, (ushort)F<Regs>(f, "DefRegRecord").Id, ""); // opened again
             f.Show();
             Nav(f, "nav_MEK104_LinkClicked");
             Click(f, "b_Add104Group_Click");
@@ -319,6 +320,22 @@ namespace SOLLEVO.Tests
             a.GetType().GetProperty("CellValue").SetValue(a, o.BegAdr_Obj);
             Ui.Run(() => Call(f, "View_Obj_RowCellClick", null, a), w => { F<NumericUpDown>(w, "ENum").Value = 0x10; Ui.Click("ОК")(w); });
             Assert.Equal(new object[] { 0x10, false }, new object[] { o.BegAdr_Obj, o.IsRigth });
+            decimal shown = 0; // an address above Int32.MaxValue, which the editor allows, is kept and shown again as typed
+            Ui.Run(() => Call(f, "View_Obj_RowCellClick", null, a), w => { F<NumericUpDown>(w, "ENum").Value = 0x80000000; Ui.Click("ОК")(w); });
+            a = new DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), Enumerable.Range(0, v.RowCount).First(x => o.Id.Equals(v.GetRowCellValue(x, v.Columns["Id"]))), a.Column); // its row, moved by the sort on address
+            a.GetType().GetProperty("CellValue").SetValue(a, o.BegAdr_Obj);
+            Ui.Run(() => Call(f, "View_Obj_RowCellClick", null, a), w => { shown = F<NumericUpDown>(w, "ENum").Value; w.Close(); });
+            Assert.Equal((decimal)0x80000000, shown);
+        }
+
+        /// <summary>A BCD value (type 2) goes into the map at its parameter's length, and the map's import reads it back.</summary>
+        [Fact]
+        public void BcdParameter_IsWrittenAtItsLengthAndReadBack()
+        {
+            DBMClass dbc;
+            F_SetConfig f = Open(out dbc);
+            Assert.Equal(new byte[] { 0x05, 0 }, (byte[])Call(f, "String2Bytes", "5", "2", 2));
+            Assert.Equal("1234", Call(f, "BytesArray2String", Call(f, "String2Bytes", "1234", "2", 2), "2"));
         }
 
         /// <summary>Current values of a logical device (one parameter) polled every few seconds: the stand-in has no field

@@ -429,7 +429,7 @@ namespace SOLLEVO._2RCS_Cfg {
                     break;
                 case "2":
                     Array.Resize(ref sourse, 8);
-                    outp = BitConverter.ToInt64(sourse, 0).ToString();
+                    outp = mainForm.BCDArrayToInt(sourse).ToString();
                     break;
                 case "3":
                     Array.Resize(ref sourse, 8);
@@ -467,6 +467,7 @@ namespace SOLLEVO._2RCS_Cfg {
                     break;
                 case "2":
                     outp = mainForm.IntToBCDArray(Int64.Parse(StrVal));
+                    Array.Resize(ref outp, LenVal);
                     break;
                 case "3":
                     outp = BitConverter.GetBytes(Int64.Parse(StrVal));

@@ -74,10 +74,10 @@ namespace SOLLEVO._2RCS_Cfg
                     if (o1.Move)
                 {
                     F_hexedit hexf = new F_hexedit();
-                    // 4294967295 is UInt32.MaxValue. The cell value is parsed as UInt32 before
-                    // editing.
+                    // 4294967295 is UInt32.MaxValue. The int cell value holds the address's 32 bits,
+                    // so it is shown as UInt32 for editing.
                     hexf.ENum.Maximum = 4294967295;
-                    hexf.ENum.Value = UInt32.Parse(e.CellValue.ToString());
+                    hexf.ENum.Value = (uint)Int32.Parse(e.CellValue.ToString());
                     Point xy = Control.MousePosition;
                     xy.Y += 10;
                     hexf.Location = xy;
@@ -88,10 +88,10 @@ namespace SOLLEVO._2RCS_Cfg
                     }
                     if (o1 != null)
                     {
-                        // The edited value is cast to int, so values above Int32.MaxValue cannot
-                        // be stored as they are. CheckMem runs after the reload so it sees the new
-                        // address.
-                        o1.BegAdr_Obj = (int)hexf.ENum.Value;
+                        // The edited value is stored by its 32 bits, so values above Int32.MaxValue
+                        // read back as they were typed. CheckMem runs after the reload so it sees
+                        // the new address.
+                        o1.BegAdr_Obj = (int)(uint)hexf.ENum.Value;
                         dbc.Commit();
                         T_ObjInMem.Reload();
                         CheckMem();
