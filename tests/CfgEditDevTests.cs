@@ -61,8 +61,15 @@ namespace SOLLEVO.Tests
             // an edited parameter is saved when the focus leaves the device's page
             t.SelectedNode = fd;
             var n = (NumericUpDown)F<System.Collections.Generic.Dictionary<string, Control>>(f, "dic_contrl").Values.Single();
-            f.Activate(); n.Focus(); n.Value = 7; t.Focus();
-            Assert.Equal("7", Fresh<F_devices>(id).F_Parameterss.Single().Val);
+            f.Activate(); n.Focus(); n.Value = -7; t.Focus();
+            Assert.Equal("-7", Fresh<F_devices>(id).F_Parameterss.Single().Val);
+            // a signed parameter (type 1) keeps a negative value on its driver's page too, and both are shown again
+            var dic = F<System.Collections.Generic.Dictionary<string, Control>>(f, "dic_contrl");
+            t.SelectedNode = fd.Nodes[0];
+            var ln = (NumericUpDown)dic.Values.Single();
+            ln.Focus(); ln.Value = -3; t.Focus();
+            t.SelectedNode = fd;
+            Assert.Equal(new object[] { -7m, "-3" }, new object[] { ((NumericUpDown)dic.Values.Single()).Value, Fresh<L_DopParameters>(int.Parse(ln.Name.Substring(1))).Val });
             Call(f, "pum_LDel_Click");
             Assert.True(Fresh<F_devices>(id).IsDel);
             Call(f, "pum_LDel_Click");

@@ -567,6 +567,8 @@ namespace SOLLEVO._2RCS_Cfg
                         ud.Name = "N" + fp.Id.ToString();
                         // The maximum comes from the byte length: Len = 2 gives 65535.
                         ud.Maximum = (decimal)(Math.Pow(2, p.Len * 8)) - 1;
+                        // A signed integer (type 1) may hold a negative value down to -2^(Len*8-1).
+                        if (p.TypePar.id_type == 1) ud.Minimum = -(decimal)Math.Pow(2, p.Len * 8 - 1);
                         dic_contrl.Add("N" + fp.Id, ud);
                         // An empty numeric value is saved as "0" right away and marks the compiled
                         // configuration as out of date.

@@ -253,9 +253,10 @@ namespace SOLLEVO._2RCS_Cfg
 
                         N_U.Name = "N" + l_param.Id.ToString();
                         // Maximum is the largest unsigned value that fits in Len bytes, e.g. Len=2
-                        // gives 65535. No Minimum is set, so it stays at the NumericUpDown default
-                        // of zero and negative stored values cannot be assigned.
+                        // gives 65535. A signed integer (type 1) gets Minimum -2^(Len*8-1), so a
+                        // negative stored value can be shown; other types keep the default of zero.
                         N_U.Maximum = (decimal)(Math.Pow(2, grup_params.Len * 8)) - 1;
+                        if (grup_params.TypePar.id_type == 1) N_U.Minimum = -(decimal)Math.Pow(2, grup_params.Len * 8 - 1);
                         dic_contrl.Add("N" + l_param.Id.ToString(), N_U);
                         // An empty stored value is written back as "0" and committed at once, so
                         // simply opening the panel can change the database and mark the compiled
