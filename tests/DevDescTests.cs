@@ -220,6 +220,8 @@ namespace SOLLEVO.Tests
             G("G_LogDev").CurrentCell = G("G_LogDev")[3, 0];
             Ui.Run(() => Click("b_CopyLogDev_Out"), d => { ((InputBox)d).RezultValue.Text = "2"; Ui.Click("Ok")(d); }, Ui.Click("OK"));
             Assert.Equal(3, T("LDevices").Select("Id_Dev=2").Length);
+            // a code that is no number finds no device
+            Assert.Equal(": Ошибка идентификации физического устройства", Ui.Run(() => Click("b_CopyLogDev_Out"), d => { ((InputBox)d).RezultValue.Text = "второй"; Ui.Click("Ok")(d); }, Ui.Click("OK")).Last());
         }
     
         [Fact]
@@ -317,6 +319,19 @@ namespace SOLLEVO.Tests
             Ui.Run(() => Click("m_ImportRCX"), d => d.BeginInvoke((Action)(() => { F<Button>(d, "b_OpenFile").PerformClick(); F<Button>(d, "b_Run").PerformClick(); })),
                 FileName(bas, "Open"), Ui.Click("Yes"));
             Assert.Equal(new object[] { 65535, "Архивная база №2 (12)", (ushort)12 }, new[] { "Id_Dev", "Name", "Rcx_IdxDev" }.Select(c => T("LDevices").Rows[2][c]));
+            // a new device there, its parameter and logical device, and their copies take ids below the import's, past 32767
+            Click("InsDev");
+            f.G_Dev.CurrentCell = f.G_Dev[1, f.G_Dev.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["Id"].Equals(65534)).Index];
+            Click("InsPar");
+            F<TabControl>(f, "TCParams").SelectedIndex = 1;
+            Click("InsLogDev");
+            G("G_LogDev").CurrentCell = G("G_LogDev")[3, 0];
+            Click("InsLogParams");
+            Ui.Run(() => Click("b_CopyAllLogParams"), Ui.Click("OK"));
+            Ui.Run(() => Click("m_copyPhisDev"), Ui.Click("OK"));
+            Func<string, int, string> ids = (t, imported) => string.Join(" ", T(t).Rows.Cast<DataRow>().Skip(imported).Select(r => r["Id"] + "/" + r[1]));
+            Assert.Equal("65533/65534 65532/65533", ids("Params", 2));
+            Assert.Equal("65531/65532 65530/65532 65529/65531 65528/65531", ids("LParams", 4));
         }
     
         [Fact]

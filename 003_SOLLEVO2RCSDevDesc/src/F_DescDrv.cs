@@ -398,14 +398,14 @@ namespace SOLLEVO._2RCS_DevDesc
         }
 
         /// <summary>
-        /// The new id is one above the largest Id in the whole SubParams table, not just among the
-        /// current parameter's rows.
+        /// The new id comes from NewIdGen over the whole SubParams table, not just the current
+        /// parameter's rows.
         /// </summary>
         private void InsSub_Click(object sender, EventArgs e)
         {
             DataRow param = GetCurrentRow(G_Params);
             DataRow dr = DS_DescDRV.Tables["SubParams"].NewRow();
-            dr["id"] = Convert.ToInt16(DS_DescDRV.Tables["SubParams"].AsEnumerable().Max(row => row["Id"])) + 1;
+            dr["id"] = NewIdGen("SubParams");
             dr["id_p"] = param["id"];
             DS_DescDRV.Tables["SubParams"].Rows.Add(dr);
         }
@@ -417,7 +417,7 @@ namespace SOLLEVO._2RCS_DevDesc
         {
             DataRow dev = GetCurrentRow(G_Dev);
             DataRow dr = DS_DescDRV.Tables["Params"].NewRow();
-            dr["id"] = Convert.ToInt16(DS_DescDRV.Tables["Params"].AsEnumerable().Max(row => row["Id"])) + 1;
+            dr["id"] = NewIdGen("Params");
             dr["id_dev"] = dev["id"];
             dr["AttrType"] = 1;
             DS_DescDRV.Tables["Params"].Rows.Add(dr);
@@ -625,7 +625,7 @@ namespace SOLLEVO._2RCS_DevDesc
             DataRow dr = DS_DescDRV.Tables["LParams"].NewRow();
             // Id is unique across all LParams rows, while Idx is one above the largest Idx within
             // this logical device and gives its position.
-            dr["id"] = Convert.ToInt16(DS_DescDRV.Tables["LParams"].AsEnumerable().Max(row => row["Id"])) + 1;
+            dr["id"] = NewIdGen("LParams");
             dr["idx"] = Convert.ToInt16(DS_DescDRV.Tables["LParams"].Select("id_LD=" + dev["id"].ToString()).AsEnumerable().Max(row => row["Idx"])) + 1;
             dr["id_LD"] = dev["id"];
             DS_DescDRV.Tables["LParams"].Rows.Add(dr);
@@ -788,9 +788,6 @@ namespace SOLLEVO._2RCS_DevDesc
             if (G_LogDev.RowCount == 0) return;
             DataRow ld = GetCurrentRow(G_LogDev);
             string ID = ld["Id"].ToString();
-            // NewID is read once and then increased per copy, so copies get consecutive ids after
-            // the present maximum.
-            UInt16 NewID = (UInt16)(Convert.ToInt16(DS_DescDRV.Tables["LParams"].AsEnumerable().Max(row => row["Id"])) + 1);
             UInt16[] Ids = new UInt16[]{};
             // The ids are gathered before copying, so rows added by the copy are not visited again
             // in this loop.
@@ -800,7 +797,7 @@ namespace SOLLEVO._2RCS_DevDesc
             };
 
             foreach (UInt16 Id in Ids)
-                CopyOneLogParam(Id, ID, ID, NewID++);
+                CopyOneLogParam(Id, ID, ID, NewIdGen("LParams"));
             
 
         }
@@ -859,9 +856,8 @@ namespace SOLLEVO._2RCS_DevDesc
                 DS_DescDRV.Tables["LDevices"].Rows.Add(dr2);
                 DS_DescDRV.Tables["LDevices"].AcceptChanges();
             
-            // As in CopyLogParams, parameter ids are read once and then increased per copy.
-            UInt16 idpar = (UInt16)(Convert.ToInt16(DS_DescDRV.Tables["LParams"].AsEnumerable().Max(row => row["Id"])) + 1);
-            foreach (DataRow dr in DS_DescDRV.Tables["LParams"].Select("Id_LD=" + ID)) CopyOneLogParam(UInt16.Parse(dr["Id"].ToString()), ID.ToString(), ID_NEW.ToString(), idpar++);
+            // As in CopyLogParams, each copy takes its id from NewIdGen once the one before is added.
+            foreach (DataRow dr in DS_DescDRV.Tables["LParams"].Select("Id_LD=" + ID)) CopyOneLogParam(UInt16.Parse(dr["Id"].ToString()), ID.ToString(), ID_NEW.ToString(), NewIdGen("LParams"));
             
             foreach (DataRow LogDopParam in DS_DescDRV.Tables["DopParams"].Select("Id_LD=" + ID))
             {
@@ -1025,10 +1021,10 @@ namespace SOLLEVO._2RCS_DevDesc
         {
             if (G_LogDev.RowCount == 0) return;
             string newdev = InputValue("Код физического устройства - приемника","");
-            // The entered text goes straight into the filter; a code must match exactly one device
-            // before anything is copied.
+            // A code that is not a device id (0..65535) matches no device; a code must match exactly
+            // one device before anything is copied.
             if (newdev == String.Empty) return;
-            DataRow[] DevsT = DS_DescDRV.Tables["Devices"].Select("id=" + newdev);
+            DataRow[] DevsT = UInt16.TryParse(newdev, out UInt16 code) ? DS_DescDRV.Tables["Devices"].Select("id=" + code) : new DataRow[0];
             if (DevsT.Length != 1)
             {
                 MessageBox.Show("Ошибка идентификации физического устройства");
