@@ -63,7 +63,7 @@ namespace SOLLEVO.Tests
             var n = (NumericUpDown)F<System.Collections.Generic.Dictionary<string, Control>>(f, "dic_contrl").Values.Single();
             f.Activate(); n.Focus(); n.Value = -7; t.Focus();
             Assert.Equal("-7", Fresh<F_devices>(id).F_Parameterss.Single().Val);
-            // a signed parameter (type 1) keeps a negative value on its driver's page too, and both are shown again
+            // a signed parameter (type 1) takes a negative value on its driver's page too; the device's is shown again
             var dic = F<System.Collections.Generic.Dictionary<string, Control>>(f, "dic_contrl");
             t.SelectedNode = fd.Nodes[0];
             var ln = (NumericUpDown)dic.Values.Single();
