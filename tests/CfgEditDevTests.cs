@@ -60,11 +60,11 @@ namespace SOLLEVO.Tests
             Assert.Equal("1.Драйвер", fd.Nodes[0].Text);
             // an edited parameter is saved when the focus leaves the device's page
             t.SelectedNode = fd;
-            var n = (NumericUpDown)F<System.Collections.Generic.Dictionary<string, Control>>(f, "dic_contrl").Values.Single();
+            var dic = F<System.Collections.Generic.Dictionary<string, Control>>(f, "dic_contrl");
+            var n = (NumericUpDown)dic.Values.Single();
             f.Activate(); n.Focus(); n.Value = -7; t.Focus();
             Assert.Equal("-7", Fresh<F_devices>(id).F_Parameterss.Single().Val);
             // a signed parameter (type 1) takes a negative value on its driver's page too; the device's is shown again
-            var dic = F<System.Collections.Generic.Dictionary<string, Control>>(f, "dic_contrl");
             t.SelectedNode = fd.Nodes[0];
             var ln = (NumericUpDown)dic.Values.Single();
             ln.Focus(); ln.Value = -3; t.Focus();
